@@ -1,0 +1,7 @@
+namespace ZalnoFen.Enumerations
+{
+    public enum EnrolmentAction
+    {
+        enroll = 0, unroll = 1
+    }
+}

@@ -1,0 +1,7 @@
+namespace ZalnoFen.Enumerations
+{
+    public enum FeedbackTypes
+    {
+        feedback = 0, survey = 1
+    }
+}

@@ -1,0 +1,8 @@
+namespace ZalnoFen.Helper
+{
+    public interface IProgressHandler
+    {
+        void UpdateProductProgress(int productId, int progress);
+    }
+
+}

@@ -1,0 +1,8 @@
+using ZalnoFen.Model;
+namespace ZalnoFen
+{
+    public interface IAccountManageItemClick
+    {
+        void OnUnlinkClicked(Account account);
+    }
+}

@@ -1,0 +1,7 @@
+namespace ZalnoFen
+{
+    public interface ICellButtonClicked
+    {
+        void buttonClicked(int value);
+    }
+}

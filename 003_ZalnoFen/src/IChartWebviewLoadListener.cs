@@ -1,0 +1,7 @@
+namespace ZalnoFen
+{
+   public interface IChartWebviewLoadListener
+    {
+        void DonutChartWebLoaded();
+    }
+}

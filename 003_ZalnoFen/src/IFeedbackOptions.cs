@@ -1,0 +1,7 @@
+namespace ZalnoFen
+{
+    public interface IFeedbackOptions
+    {
+        void OnSubmit();
+    }
+}

@@ -1,0 +1,7 @@
+namespace ZalnoFen
+{
+    public interface IProfileItemClick
+    {
+        void OnProfileItemClicked(int position, int eventtype);
+    }
+}

@@ -1,0 +1,7 @@
+namespace ZalnoFen
+{
+    public interface IResponsiveReaderDialog
+    {
+        void ResumeUserEvent(int productId);
+    }
+}

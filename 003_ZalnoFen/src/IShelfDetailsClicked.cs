@@ -1,0 +1,8 @@
+using ZalnoFen.Model;
+namespace ZalnoFen
+{
+    public interface IShelfDetailsClicked
+    {
+        void onDetailsClicked(Assignment assignment);
+    }
+}

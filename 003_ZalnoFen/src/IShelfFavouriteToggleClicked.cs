@@ -1,0 +1,10 @@
+using ZalnoFen.Model;
+using System;
+
+namespace ZalnoFen
+{
+    public interface IShelfFavouriteToggleClicked
+    {
+        void OnToggleFavouriteClicked(int index, int productId, Boolean favourite);
+    }
+}

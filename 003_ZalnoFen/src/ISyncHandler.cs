@@ -1,0 +1,7 @@
+namespace ZalnoFen
+{
+    public interface ISyncHandler
+    {
+        void CancelSync();
+    }
+}

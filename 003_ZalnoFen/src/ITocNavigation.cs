@@ -1,0 +1,7 @@
+namespace ZalnoFen
+{
+    public interface ITocNavigation
+    {
+        void TocNavigation(int index);
+    }
+}

@@ -1,0 +1,9 @@
+using ZalnoFen.Model;
+
+namespace ZalnoFen
+{
+    public interface ITrainingPlanClicked
+    {
+        void onContinueButtonClicked(Assignment assignment);
+    }
+}

@@ -1,0 +1,7 @@
+namespace ZalnoFen.Interfaces
+{
+   public interface IExamListener
+    {
+        void ShowPopUp(int index);
+    }
+}

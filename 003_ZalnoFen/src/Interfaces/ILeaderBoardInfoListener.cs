@@ -1,0 +1,7 @@
+namespace ZalnoFen.Interfaces
+{
+    public interface ILeaderBoardInfoListener
+    {
+        void ShowInfo();
+    }
+}

@@ -1,0 +1,7 @@
+namespace ZalnoFen.Model.Home
+{
+    public enum DownloadType
+    {
+        courseContent = 0, courseAsset = 1
+    }
+}

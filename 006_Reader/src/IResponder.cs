@@ -1,0 +1,15 @@
+namespace Reader
+{
+	/// <summary>
+	/// Base callbacks shared by all responders.
+	/// </summary>
+	public interface IResponder
+	{
+		void ViewAdded ();
+
+		void UpdateProgress ();
+
+
+
+	}
+}

@@ -1,0 +1,12 @@
+namespace Reader
+{
+	/// <summary>
+	/// Receives the page number when moving between search results.
+	/// </summary>
+	public interface ISearchEventHandler
+	{
+	 void OnSearchResultNavigation(int pageNo);
+		
+
+	}
+}
