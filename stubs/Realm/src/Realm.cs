@@ -1,0 +1,200 @@
+// Stand-in for the Realm .NET package (Realms.Realm): every instance shares one in-memory store
+// for the process; objects stay plain (unmanaged) .NET objects.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Realms
+{
+    public class Realm : IDisposable
+    {
+        private static readonly object StoreLock = new object();
+        private static readonly Dictionary<Type, List<RealmObjectBase>> Store = new Dictionary<Type, List<RealmObjectBase>>();
+
+        private Realm()
+        {
+        }
+
+        public static Realm GetInstance()
+        {
+            return new Realm();
+        }
+
+        /// <summary>The objects of type T, read when the query is enumerated.</summary>
+        public IQueryable<T> All<T>() where T : RealmObjectBase
+        {
+            return new Snapshot<T>().AsQueryable();
+        }
+
+        public T Find<T>(long? primaryKey) where T : RealmObjectBase
+        {
+            return FindByKey<T>(primaryKey);
+        }
+
+        public T Find<T>(string primaryKey) where T : RealmObjectBase
+        {
+            return FindByKey<T>(primaryKey);
+        }
+
+        /// <summary>
+        /// Stores the object and the objects it links to. An object whose primary key is
+        /// already stored replaces it when update is true, else the call throws.
+        /// </summary>
+        public T Add<T>(T obj, bool update = false) where T : RealmObjectBase
+        {
+            if (obj == null)
+            {
+                throw new ArgumentNullException(nameof(obj));
+            }
+            lock (StoreLock)
+            {
+                AddObject(obj, update, true, new HashSet<object>(ReferenceEqualityComparer.Instance));
+            }
+            return obj;
+        }
+
+        public void Remove(RealmObjectBase obj)
+        {
+            if (obj == null)
+            {
+                throw new ArgumentNullException(nameof(obj));
+            }
+            lock (StoreLock)
+            {
+                if (Store.TryGetValue(obj.GetType(), out var list))
+                {
+                    list.RemoveAll(o => ReferenceEquals(o, obj));
+                }
+            }
+        }
+
+        public void RemoveAll<T>() where T : RealmObjectBase
+        {
+            lock (StoreLock)
+            {
+                Store.Remove(typeof(T));
+            }
+        }
+
+        public void RemoveAll()
+        {
+            lock (StoreLock)
+            {
+                Store.Clear();
+            }
+        }
+
+        /// <summary>Runs the action while no other write or read of the store runs.</summary>
+        public void Write(Action action)
+        {
+            lock (StoreLock)
+            {
+                action();
+            }
+        }
+
+        public Transaction BeginWrite()
+        {
+            return new Transaction();
+        }
+
+        public void Dispose()
+        {
+        }
+
+        private static T FindByKey<T>(object key) where T : RealmObjectBase
+        {
+            var pk = RealmObjectBase.GetPrimaryKey(typeof(T));
+            if (pk == null)
+            {
+                throw new ArgumentException(typeof(T).Name + " has no primary key.");
+            }
+            var wanted = NormalizeKey(key);
+            lock (StoreLock)
+            {
+                if (!Store.TryGetValue(typeof(T), out var list))
+                {
+                    return null;
+                }
+                return (T)list.FirstOrDefault(o => Equals(NormalizeKey(pk.GetValue(o)), wanted));
+            }
+        }
+
+        private static object NormalizeKey(object key)
+        {
+            switch (key)
+            {
+                case int i:
+                    return (long)i;
+                case short s:
+                    return (long)s;
+                case byte b:
+                    return (long)b;
+                default:
+                    return key;
+            }
+        }
+
+        private static void AddObject(RealmObjectBase obj, bool update, bool strict, HashSet<object> seen)
+        {
+            if (!seen.Add(obj))
+            {
+                return;
+            }
+            var type = obj.GetType();
+            if (!Store.TryGetValue(type, out var list))
+            {
+                list = new List<RealmObjectBase>();
+                Store[type] = list;
+            }
+            var pk = RealmObjectBase.GetPrimaryKey(type);
+            var index = list.FindIndex(o => ReferenceEquals(o, obj));
+            if (index < 0 && pk != null)
+            {
+                var key = NormalizeKey(pk.GetValue(obj));
+                index = list.FindIndex(o => Equals(NormalizeKey(pk.GetValue(o)), key));
+                if (index >= 0 && !update)
+                {
+                    if (strict)
+                    {
+                        throw new InvalidOperationException("An object of type " + type.Name + " with primary key " + key + " already exists.");
+                    }
+                    return;
+                }
+            }
+            if (index < 0)
+            {
+                list.Add(obj);
+            }
+            else if (!ReferenceEquals(list[index], obj))
+            {
+                // The earlier instance takes the new values too, so holders of either see them.
+                RealmObjectBase.CopyFields(obj, list[index]);
+                list[index] = obj;
+            }
+            foreach (var linked in RealmObjectBase.GetLinkedObjects(obj))
+            {
+                AddObject(linked, update, false, seen);
+            }
+        }
+
+        private class Snapshot<T> : IEnumerable<T> where T : RealmObjectBase
+        {
+            public IEnumerator<T> GetEnumerator()
+            {
+                List<T> items;
+                lock (StoreLock)
+                {
+                    items = Store.TryGetValue(typeof(T), out var list) ? list.Cast<T>().ToList() : new List<T>();
+                }
+                return items.GetEnumerator();
+            }
+
+            IEnumerator IEnumerable.GetEnumerator()
+            {
+                return GetEnumerator();
+            }
+        }
+    }
+}
