@@ -11,6 +11,8 @@ namespace Realms
     {
         private static readonly object StoreLock = new object();
         private static readonly Dictionary<Type, List<RealmObjectBase>> Store = new Dictionary<Type, List<RealmObjectBase>>();
+        private static readonly object NullKey = new object();
+        private static readonly Dictionary<Type, Dictionary<object, RealmObjectBase>> Keys = new Dictionary<Type, Dictionary<object, RealmObjectBase>>();
 
         private Realm()
         {
@@ -66,6 +68,14 @@ namespace Realms
                 {
                     list.RemoveAll(o => ReferenceEquals(o, obj));
                 }
+                if (Keys.TryGetValue(obj.GetType(), out var keys))
+                {
+                    var key = NormalizeKey(RealmObjectBase.GetPrimaryKey(obj.GetType()).GetValue(obj));
+                    if (keys.TryGetValue(key, out var stored) && ReferenceEquals(stored, obj))
+                    {
+                        keys.Remove(key);
+                    }
+                }
             }
         }
 
@@ -74,6 +84,7 @@ namespace Realms
             lock (StoreLock)
             {
                 Store.Remove(typeof(T));
+                Keys.Remove(typeof(T));
             }
         }
 
@@ -82,6 +93,7 @@ namespace Realms
             lock (StoreLock)
             {
                 Store.Clear();
+                Keys.Clear();
             }
         }
 
@@ -113,11 +125,11 @@ namespace Realms
             var wanted = NormalizeKey(key);
             lock (StoreLock)
             {
-                if (!Store.TryGetValue(typeof(T), out var list))
+                if (!Keys.TryGetValue(typeof(T), out var keys))
                 {
                     return null;
                 }
-                return (T)list.FirstOrDefault(o => Equals(NormalizeKey(pk.GetValue(o)), wanted));
+                return keys.TryGetValue(wanted, out var obj) ? (T)obj : null;
             }
         }
 
@@ -125,6 +137,8 @@ namespace Realms
         {
             switch (key)
             {
+                case null:
+                    return NullKey;
                 case int i:
                     return (long)i;
                 case short s:
@@ -149,29 +163,40 @@ namespace Realms
                 Store[type] = list;
             }
             var pk = RealmObjectBase.GetPrimaryKey(type);
-            var index = list.FindIndex(o => ReferenceEquals(o, obj));
-            if (index < 0 && pk != null)
+            if (pk == null)
             {
-                var key = NormalizeKey(pk.GetValue(obj));
-                index = list.FindIndex(o => Equals(NormalizeKey(pk.GetValue(o)), key));
-                if (index >= 0 && !update)
+                if (!list.Any(o => ReferenceEquals(o, obj)))
                 {
-                    if (strict)
-                    {
-                        throw new InvalidOperationException("An object of type " + type.Name + " with primary key " + key + " already exists.");
-                    }
-                    return;
+                    list.Add(obj);
                 }
             }
-            if (index < 0)
+            else
             {
-                list.Add(obj);
-            }
-            else if (!ReferenceEquals(list[index], obj))
-            {
-                // The earlier instance takes the new values too, so holders of either see them.
-                RealmObjectBase.CopyFields(obj, list[index]);
-                list[index] = obj;
+                if (!Keys.TryGetValue(type, out var keys))
+                {
+                    keys = new Dictionary<object, RealmObjectBase>();
+                    Keys[type] = keys;
+                }
+                var key = NormalizeKey(pk.GetValue(obj));
+                if (!keys.TryGetValue(key, out var stored))
+                {
+                    list.Add(obj);
+                }
+                else if (!ReferenceEquals(stored, obj))
+                {
+                    if (!update)
+                    {
+                        if (strict)
+                        {
+                            throw new InvalidOperationException("An object of type " + type.Name + " with primary key " + key + " already exists.");
+                        }
+                        return;
+                    }
+                    // The earlier instance takes the new values too, so holders of either see them.
+                    RealmObjectBase.CopyFields(obj, stored);
+                    list[list.FindIndex(o => ReferenceEquals(o, stored))] = obj;
+                }
+                keys[key] = obj;
             }
             foreach (var linked in RealmObjectBase.GetLinkedObjects(obj))
             {
