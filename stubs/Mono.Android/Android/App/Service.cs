@@ -1,0 +1,55 @@
+// Stand-in (Mono.Android): Android.App.Service; the stand-in device creates a service once and calls OnStartCommand.
+using System;
+using Android.Content;
+using Android.OS;
+using Android.StandIn;
+
+namespace Android.App
+{
+    public abstract class Service : Context
+    {
+        protected Service()
+        {
+        }
+
+        protected Service(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+
+        internal int StartId { get; set; }
+
+        public bool IsForeground { get; private set; }
+
+        public virtual void OnCreate()
+        {
+        }
+
+        public virtual StartCommandResult OnStartCommand(Intent intent, StartCommandFlags flags, int startId)
+        {
+            return StartCommandResult.Sticky;
+        }
+
+        public abstract IBinder OnBind(Intent intent);
+
+        public virtual void OnDestroy()
+        {
+        }
+
+        public void StartForeground(int id, Notification notification)
+        {
+            IsForeground = true;
+            NotificationManager.Instance.Notify(id, notification);
+        }
+
+        public void StopForeground(bool removeNotification)
+        {
+            IsForeground = false;
+        }
+
+        public void StopSelf()
+        {
+            MainQueue.Post(() => Host.StopService(this));
+        }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in (Mono.Android): Android.Content.ActivityFlags.
+using System;
+
+namespace Android.Content
+{
+    [Flags]
+    public enum ActivityFlags
+    {
+        NewTask = 268435456,
+    }
+}

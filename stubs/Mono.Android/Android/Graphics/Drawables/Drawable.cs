@@ -1,0 +1,37 @@
+// Stand-in (Mono.Android): Android.Graphics.Drawables.Drawable, a placeholder that names its resource.
+namespace Android.Graphics.Drawables
+{
+    public class Drawable : Java.Lang.Object
+    {
+        public Drawable()
+        {
+        }
+
+        internal Drawable(string name)
+        {
+            Name = name;
+        }
+
+        /// <summary>The resource (or colour) the drawable stands for.</summary>
+        public string Name { get; protected set; }
+
+        public Color? ColorFilter { get; private set; }
+
+        public Drawable Mutate()
+        {
+            return this;
+        }
+
+        public void SetColorFilter(Color color, PorterDuff.Mode mode)
+        {
+            ColorFilter = color;
+        }
+
+        public void ClearColorFilter()
+        {
+            ColorFilter = null;
+        }
+
+        public override string ToString() => Name;
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in (Mono.Android): Android.Net.TransportType.
+namespace Android.Net
+{
+    public enum TransportType
+    {
+        Cellular = 0,
+        Wifi = 1,
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in (Mono.Android): Android.OS.IParcelable.
+namespace Android.OS
+{
+    public interface IParcelable
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in (Mono.Android): Android.Text.IEditable.
+namespace Android.Text
+{
+    public interface IEditable : ISpanned
+    {
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in (Mono.Android): Android.Util.ComplexUnitType.
+namespace Android.Util
+{
+    public enum ComplexUnitType
+    {
+        Px = 0,
+        Dip = 1,
+        Sp = 2,
+    }
+}

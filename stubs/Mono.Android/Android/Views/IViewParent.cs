@@ -1,0 +1,7 @@
+// Stand-in (Mono.Android): Android.Views.IViewParent.
+namespace Android.Views
+{
+    public interface IViewParent
+    {
+    }
+}

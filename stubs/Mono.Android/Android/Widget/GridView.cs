@@ -1,0 +1,19 @@
+// Stand-in (Mono.Android): Android.Widget.GridView.
+using Android.Content;
+using Android.Util;
+
+namespace Android.Widget
+{
+    public class GridView : AbsListView
+    {
+        public GridView(Context context)
+            : base(context)
+        {
+        }
+
+        public GridView(Context context, IAttributeSet attrs)
+            : base(context, attrs)
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in (Mono.Android): Java.Util.Concurrent.IFuture.
+namespace Java.Util.Concurrent
+{
+    public interface IFuture
+    {
+        bool IsDone { get; }
+
+        bool IsCancelled { get; }
+
+        bool Cancel(bool mayInterruptIfRunning);
+    }
+}
