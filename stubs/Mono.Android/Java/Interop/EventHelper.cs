@@ -1,0 +1,39 @@
+// Stand-in for Xamarin's Java.Interop.EventHelper: .NET events of a binding kept on one shared listener object.
+using System;
+
+namespace Java.Interop
+{
+    public static class EventHelper
+    {
+        public static void AddEventHandler<TInterface, TImplementor>(ref WeakReference implementor, Func<TImplementor> creator,
+            Action<TInterface> setListener, Action<TImplementor> add)
+            where TImplementor : Java.Lang.Object, TInterface
+        {
+            TImplementor impl = implementor?.Target as TImplementor;
+            if (impl == null)
+            {
+                impl = creator();
+                implementor = new WeakReference(impl, true);
+                setListener(impl);
+            }
+            add(impl);
+        }
+
+        public static void RemoveEventHandler<TInterface, TImplementor>(ref WeakReference implementor, Func<TImplementor, bool> empty,
+            Action<TInterface> unsetListener, Action<TImplementor> remove)
+            where TImplementor : Java.Lang.Object, TInterface
+        {
+            TImplementor impl = implementor?.Target as TImplementor;
+            if (impl == null)
+            {
+                return;
+            }
+            remove(impl);
+            if (empty(impl))
+            {
+                unsetListener(impl);
+                implementor = null;
+            }
+        }
+    }
+}
