@@ -9,6 +9,7 @@ using ZalnoFen.Model.Feedback;
 using ZalnoFen.Model.Exam;
 using ZalnoFen.Model.FCMNotifications;
 using RealmObject = Realms.RealmObject;
+using Pagination = ZalnoFen.Theme.One.Pagination;
 
 
 /// <summary>

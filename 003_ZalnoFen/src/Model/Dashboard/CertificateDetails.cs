@@ -1,7 +1,5 @@
 using Newtonsoft.Json;
 
-using ZalnoFen.Model.Courses;
-
 namespace ZalnoFen.Model.Dashboard
 {
     /// <summary>

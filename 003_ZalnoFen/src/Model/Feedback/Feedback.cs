@@ -1,8 +1,26 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
+using Realms;
 
 namespace ZalnoFen.Model.Feedback
 {
+    /// <summary>
+    /// A survey: its kind and its questions, which AddFeedbackQuestions fills after the questions
+    /// call.
+    /// </summary>
+    public class Feedback : RealmObject
+    {
+        [JsonProperty(PropertyName = "id")]
+        public int Id { get; set; }
+        /// <summary>
+        /// 0 for a course feedback, which the form shows with a heading.
+        /// </summary>
+        [JsonProperty(PropertyName = "type")]
+        public int Type { get; set; }
+        [JsonProperty(PropertyName = "questions")]
+        public IList<Question> questions { get; }
+    }
+
     /// <summary>
     /// OptIn means only members marked JsonProperty are sent, which keeps ValidResponse out of the
     /// payload.

@@ -18,6 +18,8 @@ namespace ZalnoFen.Model.Home
         /// Stored as a plain string; nothing here checks its colour format.
         /// </summary>
         public string BGColor { get; set; }
+        public string Description { get; set; }
+        public string Image { get; set; }
     }
 
     public class ExploreListCategories

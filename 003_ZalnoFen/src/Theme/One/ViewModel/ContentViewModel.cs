@@ -14,8 +14,8 @@ namespace ZalnoFen.Theme.One.ViewModel
     /// </summary>
     public class ContentViewModel : ZalnoFen.ViewModel.BaseViewModel
     {
-        public List<ContentModel> _contentitems { get; set; }
-        public List<ContentModel> ContentItems
+        public List<ExploreCategories> _contentitems { get; set; }
+        public List<ExploreCategories> ContentItems
         {
             get
             {
@@ -35,7 +35,7 @@ namespace ZalnoFen.Theme.One.ViewModel
             {
                 // A local list is filled and assigned only at the end, so a failure leaves the
                 // property untouched.
-                List<ContentModel> _contentitems = new List<ContentModel>( );
+                List<ExploreCategories> _contentitems = new List<ExploreCategories>( );
                 _contentitems.Clear();
                 List<Product> products = CommonUtils.GetInstance().FetchOfflineProductContent(Constants.CONTENT_YOU_MIGHT_LIKE_ID);
                 // The loop ends on the product count, not on i; each pass removes two products, so
@@ -46,8 +46,8 @@ namespace ZalnoFen.Theme.One.ViewModel
                     Product product2 = products[1];
                     // Row names use the count before removal, e.g. 5 products give "First5" then
                     // "First3".
-                    _contentitems.Add(new ContentModel() { Name = "First" + products.Count.ToString( ), list = new System.Collections.Generic.List<SubContent>(){
-                        new SubContent(
+                    _contentitems.Add(new ExploreCategories() { Name = "First" + products.Count.ToString( ), list = new System.Collections.Generic.List<subExploreCategories>(){
+                        new subExploreCategories(
                         ){
                             TitleName=product1.Name,
                             Cource="",
@@ -55,7 +55,7 @@ namespace ZalnoFen.Theme.One.ViewModel
                             Image=product1.PreviewPath,
                             Id=product1.ProductId
                         },
-                         new SubContent(
+                         new subExploreCategories(
                                             ){
                             TitleName=product2.Name,
                             Cource="",

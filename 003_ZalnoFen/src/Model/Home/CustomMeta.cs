@@ -1,0 +1,18 @@
+using Newtonsoft.Json;
+using Realms;
+
+namespace ZalnoFen.Model.Home
+{
+    /// <summary>
+    /// A product's tenant-defined details shown on its overview.
+    /// </summary>
+    public class CustomMeta : RealmObject
+    {
+        [JsonProperty("speciality")]
+        public string Speciality { get; set; }
+        [JsonProperty("courseAccessDuration")]
+        public string CourseAccessDuration { get; set; }
+        [JsonProperty("certificateValidity")]
+        public string CertificateValidity { get; set; }
+    }
+}

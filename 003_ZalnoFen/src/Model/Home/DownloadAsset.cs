@@ -1,0 +1,11 @@
+using Realms;
+
+namespace ZalnoFen.Model.Home
+{
+    /// <summary>
+    /// Registered in the Realm schema; no code reads or writes its values yet.
+    /// </summary>
+    public class DownloadAsset : RealmObject
+    {
+    }
+}
