@@ -125,8 +125,29 @@ namespace Java.Interop
             {
                 args[i] = ToManaged(values[i], parameters[i].ParameterType);
             }
-            object result = Run(() => method.Invoke(peer, args));
-            return result is IJavaObject javaObject ? JniHandles.GetTarget(javaObject.Handle) : result;
+            return ToJavaSide(Run(() => method.Invoke(peer, args)));
+        }
+
+        /// <summary>
+        /// The Java-side value for a .NET one: a bound object gives the Java object it stands for.
+        /// </summary>
+        public static object ToJavaSide(object value)
+        {
+            return value is IJavaObject javaObject ? JniHandles.GetTarget(javaObject.Handle) : value;
+        }
+
+        /// <summary>
+        /// A copy of a Java collection's elements as .NET values (null for a null handle).
+        /// </summary>
+        public static List<T> ReadCollection<T>(IntPtr handle, JniHandleOwnership transfer)
+        {
+            var items = (System.Collections.IEnumerable)JniHandles.GetTarget(handle);
+            List<T> list = items?.Cast<object>().Select(e => (T)ToManaged(e, typeof(T))).ToList();
+            if ((transfer & (JniHandleOwnership.TransferLocalRef | JniHandleOwnership.TransferGlobalRef)) != 0)
+            {
+                JniHandles.DeleteRef(handle);
+            }
+            return list;
         }
 
         /// <summary>
