@@ -3,6 +3,7 @@
 // (first letter's case aside) and signature, its static fields by name. A .NET object that Java holds (a
 // listener) is called through its method whose [Register(name, signature, ...)] matches.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -20,6 +21,7 @@ namespace Java.Interop
         static readonly Dictionary<string, Type> javaTypes = new Dictionary<string, Type>();
         static readonly Dictionary<string, List<Type>> peerTypes = new Dictionary<string, List<Type>>();
         static readonly HashSet<Assembly> scanned = new HashSet<Assembly>();
+        static readonly ConcurrentDictionary<Type, bool> bound = new ConcurrentDictionary<Type, bool>();
         static int assemblyCount;
 
         /// <summary>
@@ -60,6 +62,24 @@ namespace Java.Interop
                 javaTypes.TryGetValue(name, out Type javaType);
                 return GetClass(name, javaType, null);
             }
+        }
+
+        /// <summary>
+        /// Whether a type is (or derives from) a binding of a Java class, whose constructors make the Java object.
+        /// </summary>
+        public static bool IsBound(Type type)
+        {
+            return bound.GetOrAdd(type, t =>
+            {
+                for (; t != typeof(Java.Lang.Object) && t != typeof(Java.Lang.Enum); t = t.BaseType)
+                {
+                    if (t.GetCustomAttribute<RegisterAttribute>(false)?.DoNotGenerateAcw == true)
+                    {
+                        return true;
+                    }
+                }
+                return false;
+            });
         }
 
         public static bool IsInstanceOf(object target, JniClass javaClass)

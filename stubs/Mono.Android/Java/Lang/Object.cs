@@ -11,12 +11,8 @@ namespace Java.Lang
     {
         IntPtr handle;
 
-        // Set for objects made in .NET (listeners and the like): they get a handle the first time Java needs one.
-        readonly bool managedOnly;
-
         public Object()
         {
-            managedOnly = true;
         }
 
         public Object(IntPtr handle, JniHandleOwnership transfer)
@@ -27,11 +23,14 @@ namespace Java.Lang
             }
         }
 
+        /// <summary>
+        /// An object of a type made in .NET (not a bound Java class) gets its handle the first time Java needs one.
+        /// </summary>
         public IntPtr Handle
         {
             get
             {
-                if (handle == IntPtr.Zero && managedOnly)
+                if (handle == IntPtr.Zero && !JavaBridge.IsBound(GetType()))
                 {
                     SetHandle(JniHandles.NewLocalRef(this), JniHandleOwnership.TransferLocalRef);
                 }
