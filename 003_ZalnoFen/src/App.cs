@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using ZalnoFen.Enumerations;
 using ZalnoFen.Model;
-using ZalnoFen.ModelAPIRequest;
 
 namespace ZalnoFen
 {

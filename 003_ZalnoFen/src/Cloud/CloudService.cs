@@ -2,7 +2,6 @@ using System;
 using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
-using System.Web.Services.Description;
 using ZalnoFen.Cloud.Model;
 using ZalnoFen.Model;
 using ZalnoFen.Model.Exam;
@@ -213,7 +212,7 @@ namespace ZalnoFen.Cloud
                 if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && !isFromAccount)
                 {
                     if (await GetRefreshTocken())
-                        response = await client.GetAsync(url);
+                        response = await (taskType == TaskType.PUT ? client.PutAsync(url, content) : taskType == TaskType.POST ? client.PostAsync(url, content) : taskType == TaskType.DELETE ? client.DeleteAsync(url) : client.GetAsync(url));
                     else
                     {
 
@@ -763,13 +762,17 @@ namespace ZalnoFen.Cloud
                         break;
 
                     case TaskType.DELETE:
-                        response = await client.DeleteAsync(url);
+                        response = await httpClient.DeleteAsync(url);
                         break;
                 }
                 if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized)
                 {
                     if (await GetRefreshTocken())
-                        response = await httpClient.GetAsync(url);
+                    {
+                        httpClient.DefaultRequestHeaders.Remove("X-Jwt-Token");
+                        httpClient.DefaultRequestHeaders.Add("X-Jwt-Token", tocken);
+                        response = await (taskType == TaskType.PUT ? httpClient.PutAsync(url, content) : taskType == TaskType.POST ? httpClient.PostAsync(url, content) : taskType == TaskType.DELETE ? httpClient.DeleteAsync(url) : httpClient.GetAsync(url));
+                    }
                     else
                     {
 

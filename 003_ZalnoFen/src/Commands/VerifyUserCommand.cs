@@ -1,6 +1,5 @@
 using System;
 using ZalnoFen.Model;
-using ZalnoFen.Services;
 using ZalnoFen.ViewModel;
 
 namespace ZalnoFen.Commands

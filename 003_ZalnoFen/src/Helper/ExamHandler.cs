@@ -7,7 +7,6 @@ using ZalnoFen.Model;
 using ZalnoFen.Model.Exam;
 using ZalnoFen.Model.Home;
 using ZalnoFen.Model.Manifest;
-using ZalnoFen.Model.Network;
 using ZalnoFen.ViewModel;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -300,7 +299,7 @@ namespace ZalnoFen.Helper
 
         private void ResumeApiCallBack(APIResponseStatus status, string data)
         {
-            if (status == APIResponseStatus.OK)
+            if (status == APIResponseStatus.SUCCESS)
             {
                 SetLastExamIDFromAPIResponse(data);
                 // spinelistofexam[examIndex] is still the item that started this request, because
@@ -610,7 +609,7 @@ namespace ZalnoFen.Helper
                     if (configdata["cmiData"][currentid]["currentData"]["completedPages"] != null)
                     {
                         string completedPages = configdata["cmiData"][currentid]["currentData"]["completedPages"].ToString();
-
+                        _completedpageslist = JsonConvert.DeserializeObject<List<String>>(completedPages);
 
 
                         lmscommitdata.LmsCommit.Data.CurrentData.CompletedPages = _completedpageslist;
@@ -703,7 +702,7 @@ namespace ZalnoFen.Helper
         // get response from API
         private void DynamicApiCallback(APIResponseStatus status, string data)
         {
-            if (status == APIResponseStatus.OK)
+            if (status == APIResponseStatus.SUCCESS)
             {
                 // Only this path sets the flag, so progress is rewritten only when at least one
                 // exam id was newly issued. Resumed exams leave it unchanged.

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
-using ZalnoFen.Model.Assessment;
 using ZalnoFen.Model.Exam;
 using ZalnoFen.Model.Manifest;
 using ZalnoFen.offline;
-using ZalnoFen.offline.Entity;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 

@@ -3,9 +3,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Net;
 using System.Threading;
-using Xamarin.Essentials;
-using ZalnoFen.ApiServices;
-using ZalnoFen.Model.Assessment;
 
 namespace ZalnoFen.Helper
 {

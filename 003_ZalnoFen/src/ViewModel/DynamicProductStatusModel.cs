@@ -5,7 +5,6 @@ using ZalnoFen.Commands;
 using ZalnoFen.Cloud;
 using ZalnoFen.Cloud.Model;
 using Newtonsoft.Json.Linq;
-using ZalnoFen.scorm;
 using ZalnoFen.Model;
 using ZalnoFen.offline;
 namespace ZalnoFen.ViewModel

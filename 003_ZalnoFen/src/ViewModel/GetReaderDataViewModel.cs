@@ -6,7 +6,6 @@ using ZalnoFen.Commands;
 using ZalnoFen.Enumerations;
 using ZalnoFen.Model.Response;
 using Newtonsoft.Json.Linq;
-using ZalnoFen.scorm;
 using ZalnoFen.Model.Home;
 using ZalnoFen.offline;
 

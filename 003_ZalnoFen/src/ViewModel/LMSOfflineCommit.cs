@@ -91,7 +91,7 @@ namespace ZalnoFen.ViewModel
             // Any status other than the two failure values counts as accepted.
             if(response.status != "error" && response.status != "internalError")
             {
-                DBService.GetDB().UpdateLmsCommitAPIStatus(System.Convert.ToInt32(productid), true);
+                DBService.GetDB().UpdateLmsCommitAPIStatus(System.Convert.ToInt32(productid), false);
             }
         }
     }

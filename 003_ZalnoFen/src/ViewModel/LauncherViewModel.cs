@@ -6,7 +6,6 @@ using ZalnoFen.Model;
 using ZalnoFen.Model.Response;
 using ZalnoFen.offline;
 using Newtonsoft.Json;
-using Xamarin.Essentials;
 
 namespace ZalnoFen.ViewModel
 {
@@ -25,7 +24,7 @@ namespace ZalnoFen.ViewModel
         public override async void Execute(ICommands commands)
         {
             // Throws if there is no active account, before any request is made.
-            string autTocken = DBService.GetDB().GetActiveAccount().Tocken;
+            string autTocken = DBService.GetDB().GetActiveAccount().Tocken?.JwtTocken;
             this.command = (LauncherCommand)commands;
             settingsJson = new JsonSerializerSettings
             {

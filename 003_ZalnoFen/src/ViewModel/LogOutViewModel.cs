@@ -31,8 +31,8 @@ namespace ZalnoFen.ViewModel
             App.isLoggedIn = false;
             App.UserName = "";
             PreTocken preToken = new PreTocken();
-            preToken.ID = App.JALLAZOHealthTenantID;
-            preToken.SECRET = App.JALLAZOHealthSecretKey;
+            preToken.ID = App.IPCHealthTenantID;
+            preToken.SECRET = App.IPCHealthSecretKey;
             settingsJson = new Newtonsoft.Json.JsonSerializerSettings
             {
                 NullValueHandling = NullValueHandling.Ignore,

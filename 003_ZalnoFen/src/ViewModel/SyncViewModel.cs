@@ -12,7 +12,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Threading.Tasks;
 using ZalnoFen.Theme.One;
-using Xamarin.Essentials;
 
 namespace ZalnoFen.ViewModel
 {
@@ -869,7 +868,7 @@ namespace ZalnoFen.ViewModel
                         {
                             var subscribedProducts = JsonConvert.DeserializeObject<List<SubscribedProductStatus>>(JObject.Parse(data)["products"].ToString(), _settings);
                             var assignments = new List<Assignment>();
-                            var products = new List<Product>();
+                            products = new List<Product>();
                             foreach (var item in subscribedProducts)
                             {
                                 var prod1 = DBService.GetDB().GetProduct(item.ProductId);
@@ -947,7 +946,7 @@ namespace ZalnoFen.ViewModel
         /// </summary>
         private void SetSyncStatus(ResponseType responseType, APIResponseStatus status)
         {
-            SyncStatus syncStatus = status == APIResponseStatus.SUCCESS ? SyncStatus.SUCCESS : SyncStatus.ERROR;
+            SyncStatus syncStatus = status == APIResponseStatus.SUCCESS ? SyncStatus.SUCCESS : SyncStatus.FAILED;
             switch (responseType)
             {
                 case ResponseType.ALL_PRODUCTS:

@@ -296,7 +296,7 @@ namespace ZalnoFen.offline
                     // An enrolment that is not cancelled replaces any cached assignment with the
                     // same product and start time. A cancelled one leaves those assignments in
                     // place.
-                    if (enrolment.Status != (int)Constants.EnumStatus.CANCELLED)
+                    if (enrolment.Status != (int)EnrolmentType.UNENROLLED)
                     {
                         // This runs inside the same write as the Add above, so the enrolment and
                         // the removal of its matching assignments commit together or not at all.
@@ -432,7 +432,7 @@ namespace ZalnoFen.offline
                             // below.
                             if (excludeopen)
                             {
-                                if (product.AccessType == (int)Constants.EnumAccessType.SELECTED_ON_OPEN || product.AccessType == (int)Constants.EnumAccessType.SELECTED_ON_OPEN_WITH_LIMIT_TO_ASSIGNED_USERS)
+                                if (product.AccessType == (int)AccessType.OPEN_ACCESS || product.AccessType == (int)AccessType.OPEN_SELECTIVE_ACCESS)
                                 {
                                     continue;
                                 }
@@ -580,13 +580,13 @@ namespace ZalnoFen.offline
             }
             using (var transaction = realm.BeginWrite())
             {
-                // READ adds the id only if it is absent, so the list holds no duplicates. UNREAD
+                // READ adds the id only if it is absent, so the list holds no duplicates. DOWNLOAD
                 // removes it only if present. Any other status leaves the list unchanged.
                 if (status == Status.READ && !user.OfflineContentIds.Contains(id))
                 {
                     user.OfflineContentIds.Add(id);
                 }
-                else if (status == Status.UNREAD && user.OfflineContentIds.Contains(id))
+                else if (status == Status.DOWNLOAD && user.OfflineContentIds.Contains(id))
                 {
                     user.OfflineContentIds.Remove(id);
                 }

@@ -146,7 +146,7 @@ namespace ZalnoFen.offline {
     public List<Product> GetDownloadedProducts() {
       var products = new List<Product>();
       var realmInstance = Realm.GetInstance();
-      products = realmInstance.All<Product>().Where(item => item.DownloadStatus == (int)Constants.Completed && item.TenantId == App.TenantID).ToList();
+      products = realmInstance.All<Product>().Where(item => item.DownloadStatus == (int)Status.READ && item.TenantId == App.TenantID).ToList();
       var downloadQueueItems = FetchDownloadQueueItems();
       // Queued items are added after completed downloads, so the list holds finished ones first.
       foreach (var item in downloadQueueItems) {
@@ -227,7 +227,7 @@ namespace ZalnoFen.offline {
       // reflects the server's instant rather than being reinterpreted as device local time.
       var serverDateTime = DateTime.Parse(serverTime, null, System.Globalization.DateTimeStyles.RoundtripKind);
       //explicit conversion of date to be "q=updatedTime>=1652167937"
-      if (type == ResponseType.CATEGORIES || type == ResponseType.USER_ASSIGNMENTS || type == ResponseType.SURVEY_ASSIGNMENTS || type == ResponseType.ENROLLMENT_ASSIGNMENT || type == ResponseType.LIB_ASSIGNMENTS) {
+      if (type == ResponseType.CATEGORIES || type == ResponseType.USER_ASSIGNMENTS || type == ResponseType.SURVEY_ASSIGNMENTS || type == ResponseType.ENROLLMENT_ASSIGNMENT || type == ResponseType.LIB_ASSIGNMENTS || type == ResponseType.SUBSCRIBED_ASSIGNMENTS) {
         // These feeds take a filter of whole seconds, e.g. "q=updatedTime>=1652167937"; every
         // other feed gets milliseconds, so the two forms must not be swapped.
         syncTime = "q=updatedTime>=" + new DateTimeOffset(serverDateTime).ToUnixTimeSeconds().ToString();
@@ -299,7 +299,7 @@ namespace ZalnoFen.offline {
 
           // Enrollment sub-types are stored with the ENROLLMENT type; others keep their incoming
           // type.
-          assignment.Type = assignment.subType == "ENROLLMENT" ? (int)AssignmentType.ENROLLMENT : assignment.Type;
+          assignment.Type = assignment.subType == "ENROLLMENT" ? (int)AssignmentType.ENROLLMENT_ASSIGNMENT : assignment.Type;
 
           foreach (var item in assignment.AssignmentActivity) {
             // Dependent assignments found in activities are stored as their own records, replacing
@@ -312,7 +312,7 @@ namespace ZalnoFen.offline {
           }
 
           if (assignmentDB == null) {
-            var id = realmDB.All<Category>().Count() + 1;
+            var id = realmDB.All<Assignment>().Count() + 1;
             assignment.Order = id;
           }
           else {
@@ -462,9 +462,8 @@ namespace ZalnoFen.offline {
       // ASSIGNED_TO_ME here is the plain total, without the date filter that
       // FetchAssignmentsPostTenDays applies to that card type.
       summarydetails.Add(CourseCardTypes.ASSIGNED_TO_ME, allAssignments.Count);
-      // Enum values 1 to 5 get a zero count; ASSIGNED_TO_ME alone is seeded with the total, so
-      // this relies on it not being one of those five values.
-      for (int i = 1; i < 6; i++) { summarydetails.Add((CourseCardTypes)i, 0); }
+      // Enum values 0 to 4 get a zero count; ASSIGNED_TO_ME (5) alone is seeded with the total.
+      for (int i = 0; i < 5; i++) { summarydetails.Add((CourseCardTypes)i, 0); }
 
       for (var i = 0; i < allAssignments.Count; i++) {
         if (!string.Equals(allAssignments[i].LastAttemptStatus, "NOT_ATTEMPTED", StringComparison.OrdinalIgnoreCase)) {
@@ -531,7 +530,7 @@ namespace ZalnoFen.offline {
       var product = realm.Find<Product>(productId);
       // Unknown products report the not-started download state.
       if (product == null) {
-        return (int)Constants.NotStarted;
+        return (int)Status.DOWNLOAD;
       }
       return product.DownloadStatus;
     }

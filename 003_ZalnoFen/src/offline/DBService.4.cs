@@ -6,14 +6,8 @@ using System.Linq;
 using ZalnoFen.Helper;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using Realms.Sync;
-using Xamarin.Essentials;
 using ZalnoFen.com.dorvanor.reader.models;
 using ZalnoFen.Model;
-using ZalnoFen.Model.Cordova;
-using ZalnoFen.interfaces;
-using ZalnoFen.Triggers;
-using ZalnoFen.Enums;
 
 namespace ZalnoFen.offline
 {
@@ -107,7 +101,7 @@ namespace ZalnoFen.offline
                 if (product != null)
                 {
                     var productAssignments = GetChildAssignments(product);
-                    foreach (var assg in assignments)
+                    foreach (var assg in productAssignments)
                     {
                         product.Assignments.Add(assg);
                     }
@@ -273,7 +267,7 @@ namespace ZalnoFen.offline
                 {
                     // Product download states are reset inside the same transaction that empties
                     // the queue, so the two never disagree after a commit.
-                    GetProduct(item.Id).DownloadStatus = (int)DownloadStatusEnum.DownloadStatus.NOTSTARTED;
+                    GetProduct(item.Id).DownloadStatus = (int)Enumerations.Status.DOWNLOAD;
                 }
                 realm.RemoveAll<DownloadQueue>();
                 trans.Commit();
@@ -290,13 +284,13 @@ namespace ZalnoFen.offline
                     var product = GetProduct(item.Id);
                     // Running or paused items end up paused; every other queued item is set back
                     // to queued.
-                    if (product.DownloadStatus == (int)DownloadStatusEnum.DownloadStatus.RUNNING || product.DownloadStatus == (int)DownloadStatusEnum.DownloadStatus.RUNNING || product.DownloadStatus == (int)DownloadStatusEnum.DownloadStatus.PAUSED)
+                    if (product.DownloadStatus == (int)Enumerations.Status.DOWNLOADING || product.DownloadStatus == (int)Enumerations.Status.DOWNLOADING || product.DownloadStatus == (int)Enumerations.Status.PAUSED)
                     {
-                        product.DownloadStatus = (int)DownloadStatusEnum.DownloadStatus.PAUSED;
+                        product.DownloadStatus = (int)Enumerations.Status.PAUSED;
                     }
                     else
                     {
-                        product.DownloadStatus = (int)DownloadStatusEnum.DownloadStatus.QUEUED;
+                        product.DownloadStatus = (int)Enumerations.Status.WAITING;
                     }
                 }
                 trans.Commit();
@@ -329,7 +323,7 @@ namespace ZalnoFen.offline
             {
                 item.RetryCount += 1;
                 item.QueueOrder = queue;
-                product.DownloadStatus = (int)DownloadStatusEnum.DownloadStatus.QUEUED;
+                product.DownloadStatus = (int)Enumerations.Status.WAITING;
                 trans.Commit();
             }
         }
@@ -462,7 +456,7 @@ namespace ZalnoFen.offline
                     }
                     if (!isPageIdExist)
                     {
-                        assignment.ExamTestInstance.Add(new ExamTestInstance() { PageId = pageId, ExamData = examData });
+                        assignment.ExamTestInstance.Add(new Model.ExamTestInstance() { PageId = pageId, ExamData = examData });
                     }
 
                     trans.Commit();
@@ -582,7 +576,7 @@ namespace ZalnoFen.offline
 
         public AppUpdateStatus GetAppUpdateStatus()
         {
-            return Realm.GetInstance().Find<AppUpdateStatus>("talnonia");
+            return Realm.GetInstance().Find<AppUpdateStatus>("ipchealth");
         }
     }
 }

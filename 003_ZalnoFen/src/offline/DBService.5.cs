@@ -74,10 +74,10 @@ namespace ZalnoFen.offline
                 // independent. This one puts it in progress whenever feedback is still due.
                 // Otherwise it must have been attempted, be current, and be either incomplete, an
                 // audio/video/ebook item, or have attempts left.
-                if ((CommonUtils.GetInstance().IsFeedbackSubmitStatusNeeded(assignedAssignments[index], false)) || (!(string.Equals(assignedAssignments[index].LastAttemptStatus, "NOT_ATTEMPTED", StringComparison.OrdinalIgnoreCase)) && ((string.Equals(assignedAssignments[index].LastAttemptStatus, "IN_COMPLETE", StringComparison.OrdinalIgnoreCase) || assignedAssignments[index].ProductType.Equals(ProductType.AUDIO.ToString().ToLower()) || assignedAssignments[index].ProductType.Equals(ProductType.VIDEO.ToString().ToLower()) || assignedAssignments[index].ProductType.Equals(ProductType.EBOOK.ToString().ToLower()) || assignedAssignments[index].LastAttempt < assignedAssignments[index].AttemptLimit)) && AssignmentHelper.GetAssignmentTime(assignedAssignments[index]) == AssignmentTime.CURRENT))
+                if ((CommonUtils.GetInstance().IsFeedbackSubmitStatusNeeded(assignedAssignments[index], false)) || (!(string.Equals(assignedAssignments[index].LastAttemptStatus, "NOT_ATTEMPTED", StringComparison.OrdinalIgnoreCase)) && ((string.Equals(assignedAssignments[index].LastAttemptStatus, "IN_COMPLETE", StringComparison.OrdinalIgnoreCase) || assignedAssignments[index].ProductType.Equals(ProductType.AUDIO.ToString().ToLower()) || assignedAssignments[index].ProductType.Equals(ProductType.VIDEO.ToString().ToLower()) || assignedAssignments[index].ProductType.Equals(ProductType.EBOOK.ToString().ToLower()) || assignedAssignments[index].LastAttempt < assignedAssignments[index].AttemptLimit)) && AssignmentHelper.GetAssignmentTime(assignedAssignments[index]) == AssignmentTime.PRESENT))
                     cardAssignmentsdictionary[CourseCardTypes.IN_COMPLETE].Add(assignedAssignments[index]);
 
-                if (string.Equals(assignedAssignments[index].ProductStatus, "NOT_ATTEMPTED", StringComparison.OrdinalIgnoreCase) && AssignmentHelper.GetAssignmentTime(assignedAssignments[index]) == AssignmentTime.CURRENT)
+                if (string.Equals(assignedAssignments[index].ProductStatus, "NOT_ATTEMPTED", StringComparison.OrdinalIgnoreCase) && AssignmentHelper.GetAssignmentTime(assignedAssignments[index]) == AssignmentTime.PRESENT)
                     cardAssignmentsdictionary[CourseCardTypes.NOT_ATTEMPTED].Add(assignedAssignments[index]);
 
                 // Finished results count as completed only once no feedback is pending. While
@@ -294,7 +294,7 @@ namespace ZalnoFen.offline
                     // same primary key rather than throwing on a duplicate.
                     _realm.Add(status, update: true);
                     if (existingTrainingPlan != null)
-                        existingTrainingPlan.Report = old_status;
+                        existingTrainingPlan.Report = status;
                 });
             }
             catch (Exception ex)
@@ -398,7 +398,7 @@ namespace ZalnoFen.offline
                         assignment.LastAttemptStatus = newData.LastAttemptStatus;
                         assignment.ProductStatus = newData.ProductStatus;
                         assignment.LastAttempt = newData.Attempt;
-                        assignment.CourseStatus = assignment.CourseStatus;
+                        assignment.CourseStatus = newData.CourseStatus;
 
                         // update at an assignmentactivity level
                         for (int assActIndex = 0; assActIndex < assignment.AssignmentActivity.Count; assActIndex++)
@@ -458,7 +458,7 @@ namespace ZalnoFen.offline
                     // A tenant is kept only if its trimmed id, wrapped in dashes, occurs in the
                     // supported list. For example, id " 12 " is checked as "-12-". The dashes stop
                     // one id matching inside a longer one.
-                    if (App.JALLAZOHealthSupportingTenants.Contains("-" + tempTenant.TenantId.Trim()+ "-"))
+                    if (App.IPCHealthSupportingTenants.Contains("-" + tempTenant.TenantId.Trim()+ "-"))
                     {
                         // The personal tenant is kept only for the forgot-password flow.
                         if (!(tempTenant.TenantId.Trim() == App.Personal_TenantId) || forgotPassword)

@@ -5,15 +5,11 @@ using Realms;
 using System.Linq;
 using ZalnoFen.Model;
 using System.Web;
-using Xamarin.Essentials;
-using static ZalnoFen.Enumerations;
+using ZalnoFen.Enumerations;
 using System.Net.Http;
 using System.IO.Compression;
 using ZalnoFen.Model.Home;
 using ZalnoFen.Model.Response;
-using static ZalnoFen.offline.OfflineUtils;
-using ZalnoFen.Model.ILT;
-using ZalnoFen.Model.TC;
 
 namespace ZalnoFen.offline
 {
@@ -66,7 +62,7 @@ namespace ZalnoFen.offline
             {
                 List<Product> downloading = new List<Product>();
                 Realm realm = Realm.GetInstance();
-                downloading = realm.All<Product>().Where(item => item.DownloadStatus == (int)Enumerations.DownloadStatus.DOWNLOADING).ToList();
+                downloading = realm.All<Product>().Where(item => item.DownloadStatus == (int)Enumerations.Status.DOWNLOADING).ToList();
                 // Returns early so that no write transaction is opened when nothing needs
                 // changing.
                 if (downloading.Count == 0)
@@ -79,7 +75,7 @@ namespace ZalnoFen.offline
                 {
                     foreach (Product data in downloading)
                     {
-                        data.DownloadStatus = (int)Enumerations.DownloadStatus.NOT_STARTED;
+                        data.DownloadStatus = (int)Enumerations.Status.DOWNLOAD;
                     }
                     tr.Commit();
                 }
@@ -275,7 +271,7 @@ namespace ZalnoFen.offline
             List<ProductCollection> dataToReturn = new List<ProductCollection>();
             foreach (ProductCollection productcollection in data)
             {
-                Assignment assignment = ZalnoFen.Helper.AssignmentHelper.GetAssignmentForProductUnderTrainingProgram(productcollection.ProductId, productcollection.CollectionId, sessionName);
+                Assignment assignment = GetAssignmentForProductUnderTrainingProgram(productcollection.ProductId, productcollection.CollectionId, sessionName, 0);
                 if ((assignment != null && assignment.AssignmentNumber != -1) || sessionName == null)
                     dataToReturn.Add(productcollection);
             }
@@ -312,7 +308,7 @@ namespace ZalnoFen.offline
                     completed--;
                     continue;
                 }
-                Assignment assignment = ZalnoFen.Helper.AssignmentHelper.GetAssignmentForProductUnderTrainingProgram(product.ProductId, trainingPlanProducts.CollectionId, sessionName, trainingPlanid);
+                Assignment assignment = GetAssignmentForProductUnderTrainingProgram(product.ProductId, trainingPlanProducts.CollectionId, sessionName, trainingPlanid);
                 if (assignment != null && assignment.AssignmentNumber != -1)
                 {
                     if (!string.Equals(assignment.ProductStatus, CourseStatus.COMPLETE, StringComparison.OrdinalIgnoreCase) &&
@@ -379,7 +375,7 @@ namespace ZalnoFen.offline
                     completed--;
                     continue;
                 }
-                Assignment assignment = ZalnoFen.Helper.AssignmentHelper.GetAssignmentForProductUnderTrainingProgram(product.ProductId, productcollection.CollectionId, sessionName);
+                Assignment assignment = GetAssignmentForProductUnderTrainingProgram(product.ProductId, productcollection.CollectionId, sessionName, 0);
                 if (assignment != null && assignment.AssignmentNumber != -1)
                 {
                     if (!string.Equals(assignment.ProductStatus, CourseStatus.COMPLETE, StringComparison.OrdinalIgnoreCase) &&
@@ -416,7 +412,7 @@ namespace ZalnoFen.offline
                 var product = GetProduct(productcollection.ProductId);
                 if (product != null)
                 {
-                    Assignment assignment = ZalnoFen.Helper.AssignmentHelper.GetAssignmentForProductUnderTrainingProgram(product.ProductId, productcollection.CollectionId, sessionName);
+                    Assignment assignment = GetAssignmentForProductUnderTrainingProgram(product.ProductId, productcollection.CollectionId, sessionName, 0);
                     if (assignment != null && assignment.AssignmentNumber != -1)
                     {
                         if (string.Equals(assignment.ProductStatus, CourseStatus.COMPLETE, StringComparison.OrdinalIgnoreCase) ||

@@ -48,7 +48,7 @@ namespace ZalnoFen.offline
 
                     // A training plan id of 0 makes the lookup ignore the plan and match on
                     // program, product and session only.
-                    Assignment assignment = AssignmentHelper.GetAssignmentForProductUnderTrainingProgram(productDetails.ProductId, tpProduct.CollectionId, sessionName, 0);
+                    Assignment assignment = GetAssignmentForProductUnderTrainingProgram(productDetails.ProductId, tpProduct.CollectionId, sessionName, 0);
                     // An AssignmentNumber of -1 is treated the same as no assignment, so the
                     // prerequisite counts as not started.
                     if (assignment != null && assignment.AssignmentNumber != -1)
@@ -113,7 +113,7 @@ namespace ZalnoFen.offline
 
 
 
-                        Assignment assignment = AssignmentHelper.GetAssignmentForProductUnderTrainingProgram(productDetails.ProductId, tpProduct.CollectionId, sessionName, 0);
+                        Assignment assignment = GetAssignmentForProductUnderTrainingProgram(productDetails.ProductId, tpProduct.CollectionId, sessionName, 0);
                         if (assignment != null && assignment.AssignmentNumber != -1)
                         {
                             if (!string.Equals(assignment.ProductStatus, "COMPLETE", StringComparison.OrdinalIgnoreCase) &&
@@ -409,7 +409,7 @@ namespace ZalnoFen.offline
             for (int i = 0; i < Assignments.Count; i++)
             {
 
-                if (AssignmentHelper.GetAssignmentTime(Assignments[i]) == AssignmentTime.ONGOING)
+                if (AssignmentHelper.GetAssignmentTime(Assignments[i]) == AssignmentTime.PRESENT)
                 {
                     if (!string.Equals(Assignments[i].ProductStatus, "COMPLETED", StringComparison.OrdinalIgnoreCase))
                     {
@@ -446,7 +446,7 @@ namespace ZalnoFen.offline
 
             for (int i = 0; i < Assignments.Count; i++)
             {
-                if (AssignmentHelper.GetAssignmentTime(Assignments[i]) == AssignmentTime.ONGOING)
+                if (AssignmentHelper.GetAssignmentTime(Assignments[i]) == AssignmentTime.PRESENT)
                 {
                     assignmentTabs[SurveyAssignmentTabs.Ongoing].Add(Assignments[i]);
                 }
@@ -507,20 +507,20 @@ namespace ZalnoFen.offline
             {
 
                 // Status values not named in these checks pass the filter but land in no tab.
-                if (Assignments[i].Status == (int)EnrollmentStatus.ENROLLMENT_OPEN || Assignments[i].Status == (int)EnrollmentStatus.ENROLLMENT_NOT_STARTED_YET)
+                if (Assignments[i].Status == (int)EnrolmentType.OPEN || Assignments[i].Status == (int)EnrolmentType.PENDING)
 
                 {
                     assignmentTabs[EnrollmentAssignmentTabs.Open].Add(Assignments[i]);
                 }
-                if (Assignments[i].Status == (int)EnrollmentStatus.ENROLLED)
+                if (Assignments[i].Status == (int)EnrolmentType.ENROLLED)
                 {
                     assignmentTabs[EnrollmentAssignmentTabs.Enrolled].Add(Assignments[i]);
                 }
-                if (Assignments[i].Status == (int)EnrollmentStatus.WAITLISTED)
+                if (Assignments[i].Status == (int)EnrolmentType.WAITLIST)
                 {
                     assignmentTabs[EnrollmentAssignmentTabs.Waitlisted].Add(Assignments[i]);
                 }
-                if (Assignments[i].Status == (int)EnrollmentStatus.REJECTED)
+                if (Assignments[i].Status == (int)EnrolmentType.REJECTED)
                 {
                     assignmentTabs[EnrollmentAssignmentTabs.Rejected].Add(Assignments[i]);
                 }
@@ -649,12 +649,12 @@ namespace ZalnoFen.offline
 
                         {
                             enrollmentItem.EnrolledUserCount = enrollmentItem.EnrolledUserCount + 1;
-                            enrollmentItem.Status = (int)EnrollmentStatus.ENROLLED;
+                            enrollmentItem.Status = (int)EnrolmentType.ENROLLED;
                         }
                         else
                         {
 
-                            enrollmentItem.Status = (int)EnrollmentStatus.WAITLISTED;
+                            enrollmentItem.Status = (int)EnrolmentType.WAITLIST;
                         }
 
 
@@ -666,12 +666,12 @@ namespace ZalnoFen.offline
 
                         // The count drops only when the user held a seat, so withdrawing from the
                         // waitlist leaves it as it is.
-                        if (enrollmentItem.Status == (int)EnrollmentStatus.ENROLLED)
+                        if (enrollmentItem.Status == (int)EnrolmentType.ENROLLED)
                         {
                             enrollmentItem.EnrolledUserCount = enrollmentItem.EnrolledUserCount - 1;
 
                         }
-                        enrollmentItem.Status = (int)EnrollmentStatus.ENROLLMENT_OPEN;
+                        enrollmentItem.Status = (int)EnrolmentType.OPEN;
 
 
 
@@ -719,7 +719,7 @@ namespace ZalnoFen.offline
             ((item.Status == 1) || (item.Status == 2)) &&
               (((item.IsUnEnrollment && item.UnEnrollmentAvailableTill >= CurrentTime) || (!item.IsUnEnrollment && (item.EndAt >= CurrentTime)))
                 && item.ProductId == ProductId)
-            )).ToList<Enrolments>(); ;
+            )).Where(item => item.ProductId == ProductId).ToList<Enrolments>(); ;
 
 
 
@@ -732,20 +732,20 @@ namespace ZalnoFen.offline
             for (int i = 0; i < Assignments.Count; i++)
             {
 
-                if (Assignments[i].Status == (int)EnrollmentStatus.ENROLLMENT_OPEN || Assignments[i].Status == (int)EnrollmentStatus.ENROLLMENT_NOT_STARTED_YET)
+                if (Assignments[i].Status == (int)EnrolmentType.OPEN || Assignments[i].Status == (int)EnrolmentType.PENDING)
 
                 {
                     assignmentTabs[EnrollmentAssignmentTabs.Open].Add(Assignments[i]);
                 }
-                if (Assignments[i].Status == (int)EnrollmentStatus.ENROLLED)
+                if (Assignments[i].Status == (int)EnrolmentType.ENROLLED)
                 {
                     assignmentTabs[EnrollmentAssignmentTabs.Enrolled].Add(Assignments[i]);
                 }
-                if (Assignments[i].Status == (int)EnrollmentStatus.WAITLISTED)
+                if (Assignments[i].Status == (int)EnrolmentType.WAITLIST)
                 {
                     assignmentTabs[EnrollmentAssignmentTabs.Waitlisted].Add(Assignments[i]);
                 }
-                if (Assignments[i].Status == (int)EnrollmentStatus.REJECTED)
+                if (Assignments[i].Status == (int)EnrolmentType.REJECTED)
                 {
                     assignmentTabs[EnrollmentAssignmentTabs.Rejected].Add(Assignments[i]);
                 }

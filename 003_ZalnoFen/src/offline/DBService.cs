@@ -10,8 +10,6 @@ using ZalnoFen.Helper;
 using ZalnoFen.Model.Exam;
 using ZalnoFen.Model.Home;
 using ZalnoFen.Model.Dashboard;
-using Xamarin.Essentials;
-using ZalnoFen.CustomExceptions;
 
 namespace ZalnoFen.offline
 {
@@ -219,7 +217,7 @@ namespace ZalnoFen.offline
 			{
 				using (var trans = realm.BeginWrite())
 				{
-					realm.Add(new Account(App.TalnoNiaTenantID, AccountLinkStatus.Unlinked, AccountType.Institution, true),true);
+					realm.Add(new Account(App.IPCHealthTenantID, AccountLinkStatus.Unlinked, AccountType.Institution, true),true);
 					realm.Add(new Account(App.IXBELIX_TenantId, AccountLinkStatus.Unlinked, AccountType.IXBELIX, false), true);
 					realm.Add(new Account(App.Personal_TenantId, AccountLinkStatus.Unlinked, AccountType.Personal, false), true);
 

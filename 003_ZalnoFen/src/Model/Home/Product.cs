@@ -1,4 +1,4 @@
-using ZalnoFen.Utility;
+using ZalnoFen.JsonConverters;
 using Newtonsoft.Json;
 using Realms;
 using System;

@@ -1,6 +1,5 @@
 using ZalnoFen.com.dorvanor.components;
 using ZalnoFen.com.dorvanor.models;
-using ZalnoFen.com.dorvanor.net;
 using ZalnoFen.com.dorvanor.reader.models;
 using ZalnoFen.com.dorvanor.reader.patformComponents;
 using ZalnoFen.com.dorvanor.services;
@@ -106,7 +105,7 @@ namespace ZalnoFen.com.dorvanor.reader
 
         public void Launch(String sampleData = null)
         {
-            startTick = (DateTime.Now.Millisecond);
+            startTick = (Environment.TickCount);
             LoadManifest(sampleData);
         }
         /// <summary>
@@ -575,11 +574,11 @@ namespace ZalnoFen.com.dorvanor.reader
                             {
                                 ExamPageIDList.Add(spine1.NavigationId);
                                 spine1.ExamID = GetExamIDBasedOnPageID(spine1.NavigationId);
-                                if (ExamList.ContainsKey(spine.NavigationId))
+                                if (ExamList.ContainsKey(spine1.NavigationId))
                                 {
-                                    if (JsonConvert.DeserializeObject<TestInstanceExamData>(ExamList[spine.NavigationId], settingsJson).testInstance.testStatus.Equals("completed", StringComparison.InvariantCultureIgnoreCase))
+                                    if (JsonConvert.DeserializeObject<TestInstanceExamData>(ExamList[spine1.NavigationId], settingsJson).testInstance.testStatus.Equals("completed", StringComparison.InvariantCultureIgnoreCase))
                                     {
-                                        spine.IsReadTest = true;
+                                        spine1.IsReadTest = true;
                                     }
                                 }
                             }
@@ -595,11 +594,11 @@ namespace ZalnoFen.com.dorvanor.reader
                                     {
                                         ExamPageIDList.Add(spine2.NavigationId);
                                         spine2.ExamID = GetExamIDBasedOnPageID(spine2.NavigationId);
-                                        if (ExamList.ContainsKey(spine.NavigationId))
+                                        if (ExamList.ContainsKey(spine2.NavigationId))
                                         {
-                                            if (JsonConvert.DeserializeObject<TestInstanceExamData>(ExamList[spine.NavigationId], settingsJson).testInstance.testStatus.Equals("completed", StringComparison.InvariantCultureIgnoreCase))
+                                            if (JsonConvert.DeserializeObject<TestInstanceExamData>(ExamList[spine2.NavigationId], settingsJson).testInstance.testStatus.Equals("completed", StringComparison.InvariantCultureIgnoreCase))
                                             {
-                                                spine.IsReadTest = true;
+                                                spine2.IsReadTest = true;
                                             }
                                         }
                                     }
@@ -777,11 +776,11 @@ namespace ZalnoFen.com.dorvanor.reader
                 commitPayLoad.ProductStatus.Product.MaxScore = int.Parse(launcherData.ReaderConfig.cmiData.CMICORESCOREMAX);
                 commitPayLoad.ProductStatus.Product.MinScore = launcherData.ReaderConfig.cmiData.CMISTUDENT_DATAMASTERY_SCORE;
             }
-            launcherData.ReaderConfig.cmiData.UpdatedTime = DateTime.Now.ToString("yyyy-MM-ddThh:mm:ss.sssZ");
+            launcherData.ReaderConfig.cmiData.UpdatedTime = CommonUtils.GetInstance().GetCurrentUtcZone();
             launcherData.ReaderConfig.cmiData.CurrentData.CurrentPage = iteamIndex;
             launcherData.ReaderConfig.readPercentage = CalculateReadPercentage().ToString();
 
-            commitPayLoad.ProductStatus.Sco.duration = (DateTime.Now.Millisecond - startTick);
+            commitPayLoad.ProductStatus.Sco.duration = (Environment.TickCount - startTick);
             commitPayLoad.ProductStatus.Product.RawScore = launcherData.ReaderConfig.cmiData.CMICORESCORERAW;
             commitPayLoad.ProductStatus.Product.Status = launcherData.ReaderConfig.cmiData.CMICORELESSON_STATUS;
             commitPayLoad.ProductStatus.Product.ReadPercentage = launcherData.ReaderConfig.readPercentage;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using ZalnoFen.Cloud;
 using ZalnoFen.Commands;
 using ZalnoFen.com.dorvanor.factory;
-using ZalnoFen.Common;
 using ZalnoFen.Enumerations;
 using ZalnoFen.Helper;
 using ZalnoFen.offline;
