@@ -1,0 +1,70 @@
+// A stand-in for the LMS backend: the content server for launcher and download URLs (ICF package, PDF).
+using System;
+using System.IO;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
+
+namespace LmsServer
+{
+    /// <summary>
+    /// Every ICF product is served from data/course (unpacked under /content/{id}/, zipped at
+    /// /files/{id}/course.zip); every other product and every certificate is data/sample.pdf.
+    /// </summary>
+    public static class FileEndpoints
+    {
+        public static void Map(WebApplication app, ServerState state)
+        {
+            app.MapGet("/content/{productId:int}/{**path}", (int productId, string path) =>
+            {
+                lock (state.Sync)
+                {
+                    var product = state.Product(productId);
+                    if (product == null || Wire.S(product, "contentType") != "icf")
+                    {
+                        return Wire.Error(404, "NOT_FOUND", "No content for product " + productId + ".");
+                    }
+                }
+                string root = Path.GetFullPath(Path.Combine(state.DataDirectory, "course")) + Path.DirectorySeparatorChar;
+                string file = Path.GetFullPath(Path.Combine(root, path ?? ""));
+                if (!file.StartsWith(root, StringComparison.Ordinal) || !File.Exists(file))
+                {
+                    return Wire.Error(404, "NOT_FOUND", "No file " + path + ".");
+                }
+                string type = file.EndsWith(".json") ? "application/json" : file.EndsWith(".html") ? "text/html; charset=utf-8" : "application/octet-stream";
+                return Results.File(File.ReadAllBytes(file), type);
+            });
+
+            app.MapGet("/files/{productId:int}/course.zip", (int productId) =>
+            {
+                lock (state.Sync)
+                {
+                    var product = state.Product(productId);
+                    return product == null || Wire.S(product, "contentType") != "icf"
+                        ? Wire.Error(404, "NOT_FOUND", "No package for product " + productId + ".")
+                        : Results.File(state.CoursePackage(), "application/zip", "course.zip");
+                }
+            });
+
+            app.MapGet("/files/{productId:int}/book.pdf", (int productId) =>
+            {
+                lock (state.Sync)
+                {
+                    return state.Product(productId) == null ? Wire.Error(404, "NOT_FOUND", "No file for product " + productId + ".") : Pdf(state);
+                }
+            });
+
+            app.MapGet("/files/certificates/{id:int}.pdf", (int id) => Pdf(state));
+        }
+
+        public static string FileUrl(ServerState state, System.Text.Json.Nodes.JsonNode product)
+        {
+            int id = Wire.I(product, "id");
+            return Wire.S(product, "contentType") == "icf" ? state.BaseUrl + "/files/" + id + "/course.zip" : state.BaseUrl + "/files/" + id + "/book.pdf";
+        }
+
+        private static IResult Pdf(ServerState state)
+        {
+            return Results.File(File.ReadAllBytes(Path.Combine(state.DataDirectory, "sample.pdf")), "application/pdf", "book.pdf");
+        }
+    }
+}
