@@ -1,8 +1,6 @@
 using System;
 
 using Android.Util;
-using Com.Pdftron.Pdf;
-using Com.Pdftron.Pdf.Model;
 using JavaObject = Java.Lang.Object;
 
 namespace pdftron.PDF
