@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace Realms
 {
-    public class Realm : IDisposable
+    public class Realm
     {
         private static readonly object StoreLock = new object();
         private static readonly Dictionary<Type, List<RealmObjectBase>> Store = new Dictionary<Type, List<RealmObjectBase>>();
@@ -109,10 +109,6 @@ namespace Realms
         public Transaction BeginWrite()
         {
             return new Transaction();
-        }
-
-        public void Dispose()
-        {
         }
 
         private static T FindByKey<T>(object key) where T : RealmObjectBase
