@@ -12,6 +12,8 @@ namespace Android.Views
     {
         readonly List<MenuItem> items = new List<MenuItem>();
 
+        internal event System.Action Changed;
+
         public Menu(Context context)
         {
             Context = context;
@@ -27,14 +29,23 @@ namespace Android.Views
 
         public IMenuItem GetItem(int index) => items[index];
 
-        public void RemoveItem(int id) => items.RemoveAll(i => i.ItemId == id);
+        public void RemoveItem(int id)
+        {
+            items.RemoveAll(i => i.ItemId == id);
+            Changed?.Invoke();
+        }
 
-        public void Clear() => items.Clear();
+        public void Clear()
+        {
+            items.Clear();
+            Changed?.Invoke();
+        }
 
         public MenuItem Add(int id, string title)
         {
             var item = new MenuItem(id, title);
             items.Add(item);
+            Changed?.Invoke();
             return item;
         }
 

@@ -9,7 +9,7 @@ namespace Android.Views
         public Window(Context context)
         {
             var content = new FrameLayout(context);
-            content.Id = Android.Resource.Id.Content;
+            content.Id = Android.Resource.Id.content;
             DecorView = content;
         }
 
