@@ -8,7 +8,8 @@ using pdftron.Native;
 
 /// <summary>
 /// Each call returns zero on success, or the handle of the PDFNetException it raised
-/// (PDFNetException.REX throws it). Results come back through the ref parameters.
+/// (PDFNetException.REX throws it). Results come back through the ref parameters. The wrappers' own
+/// enums (security level, time mode, shaping status) live in their assembly, so those calls take any enum.
 /// </summary>
 public static partial class PDFNetPINVOKE
 {

@@ -15,7 +15,7 @@ namespace pdftron
         /// </summary>
         public static void Initialize(Context context, int resourceId, string licenseKey)
         {
-            throw new PDFNetException("PDFNet.Initialize: the license key \"" + licenseKey + "\" is not valid");
+            throw new PDFNetException("PDFNet.Initialize: the license key is not valid");
         }
 
         /// <summary>
