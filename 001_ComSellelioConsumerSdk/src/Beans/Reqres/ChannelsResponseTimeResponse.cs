@@ -78,11 +78,11 @@ namespace Com.Sellelio.Consumer.Sdk.Beans.Reqres {
 		static IntPtr n_GetChannelResponseTime (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Sellelio.Consumer.Sdk.Beans.Reqres.ChannelsResponseTimeResponse __this = global::Java.Lang.Object.GetObject<global::Com.Sellelio.Consumer.Sdk.Beans.Reqres.ChannelsResponseTimeResponse> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return JavaList<global::Com.Sellelio.Consumer.Sdk.Beans.Reqres.ChannelResponseTime>.ToLocalJniHandle (__this.ChannelResponseTime);
+			return JavaList<global::Com.Sellelio.Consumer.Sdk.Beans.ChannelResponseTime>.ToLocalJniHandle (__this.ChannelResponseTime);
 		}
 
 		static IntPtr id_getChannelResponseTime;
-		public virtual global::System.Collections.Generic.IList<global::Com.Sellelio.Consumer.Sdk.Beans.Reqres.ChannelResponseTime> ChannelResponseTime {
+		public virtual global::System.Collections.Generic.IList<global::Com.Sellelio.Consumer.Sdk.Beans.ChannelResponseTime> ChannelResponseTime {
 			[global::Android.Runtime.Register ("getChannelResponseTime", "()Ljava/util/List;", "GetGetChannelResponseTimeHandler")]
 			get {
 				if (id_getChannelResponseTime == IntPtr.Zero)
@@ -93,9 +93,9 @@ namespace Com.Sellelio.Consumer.Sdk.Beans.Reqres {
 					// implementation non-virtually, or an overriding getter would re-enter itself
 					// through Java.
 					if (GetType () == ThresholdType)
-						return JavaList<global::Com.Sellelio.Consumer.Sdk.Beans.Reqres.ChannelResponseTime>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getChannelResponseTime), JniHandleOwnership.TransferLocalRef);
+						return JavaList<global::Com.Sellelio.Consumer.Sdk.Beans.ChannelResponseTime>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getChannelResponseTime), JniHandleOwnership.TransferLocalRef);
 					else
-						return JavaList<global::Com.Sellelio.Consumer.Sdk.Beans.Reqres.ChannelResponseTime>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getChannelResponseTime", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
+						return JavaList<global::Com.Sellelio.Consumer.Sdk.Beans.ChannelResponseTime>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getChannelResponseTime", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -112,11 +112,11 @@ namespace Com.Sellelio.Consumer.Sdk.Beans.Reqres {
 		static IntPtr n_GetChannelResponseTimesFor7Days (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Sellelio.Consumer.Sdk.Beans.Reqres.ChannelsResponseTimeResponse __this = global::Java.Lang.Object.GetObject<global::Com.Sellelio.Consumer.Sdk.Beans.Reqres.ChannelsResponseTimeResponse> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return JavaList<global::Com.Sellelio.Consumer.Sdk.Beans.Reqres.ChannelResponseTime>.ToLocalJniHandle (__this.ChannelResponseTimesFor7Days);
+			return JavaList<global::Com.Sellelio.Consumer.Sdk.Beans.ChannelResponseTime>.ToLocalJniHandle (__this.ChannelResponseTimesFor7Days);
 		}
 
 		static IntPtr id_getChannelResponseTimesFor7Days;
-		public virtual global::System.Collections.Generic.IList<global::Com.Sellelio.Consumer.Sdk.Beans.Reqres.ChannelResponseTime> ChannelResponseTimesFor7Days {
+		public virtual global::System.Collections.Generic.IList<global::Com.Sellelio.Consumer.Sdk.Beans.ChannelResponseTime> ChannelResponseTimesFor7Days {
 			[global::Android.Runtime.Register ("getChannelResponseTimesFor7Days", "()Ljava/util/List;", "GetGetChannelResponseTimesFor7DaysHandler")]
 			get {
 				if (id_getChannelResponseTimesFor7Days == IntPtr.Zero)
@@ -126,9 +126,9 @@ namespace Com.Sellelio.Consumer.Sdk.Beans.Reqres {
 					// Same dispatch rule as above; the returned local reference is owned and
 					// released by the managed list wrapper.
 					if (GetType () == ThresholdType)
-						return JavaList<global::Com.Sellelio.Consumer.Sdk.Beans.Reqres.ChannelResponseTime>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getChannelResponseTimesFor7Days), JniHandleOwnership.TransferLocalRef);
+						return JavaList<global::Com.Sellelio.Consumer.Sdk.Beans.ChannelResponseTime>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getChannelResponseTimesFor7Days), JniHandleOwnership.TransferLocalRef);
 					else
-						return JavaList<global::Com.Sellelio.Consumer.Sdk.Beans.Reqres.ChannelResponseTime>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getChannelResponseTimesFor7Days", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
+						return JavaList<global::Com.Sellelio.Consumer.Sdk.Beans.ChannelResponseTime>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getChannelResponseTimesFor7Days", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}

@@ -68,7 +68,7 @@ namespace Com.Sellelio.Consumer.Sdk.Beans.Reqres {
 		static IntPtr n_GetConversations (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Sellelio.Consumer.Sdk.Beans.Reqres.ConversationsResponse __this = global::Java.Lang.Object.GetObject<global::Com.Sellelio.Consumer.Sdk.Beans.Reqres.ConversationsResponse> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return JavaList<global::Com.Sellelio.Consumer.Sdk.Beans.Reqres.Conversation>.ToLocalJniHandle (__this.Conversations);
+			return JavaList<global::Com.Sellelio.Consumer.Sdk.Beans.Conversation>.ToLocalJniHandle (__this.Conversations);
 		}
 #pragma warning restore 0169
 
@@ -88,14 +88,14 @@ namespace Com.Sellelio.Consumer.Sdk.Beans.Reqres {
 		static void n_SetConversations_Ljava_util_List_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::Com.Sellelio.Consumer.Sdk.Beans.Reqres.ConversationsResponse __this = global::Java.Lang.Object.GetObject<global::Com.Sellelio.Consumer.Sdk.Beans.Reqres.ConversationsResponse> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::System.Collections.Generic.IList<global::Com.Sellelio.Consumer.Sdk.Beans.Reqres.Conversation> p0 = JavaList<global::Com.Sellelio.Consumer.Sdk.Beans.Reqres.Conversation>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::System.Collections.Generic.IList<global::Com.Sellelio.Consumer.Sdk.Beans.Conversation> p0 = JavaList<global::Com.Sellelio.Consumer.Sdk.Beans.Conversation>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.Conversations = p0;
 		}
 #pragma warning restore 0169
 
 		static IntPtr id_getConversations;
 		static IntPtr id_setConversations_Ljava_util_List_;
-		public virtual unsafe global::System.Collections.Generic.IList<global::Com.Sellelio.Consumer.Sdk.Beans.Reqres.Conversation> Conversations {
+		public virtual unsafe global::System.Collections.Generic.IList<global::Com.Sellelio.Consumer.Sdk.Beans.Conversation> Conversations {
 			[global::Android.Runtime.Register ("getConversations", "()Ljava/util/List;", "GetGetConversationsHandler")]
 			get {
 				if (id_getConversations == IntPtr.Zero)
@@ -105,9 +105,9 @@ namespace Com.Sellelio.Consumer.Sdk.Beans.Reqres {
 					// Non-virtual dispatch for subclasses prevents an overriding getter from
 					// recursing through Java.
 					if (GetType () == ThresholdType)
-						return JavaList<global::Com.Sellelio.Consumer.Sdk.Beans.Reqres.Conversation>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getConversations), JniHandleOwnership.TransferLocalRef);
+						return JavaList<global::Com.Sellelio.Consumer.Sdk.Beans.Conversation>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getConversations), JniHandleOwnership.TransferLocalRef);
 					else
-						return JavaList<global::Com.Sellelio.Consumer.Sdk.Beans.Reqres.Conversation>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getConversations", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
+						return JavaList<global::Com.Sellelio.Consumer.Sdk.Beans.Conversation>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getConversations", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -117,7 +117,7 @@ namespace Com.Sellelio.Consumer.Sdk.Beans.Reqres {
 					id_setConversations_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "setConversations", "(Ljava/util/List;)V");
 				// Converting the managed list yields a new local reference that must be deleted
 				// after the call.
-				IntPtr native_value = JavaList<global::Com.Sellelio.Consumer.Sdk.Beans.Reqres.Conversation>.ToLocalJniHandle (value);
+				IntPtr native_value = JavaList<global::Com.Sellelio.Consumer.Sdk.Beans.Conversation>.ToLocalJniHandle (value);
 				try {
 					// One stack-allocated JNI argument slot holds the list reference for the
 					// setter call.
