@@ -27,6 +27,11 @@ namespace Android.App
             Title = title;
         }
 
+        public void SetTitle(int titleId)
+        {
+            Title = Context.Resources.GetString(titleId);
+        }
+
         public void SetMessage(string message)
         {
             Message = message;

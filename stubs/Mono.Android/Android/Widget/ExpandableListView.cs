@@ -48,6 +48,11 @@ namespace Android.Widget
             return changed;
         }
 
+        public bool ExpandGroup(int groupPosition, bool animate)
+        {
+            return ExpandGroup(groupPosition);
+        }
+
         public bool CollapseGroup(int groupPosition)
         {
             bool changed = expanded.Remove(groupPosition);

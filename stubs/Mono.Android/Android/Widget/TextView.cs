@@ -92,6 +92,11 @@ namespace Android.Widget
             SetText(text + value);
         }
 
+        public void Append(Java.Lang.ICharSequence value)
+        {
+            SetText(text + value);
+        }
+
         public void SetHint(int resid)
         {
             Hint = Context.Resources.GetString(resid);

@@ -16,6 +16,21 @@ namespace Java.IO
 
         public bool Exists() => System.IO.File.Exists(Path) || System.IO.Directory.Exists(Path);
 
+        public bool Delete()
+        {
+            if (System.IO.File.Exists(Path))
+            {
+                System.IO.File.Delete(Path);
+                return true;
+            }
+            if (System.IO.Directory.Exists(Path) && System.IO.Directory.GetFileSystemEntries(Path).Length == 0)
+            {
+                System.IO.Directory.Delete(Path);
+                return true;
+            }
+            return false;
+        }
+
         public override string ToString() => Path;
     }
 }

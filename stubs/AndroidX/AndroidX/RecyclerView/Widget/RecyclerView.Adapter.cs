@@ -50,6 +50,8 @@ namespace AndroidX.RecyclerView.Widget
 
             public void NotifyItemRangeChanged(int positionStart, int itemCount) => Rebind(positionStart, itemCount, null);
 
+            public void NotifyItemRangeChanged(int positionStart, int itemCount, Java.Lang.Object payload) => Rebind(positionStart, itemCount, payload);
+
             public void NotifyItemInserted(int position) => Relayout();
 
             public void NotifyItemRangeInserted(int positionStart, int itemCount) => Relayout();

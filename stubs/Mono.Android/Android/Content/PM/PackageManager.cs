@@ -7,5 +7,11 @@ namespace Android.Content.PM
         {
             return new PackageInfo { PackageName = packageName };
         }
+
+        /// <summary>No other app is installed on the stand-in device.</summary>
+        public Intent GetLaunchIntentForPackage(string packageName)
+        {
+            return null;
+        }
     }
 }
