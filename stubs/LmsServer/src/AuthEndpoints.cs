@@ -50,7 +50,7 @@ namespace LmsServer
                 lock (state.Sync)
                 {
                     string userId;
-                    if (refresh == null || !state.RefreshTokens.TryGetValue(refresh, out userId) || expired == null || Wire.S(expired, "userID") != userId)
+                    if (refresh == null || !state.RefreshTokens.TryGetValue(refresh, out userId) || expired == null || Wire.S(expired, "userId") != userId)
                     {
                         return Wire.Error(401, "INVALID_REFRESH_TOKEN", "The session has ended. Please sign in again.");
                     }
@@ -304,7 +304,7 @@ namespace LmsServer
                     {
                         return Wire.Unauthorized();
                     }
-                    if (caller.UserId != userId || linked == null || Wire.S(linked, "userID") != linkedUserId)
+                    if (caller.UserId != userId || linked == null || Wire.S(linked, "userId") != linkedUserId)
                     {
                         return Wire.Error(400, "INVALID_LINK", "The account to link could not be verified.");
                     }

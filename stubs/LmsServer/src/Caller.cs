@@ -13,7 +13,7 @@ namespace LmsServer
             Claims = claims;
             User = user;
             TenantId = Wire.S(claims, "iss");
-            UserId = Wire.S(claims, "userID");
+            UserId = Wire.S(claims, "userId");
         }
 
         public JsonObject Claims { get; }

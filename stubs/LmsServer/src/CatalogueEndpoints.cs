@@ -52,19 +52,19 @@ namespace LmsServer
                 var since = Wire.UpdatedSince(context.Request);
                 bool activeOnly = context.Request.Query["q"].Any(q => q.Contains("isActive==true"));
                 var categories = state.Categories.Where(c => Wire.S(c, "tenantId") == caller.TenantId && Wire.ChangedSince(c, since) && (!activeOnly || Wire.B(c, "isActive")));
-                return Wire.Page(context.Request, "categories", categories.Select(Views.Category));
+                return Wire.Page(context.Request, "categories", categories);
             }));
 
             catalog.MapGet("/v1/siteCategories", (HttpContext context) => Read(state, context, caller =>
             {
                 var categories = state.Categories.Where(c => Wire.S(c, "tenantId") == caller.TenantId && Wire.I(c, "parentId") == 0 && Wire.B(c, "isActive")).OrderBy(c => Wire.I(c, "sortOrder"));
-                return Wire.Page(context.Request, "categories", categories.Select(Views.Category));
+                return Wire.Page(context.Request, "categories", categories);
             }));
 
             catalog.MapGet("/v1/categories/{id}/subCategories", (HttpContext context, int id) => Read(state, context, caller =>
             {
                 var categories = state.Categories.Where(c => Wire.S(c, "tenantId") == caller.TenantId && Wire.I(c, "parentId") == id && Wire.B(c, "isActive")).OrderBy(c => Wire.I(c, "sortOrder"));
-                return Wire.Page(context.Request, "categories", categories.Select(Views.Category));
+                return Wire.Page(context.Request, "categories", categories);
             }));
 
             catalog.MapGet("/v1/banners", (HttpContext context) => Read(state, context, caller =>

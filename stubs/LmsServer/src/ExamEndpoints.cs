@@ -19,7 +19,8 @@ namespace LmsServer
         {
             var exam = CatalogueEndpoints.Authorised(app.MapGroup("/exam/v1"), state);
 
-            exam.MapPost("/dynamicTestInstance", async (HttpContext context) => LearningEndpoints.Change(state, context, await Wire.Body(context.Request), (caller, body) =>
+            // Cast to Delegate: a lambda over HttpContext alone would otherwise bind as a RequestDelegate and drop its answer.
+            exam.MapPost("/dynamicTestInstance", (Delegate)(async (HttpContext context) => LearningEndpoints.Change(state, context, await Wire.Body(context.Request), (caller, body) =>
             {
                 var request = Wire.Find(body, "testInstance") as JsonObject;
                 if (request == null)
@@ -71,7 +72,7 @@ namespace LmsServer
                 state.TestInstances[id] = instance;
                 state.Log("test instance " + id + " with " + items.Count + " items for user " + caller.UserId);
                 return Wire.Data(new JsonObject { ["testInstance"] = View(instance) });
-            }));
+            })));
 
             exam.MapGet("/testInstances/{id}", (HttpContext context, int id) => CatalogueEndpoints.Read(state, context, caller =>
             {

@@ -6,6 +6,7 @@ using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Routing;
 
 namespace LmsServer
 {
@@ -43,10 +44,13 @@ namespace LmsServer
                     var row = new JsonObject
                     {
                         ["productId"] = Wire.I(p, "id"),
-                        ["productName"] = Wire.S(p, "name"),
+                        ["name"] = Wire.S(p, "name"),
                         ["productType"] = Wire.S(p, "productType"),
                         ["tenantId"] = caller.TenantId,
-                        ["assignmentNumber"] = assignment == null ? -1 : Wire.I(assignment, "id"),
+                        ["assignmentId"] = assignment == null ? -1 : Wire.I(assignment, "id"),
+                        ["accessType"] = 1,
+                        ["startAt"] = Wire.S(assignment, "startAt") ?? Wire.S(p, "availableAt"),
+                        ["endAt"] = Wire.S(assignment, "endAt") ?? Wire.S(p, "availableAt"),
                         ["productStatus"] = Wire.S(assignment, "productStatus") ?? "NOT_STARTED",
                         ["lastAttemptStatus"] = Wire.S(assignment, "lastAttemptStatus"),
                         ["readPercentage"] = Wire.S(assignment, "readPercentage") ?? "0",
@@ -155,7 +159,7 @@ namespace LmsServer
                 return Wire.Page(context.Request, "enrollments", rows);
             }));
 
-            catalog.MapMethods("/v1/enrollments", new[] { "PATCH" }, async (HttpContext context) => Change(state, context, await Wire.Body(context.Request), (caller, body) =>
+            Patch(catalog, "/v1/enrollments", async (HttpContext context) => Change(state, context, await Wire.Body(context.Request), (caller, body) =>
             {
                 string action = (Wire.Text(body, "action", "enrollAction") ?? "").ToUpperInvariant();
                 int id;
@@ -227,7 +231,7 @@ namespace LmsServer
                 return survey == null ? null : new JsonObject { ["questions"] = survey["questions"].DeepClone() };
             }));
 
-            catalog.MapMethods("/v1/surveys/{id}/answers", new[] { "PATCH" }, async (HttpContext context, int id) => Change(state, context, await Wire.Body(context.Request), (caller, body) =>
+            Patch(catalog, "/v1/surveys/{id}/answers", async (HttpContext context, int id) => Change(state, context, await Wire.Body(context.Request), (caller, body) =>
             {
                 var survey = state.Surveys.FirstOrDefault(s => Wire.I(s, "id") == id);
                 var answer = Wire.Find(body, "answer") as JsonObject;
@@ -264,7 +268,7 @@ namespace LmsServer
                 return Wire.Data(new JsonObject { ["answer"] = stored.DeepClone() });
             }));
 
-            catalog.MapMethods("/v1/productStatus", new[] { "PATCH" }, async (HttpContext context) => Change(state, context, await Wire.Body(context.Request), (caller, body) =>
+            Patch(catalog, "/v1/productStatus", async (HttpContext context) => Change(state, context, await Wire.Body(context.Request), (caller, body) =>
             {
                 var status = Wire.Find(body, "productStatus") as JsonObject;
                 var assignment = state.UserAssignments(caller).FirstOrDefault(a => Wire.I(a, "id") == Wire.I(status, "assignmentId"));
@@ -395,6 +399,15 @@ namespace LmsServer
             ExamEndpoints.Map(app, state);
         }
 
+        /// <summary>
+        /// A PATCH route. Taking the handler as a Delegate keeps a lambda over HttpContext alone from
+        /// binding as a RequestDelegate, which would drop its answer.
+        /// </summary>
+        private static void Patch(RouteGroupBuilder group, string pattern, Delegate handler)
+        {
+            group.MapMethods(pattern, new[] { "PATCH" }, handler);
+        }
+
         /// <summary>Reads the body first, then runs the change under the state lock for the caller.</summary>
         public static IResult Change(ServerState state, HttpContext context, JsonNode body, Func<Caller, JsonNode, IResult> change)
         {
@@ -427,6 +440,8 @@ namespace LmsServer
             view["status"] = status;
             view["availableSeats"] = Math.Max(0, Wire.I(session, "seats") - Wire.I(session, "enrolledUserCount"));
             view["sessionStartAt"] = Wire.S(session, "startAt");
+            view["sessionEndAt"] = Wire.S(session, "endAt");
+            view["name"] = Wire.S(session, "sessionName");
             var assignment = state.UserAssignments(caller).FirstOrDefault(a => Wire.I(a, "enrolledAssignmentId") == Wire.I(session, "id"));
             if (assignment != null)
             {

@@ -31,7 +31,7 @@ namespace LmsServer
                 {
                     ["id"] = Wire.I(a, "id"), ["tenantId"] = caller.TenantId, ["productId"] = Wire.I(a, "productId"), ["productName"] = Wire.S(a, "productName"),
                     ["actualCredit"] = Wire.I(a, "actualCredit"), ["maxCredit"] = Wire.I(a, "maxCredit"), ["certificateId"] = Wire.I(a, "certificateId"),
-                    ["completedDate"] = Wire.S(a, "actualEndAt")
+                    ["actualEndDate"] = Wire.S(a, "actualEndAt"), ["previewPath"] = Wire.S(state.Product(Wire.I(a, "productId")), "previewPath")
                 });
                 return new JsonObject { ["assignments"] = new JsonArray(rows.ToArray()) };
             }));
@@ -45,7 +45,7 @@ namespace LmsServer
                 }).OrderByDescending(x => x.Score).ThenBy(x => Wire.S(x.User, "firstName")).ToList();
                 var rows = scores.Select((x, index) => (JsonNode)new JsonObject
                 {
-                    ["rank"] = index + 1, ["userId"] = Wire.S(x.User, "id"), ["name"] = Wire.S(x.User, "firstName") + " " + Wire.S(x.User, "lastName"), ["score"] = x.Score
+                    ["rank"] = index + 1, ["userId"] = Wire.S(x.User, "id"), ["name"] = Wire.S(x.User, "firstName") + " " + Wire.S(x.User, "lastName"), ["department"] = Wire.S(x.User, "department"), ["score"] = x.Score
                 });
                 return new JsonObject { ["leaderBoards"] = new JsonArray(rows.ToArray()) };
             }));
@@ -67,7 +67,7 @@ namespace LmsServer
                             ["id"] = id, ["name"] = "Certificate of completion", ["userName"] = Wire.S(caller.User, "firstName") + " " + Wire.S(caller.User, "lastName"),
                             ["productId"] = Wire.I(assignment, "productId"), ["productName"] = Wire.S(assignment, "productName"), ["assignmentId"] = Wire.I(assignment, "id"),
                             ["issuedDate"] = Wire.S(assignment, "actualEndAt"), ["credit"] = Wire.I(assignment, "actualCredit"),
-                            ["url"] = state.BaseUrl + "/files/certificates/" + id + ".pdf"
+                            ["fileName"] = "certificate-" + id + ".pdf", ["filePath"] = state.BaseUrl + "/files/certificates/" + id + ".pdf"
                         }
                     });
                 }

@@ -172,7 +172,7 @@ namespace LmsServer
             {
                 return null;
             }
-            string userId = Wire.S(claims, "userID");
+            string userId = Wire.S(claims, "userId");
             return new Caller(claims, userId == null ? null : User(userId));
         }
 
@@ -183,7 +183,7 @@ namespace LmsServer
             var claims = new JsonObject
             {
                 ["sub"] = id,
-                ["userID"] = id,
+                ["userId"] = id,
                 ["name"] = Wire.S(user, "firstName") + " " + Wire.S(user, "lastName"),
                 ["email"] = Wire.S(user, "email"),
                 ["firstName"] = Wire.S(user, "firstName"),

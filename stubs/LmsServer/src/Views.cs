@@ -9,7 +9,7 @@ namespace LmsServer
 {
     /// <summary>
     /// Products carry their category paths, asset link and favourite flag; assignments their expiry;
-    /// categories both "id" and "categoryId".
+    /// categories in the ProdParentCat shape.
     /// </summary>
     public static class Views
     {
@@ -27,7 +27,7 @@ namespace LmsServer
                 {
                     path.Add(new JsonObject
                     {
-                        ["categoryId"] = Wire.I(category, "id"),
+                        ["id"] = Wire.I(category, "id"),
                         ["parentId"] = Wire.I(category, "parentId"),
                         ["name"] = Wire.S(category, "name"),
                         ["sortOrder"] = Wire.I(category, "sortOrder"),
@@ -56,13 +56,6 @@ namespace LmsServer
                 state.Favourites.TryGetValue(caller.UserId, out favourites);
             }
             view["isFavourite"] = favourites != null && favourites.Contains(id);
-            return view;
-        }
-
-        public static JsonObject Category(JsonNode category)
-        {
-            var view = category.DeepClone().AsObject();
-            view["categoryId"] = Wire.I(category, "id");
             return view;
         }
 

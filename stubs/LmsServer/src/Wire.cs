@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text.Encodings.Web;
+using System.Text.Json;
 using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
@@ -16,10 +18,12 @@ namespace LmsServer
     /// </summary>
     public static class Wire
     {
+        private static readonly JsonSerializerOptions Output = new JsonSerializerOptions { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
+
         public static IResult Data(JsonNode data)
         {
             var envelope = new JsonObject { ["data"] = data?.DeepClone() };
-            return Results.Text(envelope.ToJsonString(), "application/json", null, 200);
+            return Results.Text(envelope.ToJsonString(Output), "application/json", null, 200);
         }
 
         public static IResult Error(int status, string code, string message, string detail = null)
@@ -31,7 +35,7 @@ namespace LmsServer
                 ["detail"] = new JsonArray(new JsonObject { ["message"] = detail ?? message })
             };
             var envelope = new JsonObject { ["error"] = error };
-            return Results.Text(envelope.ToJsonString(), "application/json", null, status);
+            return Results.Text(envelope.ToJsonString(Output), "application/json", null, status);
         }
 
         public static IResult Unauthorized()
