@@ -82,6 +82,18 @@ namespace Android.Content
             return this;
         }
 
+        public Intent AddFlags(ActivityFlags flags)
+        {
+            Flags |= flags;
+            return this;
+        }
+
+        public Intent SetData(Android.Net.Uri data)
+        {
+            Data = data;
+            return this;
+        }
+
         public Intent SetFlags(ActivityFlags flags)
         {
             Flags = flags;

@@ -44,6 +44,8 @@ namespace Android.OS
 
         public string GetString(string key) => map.TryGetValue(key, out var v) ? v as string : null;
 
+        public string GetString(string key, string defaultValue) => map.TryGetValue(key, out var v) && v is string s ? s : defaultValue;
+
         public bool GetBoolean(string key) => GetBoolean(key, false);
 
         public bool GetBoolean(string key, bool defaultValue) => map.TryGetValue(key, out var v) && v is bool b ? b : defaultValue;

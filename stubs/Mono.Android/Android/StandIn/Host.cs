@@ -104,6 +104,10 @@ namespace Android.StandIn
             }
             Activities.Remove(activity);
             var below = Activities.LastOrDefault();
+            if (wasTop && below != null)
+            {
+                below.PerformRestart();
+            }
             if (activity.ResultTarget != null)
             {
                 if (activity.ResultTarget is Activity target)
@@ -117,7 +121,6 @@ namespace Android.StandIn
             }
             if (wasTop && below != null)
             {
-                below.PerformRestart();
                 below.PerformResume();
             }
             activity.PerformStop();

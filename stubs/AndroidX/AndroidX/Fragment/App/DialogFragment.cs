@@ -29,6 +29,11 @@ namespace AndroidX.Fragment.App
             manager.BeginTransaction().Add(this, tag).Commit();
         }
 
+        public int Show(FragmentTransaction transaction, string tag)
+        {
+            return transaction.Add(this, tag).Commit();
+        }
+
         public virtual void Dismiss()
         {
             Dialog?.Dismiss();

@@ -11,6 +11,7 @@ namespace AndroidX.Fragment.App
     {
         readonly List<Fragment> added = new List<Fragment>();
         readonly List<FragmentTransaction> backStack = new List<FragmentTransaction>();
+        readonly List<FragmentTransaction> pending = new List<FragmentTransaction>();
 
         internal FragmentManager(FragmentActivity host)
         {
@@ -65,6 +66,45 @@ namespace AndroidX.Fragment.App
             backStack.RemoveAt(backStack.Count - 1);
             last.Reverse();
             return true;
+        }
+
+        public const int PopBackStackInclusive = 1;
+
+        /// <summary>Pops the entries above the one with the name (and that one too with PopBackStackInclusive).</summary>
+        public bool PopBackStackImmediate(string name, int flags)
+        {
+            int at = name == null ? backStack.Count - 1 : backStack.FindLastIndex(t => t.BackStackName == name);
+            if (at < 0)
+            {
+                return false;
+            }
+            int keep = (flags & PopBackStackInclusive) != 0 ? at : at + 1;
+            if (keep >= backStack.Count)
+            {
+                return false;
+            }
+            while (backStack.Count > keep)
+            {
+                PopBackStackImmediate();
+            }
+            return true;
+        }
+
+        /// <summary>A committed transaction runs on the main queue, or sooner when the host starts.</summary>
+        internal void Enqueue(FragmentTransaction transaction)
+        {
+            pending.Add(transaction);
+            MainQueue.Post(ExecutePendingTransactions);
+        }
+
+        internal void ExecutePendingTransactions()
+        {
+            while (pending.Count > 0)
+            {
+                var next = pending[0];
+                pending.RemoveAt(0);
+                Execute(next);
+            }
         }
 
         internal void Execute(FragmentTransaction transaction)
@@ -127,6 +167,10 @@ namespace AndroidX.Fragment.App
         internal void DispatchState(int state)
         {
             HostState = state;
+            if (state >= 3)
+            {
+                ExecutePendingTransactions();
+            }
             foreach (var fragment in added.ToList())
             {
                 MoveTo(fragment, state);

@@ -2,7 +2,6 @@
 // back stack entry undoes it.
 using System.Collections.Generic;
 using System.Linq;
-using Android.StandIn;
 using Android.Views;
 
 namespace AndroidX.Fragment.App
@@ -73,7 +72,7 @@ namespace AndroidX.Fragment.App
         public int Commit()
         {
             Check();
-            MainQueue.Post(() => manager.Execute(this));
+            manager.Enqueue(this);
             return 0;
         }
 
