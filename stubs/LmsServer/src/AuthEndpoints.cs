@@ -22,6 +22,10 @@ namespace LmsServer
                 string login = Wire.Text(body, "userName");
                 string password = Wire.Text(body, "password");
                 string tenantId = Wire.Text(body, "tenantId");
+                if (string.IsNullOrEmpty(login) || string.IsNullOrEmpty(password))
+                {
+                    return Wire.Error(400, "INVALID_REQUEST", "Please enter your username and password.");
+                }
                 lock (state.Sync)
                 {
                     var users = state.UsersByLogin(login).Where(u => tenantId == null || Wire.S(u, "tenantId") == tenantId).ToList();
@@ -289,7 +293,20 @@ namespace LmsServer
                         return Wire.Unauthorized();
                     }
                     var institution = state.Institutions.FirstOrDefault(i => Wire.S(i, "institutionId") == institutionId);
-                    return institution == null ? Wire.Error(404, "NOT_FOUND", "No such institution.") : Wire.Data(institution);
+                    if (institution == null)
+                    {
+                        return Wire.Error(404, "NOT_FOUND", "No such institution.");
+                    }
+                    return Wire.Data(new JsonObject
+                    {
+                        ["institution"] = new JsonObject
+                        {
+                            ["id"] = institutionId,
+                            ["name"] = Wire.S(institution, "institutionName"),
+                            ["tenantId"] = Wire.S(institution, "tenantId"),
+                            ["settings"] = new JsonObject { ["logoPath"] = Wire.S(institution, "logoPath"), ["ssoEnabled"] = false }
+                        }
+                    });
                 }
             });
 

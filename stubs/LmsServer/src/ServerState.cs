@@ -16,6 +16,7 @@ namespace LmsServer
     {
         private readonly Random _random = new Random();
         private int _nextId = 90000;
+        private byte[] _coursePackage;
 
         public ServerState(string dataDirectory)
         {
@@ -272,8 +273,6 @@ namespace LmsServer
             }
             return _coursePackage;
         }
-
-        private byte[] _coursePackage;
 
         private JsonObject Load(string name)
         {
