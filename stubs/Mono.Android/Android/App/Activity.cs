@@ -320,6 +320,6 @@ namespace Android.App
             }
         }
 
-        internal string Label => GetType().GetCustomAttribute<ActivityAttribute>()?.Label;
+        internal string Label => ResourceTable.Resolve(GetType().GetCustomAttribute<ActivityAttribute>()?.Label);
     }
 }

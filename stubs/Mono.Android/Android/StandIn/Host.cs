@@ -52,6 +52,10 @@ namespace Android.StandIn
         /// <summary>Creates the app's Application through its (IntPtr, JniHandleOwnership) constructor and calls OnCreate.</summary>
         public static Application StartApplication(Type type)
         {
+            if (MainQueue.MainThread == null)
+            {
+                MainQueue.Attach();
+            }
             if (Application == null)
             {
                 Application = (Application)Activator.CreateInstance(type, IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer);
@@ -192,13 +196,47 @@ namespace Android.StandIn
             receivers.RemoveAll(r => r.receiver == receiver && r.local == local);
         }
 
-        /// <summary>Delivers on the main queue to each receiver whose filter names the intent's action.</summary>
+        /// <summary>Delivers on the main queue to each registered receiver whose filter names the intent's action; a global
+        /// broadcast meant for the app (its package or a receiver class set) also reaches the receivers its manifest declares
+        /// ([BroadcastReceiver] with [IntentFilter]), each a new instance, as Android does for explicit broadcasts.</summary>
         public static void Broadcast(Intent intent, bool local)
         {
             foreach (var entry in receivers.Where(r => r.local == local && r.filter.Matches(intent)).ToList())
             {
                 MainQueue.Post(() => entry.receiver.OnReceive(EnsureApplication(), intent));
             }
+            if (local || (intent.Package != PackageName && intent.Target == null))
+            {
+                return;
+            }
+            foreach (var type in ManifestReceivers(intent))
+            {
+                MainQueue.Post(() => ((BroadcastReceiver)Activator.CreateInstance(type)).OnReceive(EnsureApplication(), intent));
+            }
+        }
+
+        static IEnumerable<Type> ManifestReceivers(Intent intent)
+        {
+            if (intent.Target != null)
+            {
+                return typeof(BroadcastReceiver).IsAssignableFrom(intent.Target) ? new[] { intent.Target } : Array.Empty<Type>();
+            }
+            var app = Application?.GetType().Assembly;
+            if (app == null)
+            {
+                return Array.Empty<Type>();
+            }
+            return app.GetTypes().Where(t => typeof(BroadcastReceiver).IsAssignableFrom(t) && !t.IsAbstract
+                && t.GetCustomAttributes(typeof(BroadcastReceiverAttribute), false).Length > 0
+                && t.GetConstructor(Type.EmptyTypes) != null
+                && t.GetCustomAttributes(typeof(IntentFilterAttribute), false).Cast<IntentFilterAttribute>().Any(f => f.Actions.Contains(intent.Action)));
+        }
+
+        /// <summary>The network goes on or off: the connectivity broadcast is sent.</summary>
+        public static void SetNetworkConnected(bool connected)
+        {
+            NetworkConnected = connected;
+            Broadcast(new Intent(Android.Net.ConnectivityManager.ConnectivityAction), false);
         }
 
         public static void AddWindow(ScreenWindow window)

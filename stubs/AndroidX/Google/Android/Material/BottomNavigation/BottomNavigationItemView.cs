@@ -1,4 +1,4 @@
-// Stand-in (Material): Google.Android.Material.BottomNavigation.BottomNavigationItemView; its id is its menu item's, a click selects it.
+// Stand-in (AndroidX, Material): Google.Android.Material.BottomNavigation.BottomNavigationItemView; its id is its menu item's, a click selects it.
 using Android.Content;
 using Android.Views;
 using Android.Widget;

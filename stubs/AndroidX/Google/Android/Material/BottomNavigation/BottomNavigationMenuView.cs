@@ -1,4 +1,4 @@
-// Stand-in (Material): Google.Android.Material.BottomNavigation.BottomNavigationMenuView, one item view per menu item.
+// Stand-in (AndroidX, Material): Google.Android.Material.BottomNavigation.BottomNavigationMenuView, one item view per menu item.
 using Android.Content;
 using Android.Views;
 

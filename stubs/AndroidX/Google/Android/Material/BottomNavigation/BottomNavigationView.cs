@@ -1,4 +1,4 @@
-// Stand-in (Material): Google.Android.Material.BottomNavigation.BottomNavigationView; its menu (app:menu) shows as item
+// Stand-in (AndroidX, Material): Google.Android.Material.BottomNavigation.BottomNavigationView; its menu (app:menu) shows as item
 // views with the items' ids, and selecting one raises NavigationItemSelected.
 using System;
 using Android.Content;

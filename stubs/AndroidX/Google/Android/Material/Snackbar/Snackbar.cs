@@ -1,4 +1,4 @@
-// Stand-in (Material): Google.Android.Material.Snackbar.Snackbar, a window with its text and action on the stand-in device's screen.
+// Stand-in (AndroidX, Material): Google.Android.Material.Snackbar.Snackbar, a window with its text and action on the stand-in device's screen.
 using System;
 using Android.Content;
 using Android.StandIn;

@@ -1,4 +1,4 @@
-// Stand-in (Material): Google.Android.Material.Tabs.TabLayout; with a ViewPager each page is a tab (a clickable text view),
+// Stand-in (AndroidX, Material): Google.Android.Material.Tabs.TabLayout; with a ViewPager each page is a tab (a clickable text view),
 // and a selected tab is the pager's current page.
 using System.Collections.Generic;
 using Android.Content;
