@@ -7,7 +7,7 @@ using Microsoft.AspNetCore.Http;
 namespace LmsServer
 {
     /// <summary>
-    /// Every ICF product is served from data/course (unpacked under /content/{id}/, zipped at
+    /// Every ICF and SCORM product is served from data/course (unpacked under /content/{id}/, zipped at
     /// /files/{id}/course.zip); every other product and every certificate is data/sample.pdf.
     /// </summary>
     public static class FileEndpoints
@@ -19,7 +19,7 @@ namespace LmsServer
                 lock (state.Sync)
                 {
                     var product = state.Product(productId);
-                    if (product == null || Wire.S(product, "contentType") != "icf")
+                    if (product == null || !Packaged(product))
                     {
                         return Wire.Error(404, "NOT_FOUND", "No content for product " + productId + ".");
                     }
@@ -39,7 +39,7 @@ namespace LmsServer
                 lock (state.Sync)
                 {
                     var product = state.Product(productId);
-                    return product == null || Wire.S(product, "contentType") != "icf"
+                    return product == null || !Packaged(product)
                         ? Wire.Error(404, "NOT_FOUND", "No package for product " + productId + ".")
                         : Results.File(state.CoursePackage(), "application/zip", "course.zip");
                 }
@@ -59,7 +59,14 @@ namespace LmsServer
         public static string FileUrl(ServerState state, System.Text.Json.Nodes.JsonNode product)
         {
             int id = Wire.I(product, "id");
-            return Wire.S(product, "contentType") == "icf" ? state.BaseUrl + "/files/" + id + "/course.zip" : state.BaseUrl + "/files/" + id + "/book.pdf";
+            return Packaged(product) ? state.BaseUrl + "/files/" + id + "/course.zip" : state.BaseUrl + "/files/" + id + "/book.pdf";
+        }
+
+        /// <summary>ICF and SCORM ("zip") products are served from the course package.</summary>
+        public static bool Packaged(System.Text.Json.Nodes.JsonNode product)
+        {
+            string type = Wire.S(product, "contentType");
+            return type == "icf" || type == "zip";
         }
 
         private static IResult Pdf(ServerState state)

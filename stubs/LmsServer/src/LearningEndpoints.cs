@@ -428,7 +428,9 @@ namespace LmsServer
 
         public static string ContentUrl(ServerState state, JsonNode product)
         {
-            return Wire.S(product, "contentType") == "icf" ? state.BaseUrl + "/content/" + Wire.I(product, "id") : FileEndpoints.FileUrl(state, product);
+            string type = Wire.S(product, "contentType");
+            string root = state.BaseUrl + "/content/" + Wire.I(product, "id");
+            return type == "icf" ? root : type == "zip" ? root + "/html/welcome.html" : FileEndpoints.FileUrl(state, product);
         }
 
         private static JsonObject Enrolment(ServerState state, Caller caller, JsonNode session)
