@@ -6,7 +6,7 @@ using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Hosting.Server.Features;
 using Microsoft.AspNetCore.Http;
-using Microsoft.Extensions.Logging;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace LmsServer
 {
@@ -17,13 +17,11 @@ namespace LmsServer
     {
         public static ServerHandle Start(string url, string dataDirectory = null)
         {
-            var builder = WebApplication.CreateBuilder(new WebApplicationOptions
-            {
-                Args = new string[0],
-                ContentRootPath = AppContext.BaseDirectory
-            });
-            builder.WebHost.UseUrls(url);
-            builder.Logging.ClearProviders();
+            // The empty builder reads no configuration files and watches nothing, so tests can start
+            // many servers in one process.
+            var builder = WebApplication.CreateEmptyBuilder(new WebApplicationOptions { ContentRootPath = AppContext.BaseDirectory });
+            builder.WebHost.UseKestrelCore().UseUrls(url);
+            builder.Services.AddRouting();
             var app = builder.Build();
             var state = new ServerState(dataDirectory ?? Path.Combine(AppContext.BaseDirectory, "data"));
 
