@@ -18,7 +18,7 @@ namespace ZalnoFen
     /// Shared helpers of the core: backend settings, session and account handling, and the status
     /// rules that screens and the offline store share.
     /// </summary>
-    public class CommonUtils
+    public partial class CommonUtils
     {
         /// <summary>
         /// The settings file shipped next to the assembly: one backend root per AppEnvironment

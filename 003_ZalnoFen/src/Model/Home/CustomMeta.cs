@@ -14,5 +14,10 @@ namespace ZalnoFen.Model.Home
         public string CourseAccessDuration { get; set; }
         [JsonProperty("certificateValidity")]
         public string CertificateValidity { get; set; }
+        /// <summary>
+        /// The learners the product is meant for.
+        /// </summary>
+        [JsonProperty("learners")]
+        public string Learners { get; set; }
     }
 }

@@ -20,5 +20,7 @@ namespace ZalnoFen.Model.Home
         public int Duration { get; set; }
         [JsonProperty("objective")]
         public string Objective { get; set; }
+        [JsonProperty("publisher")]
+        public string Publisher { get; set; }
     }
 }
