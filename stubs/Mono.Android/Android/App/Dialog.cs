@@ -30,8 +30,6 @@ namespace Android.App
 
         public event EventHandler DismissEvent;
 
-        public event EventHandler CancelEvent;
-
         public void SetContentView(View view)
         {
             var content = (ViewGroup)Window.DecorView;
@@ -55,10 +53,6 @@ namespace Android.App
         public void SetCancelable(bool flag)
         {
             Cancelable = flag;
-        }
-
-        public void SetCanceledOnTouchOutside(bool cancel)
-        {
         }
 
         public virtual void Show()
@@ -96,7 +90,6 @@ namespace Android.App
             {
                 return;
             }
-            CancelEvent?.Invoke(this, EventArgs.Empty);
             Dismiss();
         }
     }

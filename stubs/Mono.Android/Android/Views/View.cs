@@ -69,27 +69,9 @@ namespace Android.Views
 
         public int MeasuredHeight => 0;
 
-        public bool IsFocused { get; private set; }
-
         public ViewTreeObserver ViewTreeObserver => observer ?? (observer = new ViewTreeObserver());
 
         public IBinder WindowToken => null;
-
-        /// <summary>True when the view and its parents are visible and it hangs in a window's tree.</summary>
-        public bool IsShown
-        {
-            get
-            {
-                for (View v = this; v != null; v = v.Parent as View)
-                {
-                    if (v.Visibility != ViewStates.Visible)
-                    {
-                        return false;
-                    }
-                }
-                return true;
-            }
-        }
 
         public event EventHandler Click;
 
@@ -171,13 +153,11 @@ namespace Android.Views
 
         public bool RequestFocus()
         {
-            IsFocused = Focusable || this is Android.Widget.EditText;
-            return IsFocused;
+            return Focusable;
         }
 
         public void ClearFocus()
         {
-            IsFocused = false;
         }
 
         public void Invalidate()

@@ -32,11 +32,6 @@ namespace Android.Views
             return index >= 0 && index < children.Count ? children[index] : null;
         }
 
-        public int IndexOfChild(View child)
-        {
-            return children.IndexOf(child);
-        }
-
         public virtual void AddView(View child)
         {
             AddView(child, -1);

@@ -33,11 +33,8 @@ namespace Android.Widget
 
         public ChoiceMode ChoiceMode { get; set; }
 
-        public int CheckedItemPosition { get; private set; } = -1;
-
         public void SetItemChecked(int position, bool value)
         {
-            CheckedItemPosition = value ? position : CheckedItemPosition == position ? -1 : CheckedItemPosition;
         }
 
         internal override void Rebind()
@@ -62,15 +59,6 @@ namespace Android.Widget
 
         internal virtual void AddFooters()
         {
-        }
-
-        public override bool PerformItemClick(View view, int position, long id)
-        {
-            if (ChoiceMode == ChoiceMode.Single)
-            {
-                SetItemChecked(position, true);
-            }
-            return base.PerformItemClick(view, position, id);
         }
     }
 }

@@ -1,5 +1,4 @@
 // Stand-in (Mono.Android): Android.Widget.CompoundButton; a click toggles Checked.
-using System;
 using Android.Content;
 using Android.StandIn;
 using Android.Util;
@@ -26,15 +25,9 @@ namespace Android.Widget
             get => isChecked;
             set
             {
-                if (isChecked != value)
-                {
-                    isChecked = value;
-                    CheckedChange?.Invoke(this, new CheckedChangeEventArgs(value));
-                }
+                isChecked = value;
             }
         }
-
-        public event EventHandler<CheckedChangeEventArgs> CheckedChange;
 
         public override bool PerformClick()
         {
@@ -53,16 +46,6 @@ namespace Android.Widget
         public override string ToString()
         {
             return base.ToString() + (Checked ? " [x]" : " [ ]");
-        }
-
-        public class CheckedChangeEventArgs : EventArgs
-        {
-            public CheckedChangeEventArgs(bool isChecked)
-            {
-                IsChecked = isChecked;
-            }
-
-            public bool IsChecked { get; }
         }
     }
 }

@@ -20,8 +20,6 @@ namespace Android.Widget
 
         public int Progress { get; set; }
 
-        public int Max { get; set; } = 100;
-
         public Drawable ProgressDrawable { get; set; }
 
         public void SetProgressDrawableTiled(Drawable d)
@@ -31,7 +29,7 @@ namespace Android.Widget
 
         public override string ToString()
         {
-            return Progress + "/" + Max;
+            return Progress + "%";
         }
     }
 }

@@ -49,8 +49,6 @@ namespace Android.Widget
 
         public InputTypes InputType { get; set; }
 
-        public Color TextColor { get; private set; }
-
         public event EventHandler<TextChangedEventArgs> TextChanged;
 
         public event EventHandler<EditorActionEventArgs> EditorAction;
@@ -107,20 +105,8 @@ namespace Android.Widget
             watchers.Add(watcher);
         }
 
-        public void RemoveTextChangedListener(ITextWatcher watcher)
-        {
-            watchers.Remove(watcher);
-        }
-
-        /// <summary>The editor action (Done...) as the soft keyboard would send it.</summary>
-        public void OnEditorAction(ImeAction actionCode)
-        {
-            EditorAction?.Invoke(this, new EditorActionEventArgs(false, actionCode, null));
-        }
-
         public void SetTextColor(Color color)
         {
-            TextColor = color;
         }
 
         public void SetHintTextColor(Color color)

@@ -12,8 +12,6 @@ namespace AndroidX.Fragment.App
 
         public Dialog Dialog { get; private set; }
 
-        public bool ShowsDialog { get; set; } = true;
-
         public bool Cancelable
         {
             get => cancelable;
@@ -51,7 +49,7 @@ namespace AndroidX.Fragment.App
         /// <summary>Before the view is made, as on Android: the dialog.</summary>
         internal void BeforeView()
         {
-            if (ShowsDialog && Dialog == null)
+            if (Dialog == null)
             {
                 Dialog = OnCreateDialog(null);
                 Dialog.SetCancelable(cancelable);

@@ -51,22 +51,15 @@ namespace AndroidX.Fragment.App
 
         public bool IsAdded => Activity != null && !IsRemoving;
 
-        public bool IsRemoving { get; internal set; }
-
-        public bool IsHidden { get; internal set; }
+        internal bool IsRemoving { get; set; }
 
         public bool IsResumed => State == 4;
 
-        public bool IsVisible => IsAdded && !IsHidden && View != null && View.Parent != null && View.Visibility == ViewStates.Visible;
+        public bool IsVisible => IsAdded && View != null && View.Parent != null && View.Visibility == ViewStates.Visible;
 
         public bool HasOptionsMenu { get; set; }
 
         public LayoutInflater LayoutInflater => LayoutInflater.From(Activity);
-
-        public void SetHasOptionsMenu(bool hasMenu)
-        {
-            HasOptionsMenu = hasMenu;
-        }
 
         public string GetString(int resId)
         {
@@ -78,24 +71,14 @@ namespace AndroidX.Fragment.App
             return Resources.GetString(resId, formatArgs);
         }
 
-        public FragmentActivity RequireActivity()
-        {
-            return Activity ?? throw new Java.Lang.IllegalStateException("Fragment " + this + " not attached to an activity.");
-        }
-
-        public Context RequireContext()
-        {
-            return RequireActivity();
-        }
-
         public void StartActivity(Intent intent)
         {
-            RequireActivity().StartActivity(intent);
+            Activity.StartActivity(intent);
         }
 
         public void StartActivityForResult(Intent intent, int requestCode)
         {
-            Host.StartActivity(RequireActivity(), intent, requestCode, this);
+            Host.StartActivity(Activity, intent, requestCode, this);
         }
 
         public void RequestPermissions(string[] permissions, int requestCode)

@@ -32,10 +32,6 @@ namespace AndroidX.Fragment.App
         /// <summary>The state the fragments may reach: the activity's or the parent fragment's.</summary>
         internal int HostState { get; set; }
 
-        public IList<Fragment> Fragments => added.ToList();
-
-        public int BackStackEntryCount => backStack.Count;
-
         public FragmentTransaction BeginTransaction()
         {
             return new FragmentTransaction(this);
@@ -179,7 +175,7 @@ namespace AndroidX.Fragment.App
 
         internal IEnumerable<Fragment> WithMenus()
         {
-            foreach (var fragment in added.Where(f => f.State >= 1 && !f.IsHidden))
+            foreach (var fragment in added.Where(f => f.State >= 1 && true))
             {
                 if (fragment.HasOptionsMenu)
                 {

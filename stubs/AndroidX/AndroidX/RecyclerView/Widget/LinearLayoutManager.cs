@@ -22,8 +22,6 @@ namespace AndroidX.RecyclerView.Widget
 
         public override bool CanScrollHorizontally() => Orientation == Horizontal;
 
-        public override bool CanScrollVertically() => Orientation == Vertical;
-
         public int FindFirstVisibleItemPosition()
         {
             return Owner == null || Owner.Holders.Count == 0 ? RecyclerView.NoPosition : 0;

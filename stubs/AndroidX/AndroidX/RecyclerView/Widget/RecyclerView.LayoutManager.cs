@@ -12,8 +12,6 @@ namespace AndroidX.RecyclerView.Widget
 
             public virtual bool CanScrollHorizontally() => false;
 
-            public virtual bool CanScrollVertically() => false;
-
             public View FindViewByPosition(int position)
             {
                 return Owner?.Holders.FirstOrDefault(h => h.LayoutPosition == position)?.ItemView;

@@ -22,8 +22,6 @@ namespace AndroidX.RecyclerView.Widget
             public int AdapterPosition => Position;
 
             public int LayoutPosition => Position;
-
-            public int BindingAdapterPosition => Position;
         }
     }
 }

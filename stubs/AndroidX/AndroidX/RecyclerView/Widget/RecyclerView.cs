@@ -69,10 +69,6 @@ namespace AndroidX.RecyclerView.Widget
         {
         }
 
-        public void SetHasFixedSize(bool hasFixedSize)
-        {
-        }
-
         public void AddItemDecoration(ItemDecoration decor)
         {
             decorations.Add(decor);

@@ -12,6 +12,7 @@ namespace Google.Android.Material.Tabs
     {
         readonly List<Tab> tabs = new List<Tab>();
         ViewPager pager;
+        PagerAdapter observed;
 
         public TabLayout(Context context)
             : base(context)
@@ -22,10 +23,6 @@ namespace Google.Android.Material.Tabs
             : base(context, attrs)
         {
         }
-
-        public int TabCount => tabs.Count;
-
-        public int SelectedTabPosition { get; private set; } = -1;
 
         public Tab GetTabAt(int index)
         {
@@ -44,18 +41,28 @@ namespace Google.Android.Material.Tabs
             RemoveAllViews();
             tabs.Clear();
             var adapter = pager?.Adapter;
+            if (observed != adapter)
+            {
+                if (observed != null)
+                {
+                    observed.Changed -= Fill;
+                }
+                observed = adapter;
+                if (adapter != null)
+                {
+                    adapter.Changed += Fill;
+                }
+            }
             for (int i = 0; adapter != null && i < adapter.Count; i++)
             {
                 var tab = new Tab(this, i, adapter.GetPageTitleFormatted(i)?.ToString());
                 tabs.Add(tab);
                 AddView(tab.View);
             }
-            SelectedTabPosition = tabs.Count > 0 ? pager.CurrentItem : -1;
         }
 
         internal void Select(Tab tab)
         {
-            SelectedTabPosition = tab.Position;
             pager?.SetCurrentItem(tab.Position, true);
         }
 
@@ -76,8 +83,6 @@ namespace Google.Android.Material.Tabs
             public string Text => View.Text;
 
             public TextView View { get; }
-
-            public bool IsSelected => parent.SelectedTabPosition == Position;
 
             public void Select()
             {
