@@ -28,7 +28,7 @@ namespace Android.App
 
         public bool Cancelable { get; private set; } = true;
 
-        public event EventHandler DismissEvent;
+        internal event EventHandler DismissEvent;
 
         public void SetContentView(View view)
         {

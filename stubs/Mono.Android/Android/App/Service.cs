@@ -19,8 +19,6 @@ namespace Android.App
 
         internal int StartId { get; set; }
 
-        public bool IsForeground { get; private set; }
-
         public virtual void OnCreate()
         {
         }
@@ -38,13 +36,11 @@ namespace Android.App
 
         public void StartForeground(int id, Notification notification)
         {
-            IsForeground = true;
             NotificationManager.Instance.Notify(id, notification);
         }
 
         public void StopForeground(bool removeNotification)
         {
-            IsForeground = false;
         }
 
         public void StopSelf()

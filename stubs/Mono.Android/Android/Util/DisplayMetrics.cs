@@ -10,7 +10,5 @@ namespace Android.Util
         public float Density { get; set; } = 3f;
 
         public float ScaledDensity { get; set; } = 3f;
-
-        public float Xdpi { get; set; } = 480f;
     }
 }

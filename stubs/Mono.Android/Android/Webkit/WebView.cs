@@ -31,8 +31,6 @@ namespace Android.Webkit
 
         public Dictionary<string, Java.Lang.Object> JavascriptInterfaces { get; } = new Dictionary<string, Java.Lang.Object>();
 
-        public WebChromeClient WebChromeClient { get; private set; }
-
         public static void SetWebContentsDebuggingEnabled(bool enabled)
         {
         }
@@ -44,7 +42,6 @@ namespace Android.Webkit
 
         public void SetWebChromeClient(WebChromeClient client)
         {
-            WebChromeClient = client;
         }
 
         public void AddJavascriptInterface(Java.Lang.Object @object, string name)

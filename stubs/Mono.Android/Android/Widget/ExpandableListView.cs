@@ -117,15 +117,12 @@ namespace Android.Widget
             public ChildClickEventArgs(ExpandableListView parent, View clickedView, int groupPosition, int childPosition, long id)
             {
                 Parent = parent;
-                ClickedView = clickedView;
                 GroupPosition = groupPosition;
                 ChildPosition = childPosition;
                 Id = id;
             }
 
             public ExpandableListView Parent { get; }
-
-            public View ClickedView { get; }
 
             public int GroupPosition { get; }
 

@@ -28,8 +28,6 @@ namespace Android.Widget
         /// <summary>What the view shows: a resource's name, a URL (set by an image loader) or a bitmap's description; null when cleared.</summary>
         public string ImageSource { get; set; }
 
-        public Color? ColorFilter { get; private set; }
-
         public void SetImageResource(int resId)
         {
             ImageSource = resId == 0 ? null : ResourceTable.NameOf(resId).name;
@@ -47,12 +45,10 @@ namespace Android.Widget
 
         public void SetColorFilter(Color color)
         {
-            ColorFilter = color;
         }
 
         public void SetColorFilter(Color color, PorterDuff.Mode mode)
         {
-            ColorFilter = color;
         }
 
         public override string ToString()

@@ -1,4 +1,4 @@
-// Stand-in (AndroidX): AndroidX.AppCompat.App.ActionBar, keeping its title and whether it shows.
+// Stand-in (AndroidX): AndroidX.AppCompat.App.ActionBar, keeping its title.
 using Android.Graphics.Drawables;
 
 namespace AndroidX.AppCompat.App
@@ -7,15 +7,8 @@ namespace AndroidX.AppCompat.App
     {
         public string Title { get; set; }
 
-        public bool IsShowing { get; private set; } = true;
-
-        public bool DisplayHomeAsUp { get; private set; }
-
-        internal AndroidX.AppCompat.Widget.Toolbar Toolbar { get; set; }
-
         public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp)
         {
-            DisplayHomeAsUp = showHomeAsUp;
         }
 
         public void SetDisplayShowTitleEnabled(bool showTitle)
@@ -36,12 +29,6 @@ namespace AndroidX.AppCompat.App
 
         public void Hide()
         {
-            IsShowing = false;
-        }
-
-        public void Show()
-        {
-            IsShowing = true;
         }
     }
 }

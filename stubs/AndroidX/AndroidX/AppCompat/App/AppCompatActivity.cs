@@ -12,7 +12,7 @@ namespace AndroidX.AppCompat.App
 
         public void SetSupportActionBar(AndroidX.AppCompat.Widget.Toolbar toolbar)
         {
-            actionBar = new ActionBar { Toolbar = toolbar };
+            actionBar = new ActionBar();
         }
 
         public virtual bool OnSupportNavigateUp()

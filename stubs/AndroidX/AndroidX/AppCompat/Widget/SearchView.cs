@@ -48,10 +48,6 @@ namespace AndroidX.AppCompat.Widget
             queryListener = listener;
         }
 
-        public void SetOnCloseListener(IOnCloseListener listener)
-        {
-        }
-
         public void SetIconifiedByDefault(bool iconified)
         {
         }

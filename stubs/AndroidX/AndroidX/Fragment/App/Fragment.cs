@@ -35,8 +35,6 @@ namespace AndroidX.Fragment.App
 
         public FragmentManager FragmentManager { get; internal set; }
 
-        public FragmentManager ParentFragmentManager => FragmentManager;
-
         public FragmentManager ChildFragmentManager => childFragmentManager ?? (childFragmentManager = new FragmentManager(this));
 
         internal FragmentManager ChildManagerIfAny => childFragmentManager;
@@ -134,10 +132,6 @@ namespace AndroidX.Fragment.App
         }
 
         public virtual void OnDestroy()
-        {
-        }
-
-        public virtual void OnDetach()
         {
         }
 

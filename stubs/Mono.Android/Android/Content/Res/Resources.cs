@@ -76,8 +76,6 @@ namespace Android.Content.Res
                     return number * metrics.Density;
                 case "sp":
                     return number * metrics.ScaledDensity;
-                case "pt":
-                    return number * metrics.Xdpi / 72f;
                 default:
                     return number;
             }

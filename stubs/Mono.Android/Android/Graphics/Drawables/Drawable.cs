@@ -15,21 +15,13 @@ namespace Android.Graphics.Drawables
         /// <summary>The resource (or colour) the drawable stands for.</summary>
         public string Name { get; protected set; }
 
-        public Color? ColorFilter { get; private set; }
-
         public Drawable Mutate()
         {
             return this;
         }
 
-        public void SetColorFilter(Color color, PorterDuff.Mode mode)
-        {
-            ColorFilter = color;
-        }
-
         public void ClearColorFilter()
         {
-            ColorFilter = null;
         }
 
         public override string ToString() => Name;

@@ -5,8 +5,6 @@ namespace Java.Util.Concurrent
     {
         bool IsDone { get; }
 
-        bool IsCancelled { get; }
-
         bool Cancel(bool mayInterruptIfRunning);
     }
 }
