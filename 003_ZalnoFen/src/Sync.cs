@@ -21,6 +21,12 @@ namespace ZalnoFen
         public static SyncStatus TRAINING_PLAN_PRODUCTS_SYNC_STATUS;
         public static SyncStatus TRAINING_PLAN_SYNC_STATUS;
         public static SyncStatus USER_ASSIGNMENTS_SYNC_STATUS;
+        /// <summary>
+        /// The broadcast actions that the sync events (PublishSyncEvents) send when all products and
+        /// when the institution's products have synced.
+        /// </summary>
+        public const string PRODUCTS_SYNC_BROADCAST_EVENT = "com.dorvanor.ipchealth.products_sync_broadcast";
+        public const string INSTUTIONPRODUCTS_SYNC_BROADCAST_EVENT = "com.dorvanor.ipchealth.institution_products_sync_broadcast";
 
         /// <summary>
         /// True once no feed is still in progress.
