@@ -1,0 +1,101 @@
+using System;
+using System.Threading.Tasks;
+using LmsServer;
+using Xunit;
+using ZalnoFen.Cloud;
+using ZalnoFen.Commands;
+using ZalnoFen.Enumerations;
+using ZalnoFen.Model;
+using ZalnoFen.offline;
+using ZalnoFen.ViewModel;
+
+// App, CloudService and the Realm store are one per process: the jobs and the store tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ZalnoFen.Tests.Jobs
+{
+    /// <summary>
+    /// Starts the LMS stand-in once on a free loopback port, points the backend setting at it and
+    /// gives App the tenant settings that the app sets at start.
+    /// </summary>
+    public class BackendFixture : IDisposable
+    {
+        public BackendFixture()
+        {
+            Server = LmsServer.Server.Start("http://127.0.0.1:0");
+            System.Environment.SetEnvironmentVariable(CommonUtils.BACKEND_URL_VARIABLE, Server.BaseUrl);
+            App.BackendUrl = CommonUtils.GetAppUrl(App.Environment);
+            CloudService.GetCloud().UpdateBase();
+            App.IPCHealthTenantID = "t-northwind";
+            App.IPCHealthSecretKey = "nw-secret-01";
+            App.IXBELIX_TenantId = "t-riverside";
+            App.IXBELIX_SecretKey = "rs-secret-01";
+            App.Personal_TenantId = "t-learnhub";
+            App.Personal_SecretKey = "lh-secret-01";
+            App.IPCHealthSupportingTenants = "-t-northwind-t-riverside-t-learnhub-";
+            App.DomainName = "northwind.lms.test";
+            App.FreeCourseDomain = "learnhub.lms.test";
+            App.PublishEvent = Events;
+            App.Logger = Events;
+            App.LoggerEnabled = true;
+            DBService.GetDB().InitAccounts();
+        }
+
+        public EventRecorder Events { get; } = new EventRecorder();
+
+        public ServerHandle Server { get; }
+
+        public ServerState State
+        {
+            get { return Server.State; }
+        }
+
+        /// <summary>
+        /// Signs the user in through LoginViewModel on a fresh device store, unless that user is
+        /// the one signed in already. The password is the one the server holds now.
+        /// </summary>
+        public void SignIn(string userName, string tenantId)
+        {
+            string userId;
+            string password;
+            lock (State.Sync)
+            {
+                var user = State.UsersByLogin(userName).Find(u => (string)u["tenantId"] == tenantId);
+                userId = (string)user["id"];
+                password = (string)user["password"];
+            }
+            if (App.isLoggedIn && App.UserId == userId && App.TenantID == tenantId)
+            {
+                return;
+            }
+            App.isLoggedIn = false;
+            DBService.GetDB().ClearRealmDB();
+            int searches = Events.Count("log account/v1/searchTenants");
+            var result = Call.Wait(done => new LoginViewModel().Execute(new LoginCommand { username = userName, password = password, tenantId = tenantId, callbackListener = done }));
+            Assert.True(result.Status == APIResponseStatus.SUCCESS, result.Data);
+            WaitForLoginTasks(searches);
+        }
+
+        /// <summary>
+        /// A sign-in goes on in the background (the institution and the linked-account details);
+        /// waits for both to be stored, so that they do not run into the next step.
+        /// </summary>
+        public void WaitForLoginTasks(int searchesBefore, bool institution = true)
+        {
+            Assert.True(Call.Until(() => Events.Count("log account/v1/searchTenants") > searchesBefore
+                && (!institution || DBService.GetDB().GetInstitutionDetails().Count > 0)
+                && DBService.GetDB().GetActiveAccount()?.InstitutionName != null), "sign-in tasks did not end");
+            System.Threading.Thread.Sleep(50);
+        }
+
+        public void Dispose()
+        {
+            Server.Stop();
+        }
+    }
+
+    [CollectionDefinition("Backend")]
+    public class BackendCollection : ICollectionFixture<BackendFixture>
+    {
+    }
+}

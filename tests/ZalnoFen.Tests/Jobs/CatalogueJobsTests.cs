@@ -1,0 +1,163 @@
+using System.Linq;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Realms;
+using Xunit;
+using ZalnoFen.Commands;
+using ZalnoFen.Commands.Redesign;
+using ZalnoFen.Enumerations;
+using ZalnoFen.Model;
+using ZalnoFen.Model.Coursedetails;
+using ZalnoFen.Model.Home;
+using ZalnoFen.offline;
+using ZalnoFen.Theme.One.Commands;
+using ZalnoFen.Theme.One.ViewModel;
+using ZalnoFen.ViewModel;
+using ZalnoFen.ViewModel.Redesign;
+
+namespace ZalnoFen.Tests.Jobs
+{
+    /// <summary>
+    /// Home, explore, background sync, favourites, details and dashboard, as the screens call them.
+    /// </summary>
+    [Collection("Backend")]
+    public class CatalogueJobsTests
+    {
+        private readonly BackendFixture _backend;
+
+        public CatalogueJobsTests(BackendFixture backend)
+        {
+            _backend = backend;
+        }
+
+        [Fact]
+        public void HomePageListsTheSectionsAndASectionItsProducts()
+        {
+            _backend.SignIn("asha", "t-northwind");
+            var home = Call.Wait(done => new HomeViewModel().Execute(new HomeCommand { responseCallbackListener = done }));
+            Call.Ok(home);
+            Assert.Equal(home.Data, HomeViewModel.homepagedata);
+            var sections = JObject.Parse(home.Data)["homepageSettings"]["sections"];
+            Assert.Equal(new[] { "Mandatory Training", "Quick Reads" }, sections.Select(s => (string)s["name"]));
+
+            var section = Call.Wait(done => new GalleryViewModel().Execute(new NavigationCommand { Id = (string)sections[0]["id"], callbackListener = done }));
+
+            Call.Ok(section);
+            Assert.Equal(new[] { 501, 505, 502 }.OrderBy(i => i), JObject.Parse(section.Data)["section"]["products"].Select(p => (int)p["id"]).OrderBy(i => i));
+        }
+
+        [Fact]
+        public void ExploreGetsBannersSiteCategoriesAndSubCategories()
+        {
+            _backend.SignIn("asha", "t-northwind");
+            var banners = Call.Wait(done => new BannerViewModel().Execute(new BannerCommand { callbackListener = done }));
+            Call.Ok(banners);
+            Assert.Equal(3, JObject.Parse(banners.Data)["banners"].Count());
+
+            var categories = Call.Wait(done => new SiteCategoriesViewModel().Execute(new SiteCategoriesCommand { callbackListener = done }));
+            Call.Ok(categories);
+            Assert.Equal(new[] { 1, 2, 3, 4 }, DBService.GetDB().FetchSiteCategories().Select(c => c.CategoryId).OrderBy(i => i));
+
+            var sub = Call.Wait(done => new SubCategoryViewModel().Execute(new SubCategoryCommand { categoryId = 2, callbackListener = done }));
+            Call.Ok(sub);
+            Assert.Equal(new[] { 21, 22 }, JObject.Parse(sub.Data)["categories"].Select(c => (int)c["id"]));
+        }
+
+        private static void RunSync(params string[] names)
+        {
+            System.Func<SyncStatus>[] feeds = names.Select(n => (System.Func<SyncStatus>)(() => (SyncStatus)typeof(Sync).GetField(n).GetValue(null))).ToArray();
+            // The feeds' statuses stay from an earlier run; each feed sets its own when it ends.
+            foreach (var name in names)
+            {
+                typeof(Sync).GetField(name).SetValue(null, SyncStatus.IN_PROGRESS);
+            }
+            new SyncViewModel().Execute();
+            Assert.True(Call.Until(() => feeds.All(f => f() == SyncStatus.SUCCESS || f() == SyncStatus.FAILED)), "sync did not finish");
+            Assert.All(feeds, f => Assert.Equal(SyncStatus.SUCCESS, f()));
+        }
+
+        private int[] TenantProducts(string tenantId)
+        {
+            lock (_backend.State.Sync)
+            {
+                return _backend.State.Products.Where(p => (string)p["tenantId"] == tenantId).Select(p => (int)p["id"]).OrderBy(i => i).ToArray();
+            }
+        }
+
+        [Fact]
+        public void BackgroundSyncStoresEveryFeed()
+        {
+            _backend.SignIn("asha", "t-northwind");
+            RunSync("INSTITUTION_PRODUCTS_SYNC_STATUS", "SURVEY_ASSIGNMENTS_SYNC_STATUS", "PRODUCT_COLLECTION_SYNC_STATUS", "TRAINING_PLAN_SYNC_STATUS",
+                "TRAINING_PLAN_PRODUCTS_SYNC_STATUS", "ENROLLED_ASSIGNMENTS_SYNC_STATUS", "CATEGORY_SYNC_STATUS", "USER_ASSIGNMENTS_SYNC_STATUS",
+                "LIBRARY_SYNC_STATUS", "ALL_PRODUCTS_SYNC_STATUS", "ENROLMENTS_SYNC_STATUS");
+
+            var realm = Realm.GetInstance();
+            Assert.Equal(TenantProducts("t-northwind"), realm.All<Product>().ToList().Select(p => p.ProductId).OrderBy(i => i));
+            Assert.Equal(new[] { 1, 2, 3, 4, 21, 22, 23, 24 }, realm.All<Category>().ToList().Select(c => c.CategoryId).OrderBy(i => i));
+            Assert.Subset(realm.All<Assignment>().ToList().Select(a => a.AssignmentNumber).ToHashSet(), new[] { 8001, 8002, 8003, 8005, 8006 }.ToHashSet());
+            Assert.NotNull(DBService.GetDB().GetTrainingPlan(4001));
+            Assert.NotEmpty(realm.All<ProductCollection>());
+            Assert.NotEmpty(realm.All<Enrolments>());
+            Assert.NotNull(DBService.GetDB().FetchSyncTime(ResponseType.CATEGORIES));
+        }
+
+        [Fact]
+        public void B2CHomeSyncStoresTheConsumerCatalogueAndSubscriptions()
+        {
+            _backend.SignIn("meera", "t-learnhub");
+            Assert.True(CommonUtils.GetInstance().IsB2C());
+            RunSync("B2C_ALL_PRODUCT_SYNC_STATUS", "PRODUCT_COLLECTION_SYNC_STATUS", "SUBSCRIBED_ASSIGNMENT_SYNC_STATUS", "SUBSCRIBED_PRODUCT_SYNC_STATUS");
+
+            var realm = Realm.GetInstance();
+            // Open-access products are left out until cached; the subscribed ones are stored.
+            Assert.Equal(new[] { 701, 704 }, realm.All<Product>().ToList().Select(p => p.ProductId).OrderBy(i => i));
+            Assert.Equal(new[] { 8041, 8042 }, realm.All<Assignment>().ToList().Select(a => a.AssignmentNumber).OrderBy(i => i));
+        }
+
+        [Fact]
+        public void FavouriteToggleIsStoredOnServerAndDevice()
+        {
+            _backend.SignIn("asha", "t-northwind");
+            bool before = DBService.GetDB().isFavourite(502);
+            var result = Call.Wait<(APIResponseStatus, string, int)>(done => new toggleFavouriteViewModel().Execute(new ToggleFavouriteSyncCommand { id = 502, toggleFavouriteCallbackListener = (s, d, id) => done((s, d, id)) }));
+
+            Assert.Equal(APIResponseStatus.SUCCESS, result.Item1);
+            Assert.Equal(502, result.Item3);
+            Assert.Equal(!before, DBService.GetDB().isFavourite(502));
+            lock (_backend.State.Sync)
+            {
+                Assert.Equal(!before, _backend.State.Favourites["1001"].Contains(502));
+            }
+        }
+
+        [Fact]
+        public void DetailsAndTheResultsReportOfACourse()
+        {
+            _backend.SignIn("asha", "t-northwind");
+            var details = Call.Wait(done => new DetailsViewModel().Execute(new DetailsCommand { id = "501", callbackListener = done }));
+            Call.Ok(details);
+            Assert.Equal("Code Pink Essentials", (string)JObject.Parse(details.Data)["product"]["name"]);
+
+            var report = Call.Wait(done => new ScromreportViewModel().Execute(new DetailsCommand { id = "501", callbackListener = done }));
+
+            Call.Ok(report);
+            var results = JsonConvert.DeserializeObject<CourseResultData>(report.Data);
+            Assert.Single(results.courseSpecification);
+        }
+
+        [Fact]
+        public void DashboardSubscriptionsAndTheLeaderboard()
+        {
+            _backend.SignIn("asha", "t-northwind");
+            var subscribed = Call.Wait(done => new DashboardSubscribedViewModel().Execute(new DashboardSubscribedCommand { SubscriptionType = "USER_ASSIGNMENT", callbackListener = done }));
+            Call.Ok(subscribed);
+            Assert.NotEmpty(JObject.Parse(subscribed.Data)["products"]);
+
+            new LeaderBoardView().Execute();
+
+            Assert.True(Call.Until(() => DBService.GetDB().FetchAllLeaderDetails() != null));
+            Assert.NotEmpty(JArray.Parse(DBService.GetDB().FetchAllLeaderDetails().data));
+        }
+    }
+}
