@@ -27,7 +27,30 @@ namespace Android.StandIn
 
         public static Dictionary<string, Dictionary<string, object>> Preferences { get; } = new Dictionary<string, Dictionary<string, object>>();
 
-        public static string PackageName { get; set; } = "lorvora.Droid";
+        static string packageName;
+        static System.Xml.Linq.XElement manifest;
+
+        /// <summary>The AndroidManifest.xml beside the app's Resources folder, or in Properties there (an empty one if there is none).</summary>
+        internal static System.Xml.Linq.XElement Manifest
+        {
+            get
+            {
+                if (manifest == null)
+                {
+                    string app = Path.GetDirectoryName(ResourceTable.Folder.TrimEnd('/', '\\'));
+                    string path = new[] { Path.Combine(app, "AndroidManifest.xml"), Path.Combine(app, "Properties", "AndroidManifest.xml") }.FirstOrDefault(File.Exists);
+                    manifest = path != null ? System.Xml.Linq.XDocument.Load(path).Root : new System.Xml.Linq.XElement("manifest");
+                }
+                return manifest;
+            }
+        }
+
+        /// <summary>The package the manifest names.</summary>
+        public static string PackageName
+        {
+            get => packageName ?? (packageName = (string)Manifest.Attribute("package") ?? "lorvora.Droid");
+            set => packageName = value;
+        }
 
         /// <summary>Whether the network is connected (on Wi-Fi); the device may turn it off.</summary>
         public static bool NetworkConnected { get; set; } = true;

@@ -1,10 +1,10 @@
-// Stand-in (Mono.Android): Android.Content.PM.PackageInfo; the stand-in app is version 1.
+// Stand-in (Mono.Android): Android.Content.PM.PackageInfo, with the version the app's manifest gives.
 namespace Android.Content.PM
 {
     public class PackageInfo : Java.Lang.Object
     {
         public string PackageName { get; set; }
 
-        public long LongVersionCode { get; set; } = 1;
+        public long LongVersionCode { get; set; }
     }
 }

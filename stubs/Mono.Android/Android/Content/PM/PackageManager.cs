@@ -5,7 +5,8 @@ namespace Android.Content.PM
     {
         public PackageInfo GetPackageInfo(string packageName, int flags)
         {
-            return new PackageInfo { PackageName = packageName };
+            var code = Android.StandIn.Host.Manifest.Attribute(System.Xml.Linq.XName.Get("versionCode", Android.StandIn.ResourceTable.AndroidNs));
+            return new PackageInfo { PackageName = packageName, LongVersionCode = code == null ? 1 : long.Parse(code.Value) };
         }
 
         /// <summary>No other app is installed on the stand-in device.</summary>
