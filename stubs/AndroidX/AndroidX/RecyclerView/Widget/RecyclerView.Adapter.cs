@@ -64,6 +64,7 @@ namespace AndroidX.RecyclerView.Widget
             {
                 foreach (var view in views.ToArray())
                 {
+                    view.AssertNotInLayout();
                     view.RequestItemsLayout();
                 }
             }
@@ -72,6 +73,7 @@ namespace AndroidX.RecyclerView.Widget
             {
                 foreach (var view in views.ToArray())
                 {
+                    view.AssertNotInLayout();
                     view.Rebind(start, count, payload);
                 }
             }

@@ -26,6 +26,7 @@ namespace AndroidX.RecyclerView.Widget
         Adapter adapter;
         LayoutManager layout;
         bool layoutPending;
+        bool computingLayout;
 
         public RecyclerView(Context context)
             : base(context)
@@ -118,6 +119,15 @@ namespace AndroidX.RecyclerView.Widget
 
         internal IReadOnlyList<ViewHolder> Holders => holders;
 
+        /// <summary>As on Android, the adapter may not be told of changes while it binds.</summary>
+        internal void AssertNotInLayout()
+        {
+            if (computingLayout)
+            {
+                throw new Java.Lang.IllegalStateException("Cannot call this method while RecyclerView is computing a layout or scrolling " + this);
+            }
+        }
+
         /// <summary>Lays the items out on the main queue, as the next frame would.</summary>
         internal void RequestItemsLayout()
         {
@@ -139,6 +149,19 @@ namespace AndroidX.RecyclerView.Widget
             {
                 return;
             }
+            computingLayout = true;
+            try
+            {
+                BindAll();
+            }
+            finally
+            {
+                computingLayout = false;
+            }
+        }
+
+        void BindAll()
+        {
             RemoveAllViews();
             foreach (var old in holders)
             {
@@ -184,9 +207,17 @@ namespace AndroidX.RecyclerView.Widget
                 {
                     payloads.Add(payload);
                 }
-                foreach (var holder in holders.Where(h => h.Position >= start && h.Position < start + count && h.Position < adapter.ItemCount).ToList())
+                computingLayout = true;
+                try
                 {
-                    adapter.OnBindViewHolder(holder, holder.Position, payloads);
+                    foreach (var holder in holders.Where(h => h.Position >= start && h.Position < start + count && h.Position < adapter.ItemCount).ToList())
+                    {
+                        adapter.OnBindViewHolder(holder, holder.Position, payloads);
+                    }
+                }
+                finally
+                {
+                    computingLayout = false;
                 }
             });
         }
