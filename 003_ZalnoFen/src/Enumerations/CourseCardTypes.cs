@@ -21,6 +21,8 @@ namespace ZalnoFen.Enumerations
         PASSED              = 6,
         FAILED              = 7,
         BROWSED             = 8,
+        GOAL                = 9,
+        COMPLIANCE          = 10,
         /// <summary>
         /// NA is -1, outside the positive card range.
         /// </summary>

@@ -17,6 +17,16 @@ namespace ZalnoFen.Enumerations
         EXAM_ERROR = -2,
         ERROR = -1,
         URL_ERROR = -7,
-        UNZIP_ERROR = -8
+        UNZIP_ERROR = -8,
+        /// <summary>
+        /// Requests to the download service (its "Action" extra), not results: start a download
+        /// afresh (20), stop a running one (22), cancel one and delete what it fetched (24), pause
+        /// all on a lost connection (25), stop the service (26).
+        /// </summary>
+        DOWNLOADFRESH = 20,
+        CANCELDOWNLOADREQUESTED = 22,
+        CANCELDOWNLOAD = 24,
+        ConnectionException = 25,
+        SHUTDOWNNOW = 26
     }
 }
