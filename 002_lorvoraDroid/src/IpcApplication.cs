@@ -19,7 +19,6 @@ using ZalnoFen.Model.Home;
 using ZalnoFen.ViewModel;
 using ZalnoFen.Commands;
 using AndroidX.LocalBroadcastManager.Content;
-using ZalnoFen.ActionHandlers;
 using Android.Content.PM;
 
 namespace lorvora.Droid
@@ -54,7 +53,7 @@ namespace lorvora.Droid
             base.OnCreate();
 
             CommonUtils.GetInstance().setEnviromentValues();
-            WebView.SetWebContentsDebuggingEnabled(App.WebkitDebugConfig != WebkitConfig.Disable);
+            WebView.SetWebContentsDebuggingEnabled(App.WebkitDebugConfig != WebkitConfig.Production);
             _applaunch = true;
             AnalyticsManager.GetInstance().SetContext(ApplicationContext);
             RegisterActivityLifecycleCallbacks(this);
@@ -101,7 +100,7 @@ namespace lorvora.Droid
 
             CommonUtils.GetInstance().SetVersionCode((int)PackageInfoCompat.GetLongVersionCode(PackageManager.GetPackageInfo(PackageName, 0)));
 
-            if (ZalnoFen.App.Environment != AppEnvironment.Prod)
+            if (ZalnoFen.App.Environment != AppEnvironment.PRODUCTION)
             {
                 // Outside Prod the app fetches a token at startup; TokenFetch stays InProgress
                 // until Callback runs.
@@ -205,7 +204,7 @@ namespace lorvora.Droid
 
         void FetchTocken()
         {
-            App.TokenFetch = SyncStatus.InProgress;
+            App.TokenFetch = SyncStatus.IN_PROGRESS;
             SplashViewModel vm = new SplashViewModel();
             NavigationCommand cmd = new NavigationCommand() { uuid = Utils.GetUUID(this), callbackListener = Callback,IsDomainCall = false,IsConnected = Utils.Isconnected()};
             vm.Execute(cmd);
@@ -216,7 +215,7 @@ namespace lorvora.Droid
         /// </summary>
         void Callback(APIResponseStatus status, string data)
         {
-                App.TokenFetch = SyncStatus.Success;
+                App.TokenFetch = SyncStatus.SUCCESS;
                 _tokenResponse = status;
                 Intent intent = new Intent("com.example.learnerapp.token_event");
                 intent.PutExtra("status", status.ToString());

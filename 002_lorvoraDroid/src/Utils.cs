@@ -808,7 +808,7 @@ namespace lorvora.Droid
                     statusTextView.SetTextColor(new Color(ContextCompat.GetColor(context, Resource.Color.part11_text_alt_color)));
                     // An unfinished assignment past its end is shown as overdue, replacing the
                     // text already set above.
-                    if (assignment != null && AssignmentHelper.GetAssignmentTime(assignment) == AssignmentTime.End)
+                    if (assignment != null && AssignmentHelper.GetAssignmentTime(assignment) == AssignmentTime.PAST)
                     {
                         statusTextView.Text = context.Resources.GetString(Resource.String.status_overdue);
                         statusTextView.Background = context.GetDrawable(Resource.Drawable.overdue);
@@ -832,13 +832,13 @@ namespace lorvora.Droid
                     // overdue after it closes. Inside the window the not-attempted look stays.
                     if (assignment != null)
                     {
-                        if ((AssignmentHelper.GetAssignmentTime(assignment) == AssignmentTime.Start))
+                        if ((AssignmentHelper.GetAssignmentTime(assignment) == AssignmentTime.FUTURE))
                         {
                             statusTextView.Text = context.Resources.GetString(Resource.String.status_upcoming);
                             statusTextView.Background = context.GetDrawable(Resource.Drawable.upcoming);
                             statusTextView.SetTextColor(new Color(ContextCompat.GetColor(context, Resource.Color.part11_status_text_upcoming)));
                         }
-                        else if ((AssignmentHelper.GetAssignmentTime(assignment) == AssignmentTime.End))
+                        else if ((AssignmentHelper.GetAssignmentTime(assignment) == AssignmentTime.PAST))
                         {
                             statusTextView.Text = context.Resources.GetString(Resource.String.status_overdue);
                             statusTextView.Background = context.GetDrawable(Resource.Drawable.overdue);
@@ -893,7 +893,7 @@ namespace lorvora.Droid
                     statusTextView.Background = context.GetDrawable(Resource.Drawable.part10_green_partly_complete_pill_round);
                     imageView.SetImageResource(Resource.Drawable.ic_access_time_black_24dp);
                     statusTextView.SetTextColor(new Color(ContextCompat.GetColor(context, Resource.Color.part11_text_alt_color)));
-                    if (assignment != null && AssignmentHelper.GetAssignmentTime(assignment) == AssignmentTime.End)
+                    if (assignment != null && AssignmentHelper.GetAssignmentTime(assignment) == AssignmentTime.PAST)
                     {
                         statusTextView.Text = context.Resources.GetString(Resource.String.status_overdue);
                         imageView.SetImageResource(Resource.Drawable.ic_warning);
@@ -921,14 +921,14 @@ namespace lorvora.Droid
                     statusTextView.SetTextColor(new Color(ContextCompat.GetColor(context, Resource.Color.part11_light_green_status_text)));
                     if (assignment != null)
                     {
-                        if ((AssignmentHelper.GetAssignmentTime(assignment) == AssignmentTime.Start))
+                        if ((AssignmentHelper.GetAssignmentTime(assignment) == AssignmentTime.FUTURE))
                         {
                             if (!(preRequisite == null)) { imageView.SetImageResource(Resource.Drawable.ic_play); }
                             statusTextView.Text = context.Resources.GetString(Resource.String.status_upcoming);
                             statusTextView.Background = context.GetDrawable(Resource.Drawable.upcoming);
                             statusTextView.SetTextColor(new Color(ContextCompat.GetColor(context, Resource.Color.part11_status_text_upcoming)));
                         }
-                        else if ((AssignmentHelper.GetAssignmentTime(assignment) == AssignmentTime.End))
+                        else if ((AssignmentHelper.GetAssignmentTime(assignment) == AssignmentTime.PAST))
                         {
                             statusTextView.Text = context.Resources.GetString(Resource.String.status_overdue);
                             imageView.SetImageResource(Resource.Drawable.ic_warning);
@@ -1485,12 +1485,12 @@ namespace lorvora.Droid
         public static void GetSurveyButtonStatus(Assignment assignment, Context context, Button button, TextView statusTextView)
         {
             button.Text = context.Resources.GetString(Resource.String.btn_start);
-            if(AssignmentHelper.GetAssignmentTime(assignment) == AssignmentTime.End)
+            if(AssignmentHelper.GetAssignmentTime(assignment) == AssignmentTime.PAST)
             {
                 button.Visibility = ViewStates.Gone;
                 SetSurveyResultAndTheme(string.Equals(assignment.ProductStatus, "COMPLETED", StringComparison.OrdinalIgnoreCase) ? assignment.ProductStatus : "OVERDUE" , context, button, statusTextView, assignment);
             }
-            else if (AssignmentHelper.GetAssignmentTime(assignment) == AssignmentTime.Start)
+            else if (AssignmentHelper.GetAssignmentTime(assignment) == AssignmentTime.FUTURE)
             {
                 SetSurveyResultAndTheme("UPCOMING", context, button, statusTextView, assignment);
                 return;
@@ -1549,7 +1549,7 @@ namespace lorvora.Droid
                     return context.Resources.GetString(Resource.String.cat_textbook);
                 case (ProductType.TEACHING_KIT):
                     return context.Resources.GetString(Resource.String.cat_teachingkit);
-                case (ProductType.WEBINAR):
+                case (ProductType.webinar):
                     return context.Resources.GetString(Resource.String.cat_webinar);
                 case (ProductType.WEBCAST):
                     return context.Resources.GetString(Resource.String.cat_webcast);
@@ -1561,7 +1561,7 @@ namespace lorvora.Droid
                     return context.Resources.GetString(Resource.String.cat_video_collection);
                 case (ProductType.VIDEO_PLAYLIST):
                     return context.Resources.GetString(Resource.String.cat_video_playlist);
-                case (ProductType.CLASSROOM):
+                case (ProductType.classroom):
                     return context.Resources.GetString(Resource.String.cat_classroom);
                 case (ProductType.WEBCLASS):
                     return context.Resources.GetString(Resource.String.cat_web_class);
@@ -1571,7 +1571,7 @@ namespace lorvora.Droid
                     return context.Resources.GetString(Resource.String.cat_self_assessment);
                 case (ProductType.BOOK):
                     return context.Resources.GetString(Resource.String.cat_book);
-                case (ProductType.TRAINING_PROGRAM):
+                case (ProductType.trainingProgram):
                     return context.Resources.GetString(Resource.String.cat_training_program);
             }
             return null;

@@ -74,7 +74,7 @@ namespace lorvora.Droid.Activities
 
             // Offline mode needs the product to be marked Downloaded. CourseExists below may still
             // send it down the online path.
-            _isOffline = _product.DownloadStatus == Status.Downloaded;
+            _isOffline = _product.DownloadStatus == Status.READ;
 
             _isReview = string.Equals(CommonUtils.GetInstance().GetButtonStatus(_assignment), "review");
             
@@ -163,7 +163,7 @@ namespace lorvora.Droid.Activities
 
         private void GetReaderDataCallback(APIResponseStatus status, string onlineUrl)
         {
-            if (status == APIResponseStatus.Success)
+            if (status == APIResponseStatus.SUCCESS)
             {
                 OpenReader(onlineUrl);
             }
@@ -181,7 +181,7 @@ namespace lorvora.Droid.Activities
         {
             // Only a failed retry shows an error. Any other failure still continues to open the
             // offline course.
-            if (_retry && status != APIResponseStatus.Success)
+            if (_retry && status != APIResponseStatus.SUCCESS)
             {
                 var message = Resources.GetString(Resource.String.error_retry);
                 ShowErrorAlert(message);
@@ -292,7 +292,7 @@ namespace lorvora.Droid.Activities
             }
             else
             {
-                DBService.GetDB().UpdateStatus(productId, Status.NotDownloaded);
+                DBService.GetDB().UpdateStatus(productId, Status.DOWNLOAD);
             }
 
             return false;
@@ -308,7 +308,7 @@ namespace lorvora.Droid.Activities
             {
                 id = _productId,
                 AssetId = DBService.GetDB().GetAssetRevisionId(_productId),
-                ActionType = ActionType.ConfigOffline,
+                ActionType = ActionType.CMIDATA,
                 callbackListener = ConfigAPICallback
             });
         }

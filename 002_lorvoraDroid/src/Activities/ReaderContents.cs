@@ -8,7 +8,6 @@ using AndroidX.Fragment.App;
 using Android.Views;
 using lorvora.Droid.Fragments;
 using Realms;
-using IPC_Offline.Model;
 using Java.Lang;
 using Fragment = AndroidX.Fragment.App.Fragment;
 using FragmentManager = AndroidX.Fragment.App.FragmentManager;

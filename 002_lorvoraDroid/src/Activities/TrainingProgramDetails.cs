@@ -1,13 +1,10 @@
 using Android.OS;
 using Android.Views;
 using AndroidX.RecyclerView.Widget;
-using lorvora.Droid.Portal.Adapter;
-using lorvora.Droid.Portal.Fragments.Shelf;
 using System;
 using Android.Widget;
 using lorvora.Droid.TrainingPlansFragments.Adapter;
 using System.Collections.Generic;
-using lorvora.Droid.TrainingPlansFragments.Model;
 using org.apache.sanselan.formats.tiff;
 using System.Linq;
 using Android.Content;
@@ -264,8 +261,8 @@ namespace lorvora.Droid.Activities
             // on whether a product sync is still downloading.
             if (obj is null)
             {
-                if (ZalnoFen.Sync.ALL_PRODUCTS_SYNC_STATUS == ZalnoFen.Enumerations.SyncStatus.DOWNLOADING
-                    || ZalnoFen.Sync.INSTITUTION_PRODUCTS_SYNC_STATUS == ZalnoFen.Enumerations.SyncStatus.DOWNLOADING)
+                if (ZalnoFen.Sync.ALL_PRODUCTS_SYNC_STATUS == ZalnoFen.Enumerations.SyncStatus.IN_PROGRESS
+                    || ZalnoFen.Sync.INSTITUTION_PRODUCTS_SYNC_STATUS == ZalnoFen.Enumerations.SyncStatus.IN_PROGRESS)
                 {
                     Toast.MakeText(Context, Resources.GetString(Resource.String.item_is_in_download_queue), ToastLength.Long).Show();
                     return;
@@ -302,7 +299,7 @@ namespace lorvora.Droid.Activities
         //Callback of the details api
         private void ResultsAPICallback(ZalnoFen.Enumerations.APIResponseStatus status, string data)
         {
-            if (status == ZalnoFen.Enumerations.APIResponseStatus.completed)
+            if (status == ZalnoFen.Enumerations.APIResponseStatus.SUCCESS)
             {
                 //The below call needs to be done from the main thread instead of background thread as it was causing exceptions without it
                 Activity.RunOnUiThread(() =>
@@ -364,7 +361,7 @@ namespace lorvora.Droid.Activities
         {
             // Error and information responses carry a message in data, which is shown directly in
             // the toast.
-            if (status == ZalnoFen.Enumerations.APIResponseStatus.error || status == ZalnoFen.Enumerations.APIResponseStatus.information)
+            if (status == ZalnoFen.Enumerations.APIResponseStatus.ERROR || status == ZalnoFen.Enumerations.APIResponseStatus.INTERNAL_ERROR)
             {
                 Utils.CancelProgressDialog();
                 Toast.MakeText(Context, data, ToastLength.Short).Show();

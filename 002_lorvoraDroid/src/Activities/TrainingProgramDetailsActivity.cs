@@ -12,7 +12,6 @@ using ZalnoFen;
 using ZalnoFen.offline;
 using lorvora.Droid.Helpers;
 using lorvora.Droid.Theme.One.Activity;
-using lorvora.PortalReDesign.Fragments.Dashboard;
 
 namespace lorvora.Droid.Activities
 {

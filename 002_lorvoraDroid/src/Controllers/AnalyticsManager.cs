@@ -1,5 +1,5 @@
 using ZalnoFen;
-using ZalnoFen.App;
+using static ZalnoFen.App;
 using Microsoft.AppCenter.Analytics;
 using System;
 using System.Collections.Generic;

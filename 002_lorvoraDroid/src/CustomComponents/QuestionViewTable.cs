@@ -6,7 +6,7 @@ using Android.Graphics.Drawables;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
 using ZalnoFen;
-using ZalnoFen.App;
+using static ZalnoFen.App;
 using ZalnoFen.com.dorvanor.reader.models;
 using ZalnoFen.com.dorvanor.reader.patformComponents;
 using ZalnoFen.Interfaces;

@@ -4,10 +4,8 @@ using AndroidX.AppCompat.App;
 using Google.Android.Material.Snackbar;
 using lorvora.Droid.Activities;
 using lorvora.Droid.Adapters;
-using lorvora.Droid.Analytics;
-using lorvora.Droid.CoursePlayer;
 using lorvora.Droid.Fragments;
-using lorvora.Droid.Utils;
+using static lorvora.Droid.Utils;
 using ZalnoFen;
 using ZalnoFen.Enumerations;
 using ZalnoFen.Helper;
@@ -133,7 +131,7 @@ namespace lorvora.Droid.Helpers
                     _noDataErrorContainer.Visibility = ViewStates.Gone;
                     ToggleButton(true);
                     break;
-                case APIResponseStatus.NETWORK_ERROR:
+                case APIResponseStatus.INTERNAL_ERROR:
                     _rootErrorContainer.Visibility = ViewStates.Visible;
                     _networkErrorContainer.Visibility = ViewStates.Visible;
                     _generalErrorContainer.Visibility = ViewStates.Gone;

@@ -53,19 +53,19 @@ namespace lorvora.Droid.Helpers
             Intent intent = new Intent();
             switch (response)
             {
-                case ResponseType.PRODUCTS:
+                case ResponseType.ALL_PRODUCTS:
                     intent.SetAction("com.dorvanor.ipchealth.products_sync_broadcast");
                     intent.PutExtra("status", status.ToString());
                     intent.PutExtra("count", countOrId);
                     LocalBroadcastManager.GetInstance(_context).SendBroadcast(intent);
                     break;
-                case ResponseType.INST_PRODUCTS:
+                case ResponseType.INSTITUTION_PRODUCTS:
                     intent.SetAction("com.dorvanor.ipchealth.institution_products_sync_broadcast");
                     intent.PutExtra("status", status.ToString());
                     intent.PutExtra("count", countOrId);
                     LocalBroadcastManager.GetInstance(_context).SendBroadcast(intent);
                     break;
-                case ResponseType.B2C_LIB_ASSIGNMENTS:
+                case ResponseType.SUBSCRIBED_ASSIGNMENTS:
                     // No receiver shown listens for this action, or for library_sync_broadcast
                     // below.
                     intent.SetAction("com.dorvanor.ipchealth.b2c_library_assignments");
@@ -73,7 +73,7 @@ namespace lorvora.Droid.Helpers
                     intent.PutExtra("count", countOrId);
                     LocalBroadcastManager.GetInstance(_context).SendBroadcast(intent);
                     break;
-                case ResponseType.B2C_LIB_PRODUCTS:
+                case ResponseType.SUBSCRIBED_PRODUCTS:
                     intent.SetAction("com.dorvanor.ipchealth.b2c_library_products");
                     intent.PutExtra("status", status.ToString());
                     intent.PutExtra("count", countOrId);
@@ -85,7 +85,7 @@ namespace lorvora.Droid.Helpers
                     intent.PutExtra("count", countOrId);
                     LocalBroadcastManager.GetInstance(_context).SendBroadcast(intent);
                     break;
-                case ResponseType.ASSIGNMENTS:
+                case ResponseType.USER_ASSIGNMENTS:
                     intent.SetAction("com.dorvanor.ipchealth.assignments_sync_broadcast");
                     intent.PutExtra("status", status.ToString());
                     intent.PutExtra("count", countOrId);
@@ -97,25 +97,25 @@ namespace lorvora.Droid.Helpers
                     intent.PutExtra("count", countOrId);
                     LocalBroadcastManager.GetInstance(_context).SendBroadcast(intent);
                     break;
-                case ResponseType.LIBRARY_ENROLLMENT:
+                case ResponseType.LIB_ASSIGNMENTS:
                     intent.SetAction("com.dorvanor.ipchealth.library_sync_broadcast");
                     intent.PutExtra("status", status.ToString());
                     intent.PutExtra("count", countOrId);
                     LocalBroadcastManager.GetInstance(_context).SendBroadcast(intent);
                     break;
-                case ResponseType.COURSE_UPDATE:
+                case ResponseType.DYNAMIC_PRODUCT_STATUS:
                     // COURSE_UPDATE sends "productId" and no status, unlike the other cases.
                     intent = new Intent("com.dorvanor.ipchealth.course_update_broadcast");
                     intent.PutExtra("productId", countOrId);
                     LocalBroadcastManager.GetInstance(_context).SendBroadcast(intent);
                     break;
-                case ResponseType.SYNC_COMPLETED:
+                case ResponseType.SYNC_COMPLETE:
                     intent = new Intent("com.dorvanor.ipchealth.sync_completed");
                     intent.PutExtra("status", status.ToString());
                     intent.PutExtra("count", countOrId);
                     LocalBroadcastManager.GetInstance(_context).SendBroadcast(intent);
                     break;
-                case ResponseType.ENROLLMENT_ASSIGNMENTS:
+                case ResponseType.ENROLLMENT_ASSIGNMENT:
                     intent = new Intent("com.dorvanor.ipchealth.enrollment_assignments_sync_broadcast");
                     intent.PutExtra("status", status.ToString());
                     intent.PutExtra("count", countOrId);

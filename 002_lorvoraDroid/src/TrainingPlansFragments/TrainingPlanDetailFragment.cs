@@ -11,14 +11,9 @@ using Google.Android.Material.Snackbar;
 using ZalnoFen;
 using ZalnoFen.Enumerations;
 using ZalnoFen.Helper;
-using ZalnoFen.MediaManager;
 using ZalnoFen.offline;
 using lorvora.Droid.Portal.Fragments;
-using lorvora.Droid.Portal.Helper;
 using lorvora.Droid.Theme.Two.Adapters;
-using lorvora.Utils;
-using ZalnoFen.Analytics;
-using ZalnoFen.Analytics.EventSpecifications;
 using AndroidX.SwipeRefreshLayout.Widget;
 using System.Collections.Generic;
 using lorvora.Droid.Receivers;
@@ -26,12 +21,8 @@ using lorvora.Droid.Interface;
 using AndroidX.LocalBroadcastManager.Content;
 using lorvora.Droid.Activities;
 using ZalnoFen.Model;
-using lorvora.Droid.Activities.Two;
 using static ZalnoFen.Sync;
-using lorvora.Droid.Fragments.Courses;
-using ZalnoFen.Access;
 using ZalnoFen.Model.Home;
-using ZalnoFen.Utils;
 using Product = ZalnoFen.Model.Home.Product;
 using lorvora.Droid.TrainingPlansFragments.Adapter;
 
@@ -213,19 +204,19 @@ namespace lorvora.Droid.TrainingPlansFragments
                 _errorText.Visibility = ViewStates.Gone;
                 return;
             }
-            if(_dashboardData[_selectedCardIndex].Count == 0 && USER_ASSIGNMENTS_SYNC_STATUS == SyncStatus.InProgress)
+            if(_dashboardData[_selectedCardIndex].Count == 0 && USER_ASSIGNMENTS_SYNC_STATUS == SyncStatus.IN_PROGRESS)
             {
                 _swipeRefreshLayout.Refreshing = true;
                 _errorText.Visibility = ViewStates.Visible;
                 _errorText.Text = Resources.GetString(Resource.String.syncing_assignments_lbl);
             }
-            else if(_dashboardData[_selectedCardIndex].Count == 0 && USER_ASSIGNMENTS_SYNC_STATUS == SyncStatus.RetryNeeded || USER_ASSIGNMENTS_SYNC_STATUS == SyncStatus.NotInitiated)
+            else if(_dashboardData[_selectedCardIndex].Count == 0 && USER_ASSIGNMENTS_SYNC_STATUS == SyncStatus.FAILED || USER_ASSIGNMENTS_SYNC_STATUS == SyncStatus.CANCELLED)
             {
                 _swipeRefreshLayout.Refreshing = false;
                 _errorText.Visibility = ViewStates.Visible;
                 _errorText.Text = Resources.GetString(Resource.String.failed_retry_lbl);
             }
-            else if(_dashboardData[_selectedCardIndex].Count == 0 && USER_ASSIGNMENTS_SYNC_STATUS == SyncStatus.Completed)
+            else if(_dashboardData[_selectedCardIndex].Count == 0 && USER_ASSIGNMENTS_SYNC_STATUS == SyncStatus.SUCCESS)
             {
                 _swipeRefreshLayout.Refreshing = false;
                 _errorText.Visibility = ViewStates.Visible;
@@ -272,7 +263,7 @@ namespace lorvora.Droid.TrainingPlansFragments
             // whether the course has not synced yet.
             if (obj == null)
             {
-                if (ALL_PRODUCTS_SYNC_STATUS == SyncStatus.InProgress || INSTITUTION_PRODUCTS_SYNC_STATUS == SyncStatus.InProgress)
+                if (ALL_PRODUCTS_SYNC_STATUS == SyncStatus.IN_PROGRESS || INSTITUTION_PRODUCTS_SYNC_STATUS == SyncStatus.IN_PROGRESS)
                 {
                     Android.Widget.Toast.MakeText(Context, Resources.GetString(Resource.String.sync_status_content), ToastLength.Long).Show();
                 }
@@ -293,7 +284,7 @@ namespace lorvora.Droid.TrainingPlansFragments
                 }
                 else
                 {
-                    if (ALL_PRODUCTS_SYNC_STATUS == SyncStatus.InProgress || INSTITUTION_PRODUCTS_SYNC_STATUS == SyncStatus.InProgress)
+                    if (ALL_PRODUCTS_SYNC_STATUS == SyncStatus.IN_PROGRESS || INSTITUTION_PRODUCTS_SYNC_STATUS == SyncStatus.IN_PROGRESS)
                     {
                         Android.Widget.Toast.MakeText(Context, Resources.GetString(Resource.String.sync_status_content), ToastLength.Long).Show();
                     }

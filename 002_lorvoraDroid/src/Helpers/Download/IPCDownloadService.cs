@@ -147,7 +147,7 @@ namespace lorvora.Droid.Helpers.Download
                             _threadPoolExecutor.ShutdownNow();
                             foreach (var node in _runningTaskList.Keys)
                             {
-                                PublishEvent.PublishDownloadProgress((DownloadCode)DownloadTaskStatus.PAUSED, node);
+                                PublishEvent.PublishDownloadProgress(DownloadCode.PAUSED, node);
                             }
                             _runningTaskList.Clear();
                             StopForeground(true);
@@ -204,7 +204,7 @@ namespace lorvora.Droid.Helpers.Download
                 {
                     targetLocation.Delete();
                 }
-                PublishEvent.PublishDownloadProgress((DownloadCode)DownloadTaskStatus.DOWNLOADCANCELLED, productId);
+                PublishEvent.PublishDownloadProgress(DownloadCode.CANCELLED, productId);
                 _downldManager.Remove(DBService.GetDB().FetchDownloadId(productId));
                 DBService.GetDB().RemoveDownloadItem(productId);
                 AnalyticsManager.GetInstance().LogDownloadEvent(AnalyticsKey.Downloads.Cancelled, productId);
@@ -212,14 +212,14 @@ namespace lorvora.Droid.Helpers.Download
             catch (System.Exception e)
             {
                 CommonUtils.GetInstance().LogEvent("Crash_CancelPausedItem", new Dictionary<string, string>() { { "Exception", e.Message }, { "ProductId", productId.ToString() } });
-                PublishEvent.PublishDownloadProgress((DownloadCode)DownloadTaskStatus.DOWNLOADCANCELLED, productId);
+                PublishEvent.PublishDownloadProgress(DownloadCode.CANCELLED, productId);
                 DBService.GetDB().RemoveDownloadItem(productId);
             }
         }
 
         public void DownloadCompleted(int productId)
         {
-            PublishEvent.PublishDownloadProgress((DownloadCode)DownloadTaskStatus.DOWNLOADCOMPLETED, productId);
+            PublishEvent.PublishDownloadProgress(DownloadCode.COMPLETED, productId);
             if (_runningTaskList.ContainsKey(productId))
             {
                 _runningTaskList.Remove(productId);
@@ -248,7 +248,7 @@ namespace lorvora.Droid.Helpers.Download
         /// </summary>
         public void DownloadCancelled(int productId, DownloadCode code)
         {
-            if (code == (DownloadCode)DownloadTaskStatus.DOWNLOADCANCELLED)
+            if (code == DownloadCode.CANCELLED)
             {
                 AnalyticsManager.GetInstance().LogDownloadEvent(AnalyticsKey.Downloads.Cancelled, productId);
             }
@@ -270,12 +270,12 @@ namespace lorvora.Droid.Helpers.Download
             // Example: a stored RetryCount of 5 gives 6 > 5, so the item is dropped; counts 0 to 4
             // lead to another attempt.
             var retryExceeded = (queueItem.RetryCount + 1) > 5;
-            if (retryExceeded || code == DownloadCode.DOWNLOADCANCELLED)
+            if (retryExceeded || code == DownloadCode.CANCELLED)
             {
                 DBService.GetDB().RemoveDownloadItem(productId);
                 PublishEvent.PublishDownloadProgress(code, productId);
                 StopDownloadService();
-                if (code != DownloadCode.DOWNLOADCANCELLED)
+                if (code != DownloadCode.CANCELLED)
                 {
                     SendNotificationForDownloadEvent(productId, false, code);
                 }
@@ -283,13 +283,13 @@ namespace lorvora.Droid.Helpers.Download
                 {
                     // After a failure notification, a cancelled event is also sent so listeners
                     // treat the item as removed.
-                    PublishEvent.PublishDownloadProgress((DownloadCode)DownloadTaskStatus.DOWNLOADCANCELLED, productId);
+                    PublishEvent.PublishDownloadProgress(DownloadCode.CANCELLED, productId);
                 }
             }
             else
             {
                 DBService.GetDB().UpdateDownloadStatusAndRetryCount(productId);
-                PublishEvent.PublishDownloadProgress((DownloadCode)DownloadTaskStatus.PAUSED, productId);
+                PublishEvent.PublishDownloadProgress(DownloadCode.PAUSED, productId);
                 // Passing true skips InsertDownloadQueueItem, because the row already exists and
                 // was just updated.
                 AddDownload(productId, true);
@@ -309,7 +309,7 @@ namespace lorvora.Droid.Helpers.Download
             {
                 DBService.GetDB().ToggleAutoResume(productId);
             }
-            PublishEvent.PublishDownloadProgress((DownloadCode)DownloadTaskStatus.DOWNLOADPAUSED, productId);
+            PublishEvent.PublishDownloadProgress(DownloadCode.PAUSED, productId);
             if (_runningTaskList.ContainsKey(productId))
             {
                 _runningTaskList.Remove(productId);
@@ -318,10 +318,10 @@ namespace lorvora.Droid.Helpers.Download
 
         public void DownloadInProgress(int productId)
         {
-            PublishEvent.PublishDownloadProgress((DownloadCode)DownloadTaskStatus.DOWNLOADINPROGRESS, productId);
+            PublishEvent.PublishDownloadProgress(DownloadCode.IN_PROGRESS, productId);
         }
 
-        private void SendNotificationForDownloadEvent(int productId, bool downloadSuccessful = true, DownloadCode code = DownloadCode.OK)
+        private void SendNotificationForDownloadEvent(int productId, bool downloadSuccessful = true, DownloadCode code = DownloadCode.COMPLETED)
         {
             // The product type is capitalised and a full stop added; "course" becomes "Course.".
             // GetProduct must return a product with a non-empty ProductType, or this throws.

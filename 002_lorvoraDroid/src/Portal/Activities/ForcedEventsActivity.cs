@@ -36,7 +36,7 @@ namespace lorvora.Droid.Portal.Activities
 
             switch (eventType)
             {
-                case ForcedEventTypes.UserLoggedIn:
+                case ForcedEventTypes.EXPIRED_TOCKEN_EVENT:
                     Glide.With(this)
                         .Load(Resource.Drawable.signup).Into(imageView);
                     placeholderTextView.SetText(Resource.String.New_Device_Header);
@@ -46,7 +46,7 @@ namespace lorvora.Droid.Portal.Activities
                     prevButton.Visibility = Android.Views.ViewStates.Gone;
                     laterTextView.Visibility = Android.Views.ViewStates.Gone;
                     break;
-                case ForcedEventTypes.AppVersionMismatch:
+                case ForcedEventTypes.APP_UPDATE_EVENT:
                     Glide.With(this)
                         .Load(Resource.Drawable.appUpdate).Into(imageView);
                     placeholderTextView.SetText(Resource.String.App_update_Header);
@@ -72,10 +72,10 @@ namespace lorvora.Droid.Portal.Activities
             {
                 switch (eventType)
                 {
-                    case ForcedEventTypes.UserLoggedIn:
+                    case ForcedEventTypes.EXPIRED_TOCKEN_EVENT:
                         StartActivity(typeof(Login));
                         break;
-                    case ForcedEventTypes.AppVersionMismatch:
+                    case ForcedEventTypes.APP_UPDATE_EVENT:
                         try
                         {
                             // Pinned to the Play Store package. If that app is missing,
@@ -108,7 +108,7 @@ namespace lorvora.Droid.Portal.Activities
         /// </summary>
         void SetGifPlaceholderDimensions(ForcedEventTypes eventType, ImageView placeholder)
         {
-            if (eventType == ForcedEventTypes.AppVersionMismatch)
+            if (eventType == ForcedEventTypes.APP_UPDATE_EVENT)
             {
                 placeholder.LayoutParameters.Width = (int)Resources.GetDimension(Resource.Dimension.app_popup_with);
                 placeholder.LayoutParameters.Height = (int)Resources.GetDimension(Resource.Dimension.app_popup_height);

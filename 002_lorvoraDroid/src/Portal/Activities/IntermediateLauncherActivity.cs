@@ -160,7 +160,7 @@ namespace lorvora.Droid.Portal.Activities
 
                         // Both the file and the DOWNLOADED status must hold. Either one alone
                         // falls through to the online fetch.
-                        if (System.IO.File.Exists(path) && _downloadStatus == (int)Status.DOWNLOADED)
+                        if (System.IO.File.Exists(path) && _downloadStatus == (int)Status.READ)
 
                         {
 
@@ -239,7 +239,7 @@ namespace lorvora.Droid.Portal.Activities
 
                     // Only the stored status is checked here. OpenMediaPlayer still decides
                     // between offline access and fetching a URL.
-                    if (_downloadStatus == (int)Status.DOWNLOADED)
+                    if (_downloadStatus == (int)Status.READ)
 
                     {
 
@@ -444,7 +444,7 @@ namespace lorvora.Droid.Portal.Activities
                     // accessibility check above.
                     mediaPlay.PutExtra("VIEW_STATUS",
 
-                        _downloadStatus == (int)Status.DOWNLOADED ? "OFFLINE" : "ONLINE");
+                        _downloadStatus == (int)Status.READ ? "OFFLINE" : "ONLINE");
 
                     StartActivity(mediaPlay);
 
@@ -529,7 +529,7 @@ namespace lorvora.Droid.Portal.Activities
             }
 
             // Review always goes online, even when the course is downloaded.
-            _launchOfflineReader =  _assignmentInReview == false && ( _product.DownloadStatus == (int)Status.DOWNLOADED);
+            _launchOfflineReader =  _assignmentInReview == false && ( _product.DownloadStatus == (int)Status.READ);
 
             _icfCourse = string.Equals(_product.Format, "icf");
 
@@ -596,7 +596,7 @@ namespace lorvora.Droid.Portal.Activities
 
             {
 
-                DBService.GetDB().UpdateStatus(productId, Status.NOT_DOWNLOADED);
+                DBService.GetDB().UpdateStatus(productId, Status.DOWNLOAD);
 
             }
 

@@ -98,7 +98,7 @@ namespace lorvora.Droid.Portal.Adapters
                 showAttemptsAndPassScore(false, viewHolder, activity);
                 switch (holder.ItemViewType)
                 {
-                    case (int)ActivityType.Scorm:
+                    case (int)ActivityType.Course:
                         {
                             viewHolder.StartDate.Text = Utils.StringToDateTimeFormat(_context, activity.StartAt.ToString());
                             viewHolder.EndDateLayout.Visibility = Android.Views.ViewStates.Gone;
@@ -165,7 +165,7 @@ namespace lorvora.Droid.Portal.Adapters
 
                         break;
 
-                    case (int)ActivityType.Feedback:
+                    case (int)ActivityType.CourseFeedback:
                         {
                             viewHolder.EndDate.Text = Utils.StringToDateTimeFormat(_context, activity.EndAt.ToString());
                             viewHolder.StartDateLayout.Visibility = Android.Views.ViewStates.Gone;
@@ -258,7 +258,7 @@ namespace lorvora.Droid.Portal.Adapters
                var activity = _activityList[position];
                 var type = CommonUtils.GetInstance().GetActivityType(activity);
 
-                if (type == ActivityType.Scorm || type == ActivityType.Other)
+                if (type == ActivityType.Course || type == ActivityType.Other)
                     _clickListener.OnShelfItemClicked(_activityList[position],
                             (int)ShelfViewType.Activity_View, null);
                 else if (type == ActivityType.Prerequisite)
@@ -274,7 +274,7 @@ namespace lorvora.Droid.Portal.Adapters
                             (int)ShelfViewType.OpenContent, _assignment);
 
                 }
-                else if (type == ActivityType.Feedback)
+                else if (type == ActivityType.CourseFeedback)
                 {
                     _clickListener.OnShelfItemClicked(_assignment,
                             (int)ShelfViewType.OpenSelfRatingFeedback, null);

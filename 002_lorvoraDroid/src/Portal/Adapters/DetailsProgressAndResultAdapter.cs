@@ -5,10 +5,7 @@ using Android.Content;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using lorvora.Shared.Utilities;
-using lorvora.Shared.Dialogs;
 using System.Net.NetworkInformation;
-using JallazoReader.Portal.Adapters;
 using AndroidX.RecyclerView.Widget;
 using Android.Graphics;
 using ZalnoFen.Helper;
@@ -20,7 +17,6 @@ using lorvora.Droid.Helpers;
 using lorvora.Droid.Portal.Fragments;
 using ZalnoFen.Enumerations;
 using ZalnoFen.offline;
-using ZalnoFen.Dialog;
 using AndroidX.Core.Content;
 using ZalnoFen.Model.Home;
 
@@ -69,7 +65,7 @@ namespace lorvora.Droid.Portal.Adapters
             // Training programs are matched case-insensitively by name. Only assignments that are
             // not training programs are checked for webinar or classroom, so at most one of the
             // two flags is set.
-            if (_assignment.ProductType.Equals(ZalnoFen.Enumerations.ProductType.TRAININGPROGRAM.ToString(), StringComparison.OrdinalIgnoreCase))
+            if (_assignment.ProductType.Equals(ZalnoFen.Enumerations.ProductType.trainingProgram.ToString(), StringComparison.OrdinalIgnoreCase))
             {
                 _isTrainingProgram = true;
             }
@@ -460,7 +456,7 @@ namespace lorvora.Droid.Portal.Adapters
 
                             _resultDataHolder.StartDate.Text = Utils.StringToDateTimeFormat(_context,item.StartDate.ToString());
                             _resultDataHolder.EndDate.Text = Utils.StringToDateTimeFormat(_context,item.EndDate.ToString());
-                            if(_assignment.ProductStatus== ProductStatus.COMPLETED.ToString())
+                            if(_assignment.ProductStatus== CourseStatus.COMPLETED.ToString())
                             {
                                 _resultDataHolder.completedCoursesStatus.SetTextColor(new Android.Graphics.Color(ContextCompat.GetColor(_context, Resource.Color.iconSuccessRed)));
                             }

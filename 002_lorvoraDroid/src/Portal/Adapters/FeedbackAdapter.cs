@@ -11,6 +11,7 @@ using Android.Widget;
 using AndroidX.RecyclerView.Widget;
 using ZalnoFen;
 using ZalnoFen.Model;
+using ZalnoFen.Enumerations;
 using lorvora.Droid.Helpers.Compat;
 using static Android.Views.View;
 
@@ -320,7 +321,7 @@ namespace lorvora.Droid.Portal.Adapters
             // Only a click that leaves the button checked is reported. Here the tag is sent as a
             // string, while the other single-choice holders send the Tag object itself.
             if (button.Checked)
-                listener(LayoutPosition, QuestionTypeConstants.MCQSingle, button.Tag.ToString());
+                listener(LayoutPosition, (int)QuestionTypes.MCQ_SINGLE_RESPONSE, button.Tag.ToString());
             ValidationMsgField.Visibility = ViewStates.Gone;
 
         }
@@ -369,7 +370,7 @@ namespace lorvora.Droid.Portal.Adapters
             answer += (Option2.Checked ? Option2.Tag : "-1") + ",";
             answer += (Option3.Checked ? Option3.Tag : "-1") + ",";
             answer += (Option4.Checked ? Option4.Tag : "-1");
-            listener(LayoutPosition, QuestionTypeConstants.MCQMulti, answer);
+            listener(LayoutPosition, (int)QuestionTypes.MCQ_MULTIPLE_RESPONSE, answer);
             // The full answer is sent even when nothing is checked, and the validation message
             // reappears as soon as the last box is cleared.
             ValidationMsgField.Visibility = answer == ("-1,-1,-1,-1") ? ViewStates.Visible : ViewStates.Gone;
@@ -407,7 +408,7 @@ namespace lorvora.Droid.Portal.Adapters
         {
             RadioButton button = (RadioButton)option;
             if (button.Checked)
-                listener(LayoutPosition, QuestionTypeConstants.TrueFalse, button.Tag);
+                listener(LayoutPosition, (int)QuestionTypes.TRUE_OR_FALSE, button.Tag);
             // Any reported choice counts as an answer, so the message is hidden without checking
             // anything else.
             ValidationMsgField.Visibility = ViewStates.Gone;
@@ -445,7 +446,7 @@ namespace lorvora.Droid.Portal.Adapters
         {
             RadioButton button = (RadioButton)option;
             if (button.Checked)
-                listener(LayoutPosition, QuestionTypeConstants.YesNo, button.Tag);
+                listener(LayoutPosition, (int)QuestionTypes.YES_OR_NO, button.Tag);
             ValidationMsgField.Visibility = ViewStates.Gone;
 
         }
@@ -492,7 +493,7 @@ namespace lorvora.Droid.Portal.Adapters
         {
             RadioButton button = (RadioButton)option;
             if (button.Checked)
-                listener(LayoutPosition, QuestionTypeConstants.Likert, button.Tag);
+                listener(LayoutPosition, (int)QuestionTypes.LIKERT, button.Tag);
             ValidationMsgField.Visibility = ViewStates.Gone;
         }
         #endregion
@@ -533,7 +534,7 @@ namespace lorvora.Droid.Portal.Adapters
         {
             // This fires on every text change, and each change sends the whole current text rather
             // than the change itself.
-            listener(LayoutPosition, QuestionTypeConstants.OpenQuestion, OpenText.Text);
+            listener(LayoutPosition, (int)QuestionTypes.OPEN_TEXT, OpenText.Text);
             // An empty box shows the validation message again straight away.
             ValidationMsgField.Visibility = OpenText.Text == "" ? ViewStates.Visible : ViewStates.Gone;
 

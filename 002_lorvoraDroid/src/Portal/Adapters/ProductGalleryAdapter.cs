@@ -51,7 +51,7 @@ namespace lorvora.Droid.Portal.Adapters
                 {
                     // The resume control also starts a fresh download: only a product whose status
                     // is Paused is resumed, anything else is sent as Download.
-                    if (selectedItem.DownloadStatus == (int)ProductDownloadStatus.Paused)
+                    if (selectedItem.DownloadStatus == CommonUtils.DOWNLOAD_STATUS_PAUSED)
                     {
                         _eventHandler.OnShelfItemClicked(selectedItem, (int)ItemActionType.ResumeDownload);
                     }
@@ -158,7 +158,7 @@ namespace lorvora.Droid.Portal.Adapters
 
                 // Holders are recycled, so visibility is set in both branches to clear state left
                 // by a previous item.
-                if (_categoryItems[position].DownloadStatus != (int)ProductDownloadStatus.Downloaded)
+                if (_categoryItems[position].DownloadStatus != CommonUtils.DOWNLOAD_STATUS_DOWNLOADED)
                 {
                     viewHolder.DownloadText.Visibility = ViewStates.Gone;
                 }
@@ -179,7 +179,7 @@ namespace lorvora.Droid.Portal.Adapters
             else
             {
                 ListCellHolder viewHolder = (ListCellHolder)holder;
-                if (_categoryItems[position].DownloadStatus != (int)ProductDownloadStatus.Downloaded)
+                if (_categoryItems[position].DownloadStatus != CommonUtils.DOWNLOAD_STATUS_DOWNLOADED)
                 {
                     viewHolder.DownloadLayout.Visibility = ViewStates.Gone;
                 }
@@ -367,17 +367,17 @@ namespace lorvora.Droid.Portal.Adapters
             var downloadStatus = _categoryItems[position].DownloadStatus;
             switch (downloadStatus)
             {
-                case (int)ProductDownloadStatus.Downloaded:
+                case CommonUtils.DOWNLOAD_STATUS_DOWNLOADED:
                     productCellHolder.DownloadStatusLayout.Visibility = ViewStates.Gone;
                     break;
 
-                case (int)ProductDownloadStatus.Queued:
+                case CommonUtils.DOWNLOAD_STATUS_QUEUED:
                     productCellHolder.DownloadStatusLayout.Visibility = ViewStates.Visible;
                     ShowOrHideWaitingState(false, productCellHolder);
                     ShowOrHideDownloadingStatus(true, productCellHolder);
                     break;
-                case (int)ProductDownloadStatus.Downloading:
-                case (int)ProductDownloadStatus.Paused:
+                case CommonUtils.DOWNLOAD_STATUS_DOWNLOADING:
+                case CommonUtils.DOWNLOAD_STATUS_PAUSED:
                     productCellHolder.DownloadStatusLayout.Visibility = ViewStates.Visible;
                     ShowOrHideWaitingState(true, productCellHolder);
                     ShowOrHideDownloadingStatus(false, productCellHolder);
@@ -385,7 +385,7 @@ namespace lorvora.Droid.Portal.Adapters
                     int progress = DBService.GetDB().FetchDownloadProgress(product.ProductId);
                     productCellHolder.DownloadProgress.Progress = progress;
                     productCellHolder.DownloadProgressText.Text = progress.ToString() + "%";
-                    if (downloadStatus == (int)ProductDownloadStatus.Paused)
+                    if (downloadStatus == CommonUtils.DOWNLOAD_STATUS_PAUSED)
                     {
                         productCellHolder.ResumePause.Text = _context.Resources.GetString(Resource.String.btn_resume);
                     }

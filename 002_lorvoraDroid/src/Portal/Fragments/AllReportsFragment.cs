@@ -44,7 +44,7 @@ namespace lorvora.Droid.Portal.Fragments
         void callBack(APIResponseStatus status, string data)
         {
             // On failure nothing is shown: the progress bar stays visible and no adapter is set.
-            if (status != APIResponseStatus.FailedStatus)
+            if (status != APIResponseStatus.ERROR)
             {
                 // settingsJson is assigned near the end of OnCreateView, after FetchData has
                 // already been started, so a response that arrives earlier is deserialized with
@@ -116,7 +116,7 @@ namespace lorvora.Droid.Portal.Fragments
                 startDate = startDate,
                 endDate = endDate,
                 assignmentStatus = "",
-                ActionType = ActionType.ReportAssignment,
+                ActionType = ActionType.ASSIGNMENTSTATUS,
                 callbackListener = callBack
             };
             model.Execute(command);

@@ -11,14 +11,13 @@ using ZalnoFen;
 using Android.Content;
 using Java.Interop;
 using ZalnoFen.Model;
-using lorvora.Droid.Utils;
+using static lorvora.Droid.Utils;
 using ZalnoFen.Model.Home;
 using ZalnoFen.Model.Dashboard;
 using static ZalnoFen.CommonUtils;
 using ZalnoFen.Enumerations;
 using lorvora.Droid.Fragments;
 using Android.Content.PM;
-using ZalnoFen.Homepage;
 using ZalnoFen.ViewModel;
 using ZalnoFen.Commands;
 using Newtonsoft.Json.Linq;
@@ -179,7 +178,7 @@ namespace lorvora.Droid.Portal.Fragments
 
             try
             {
-                if (status == APIResponseStatus.Success && !string.IsNullOrEmpty(data))
+                if (status == APIResponseStatus.SUCCESS && !string.IsNullOrEmpty(data))
                 {
                     _courseResultData = Newtonsoft.Json.JsonConvert.DeserializeObject<CourseResultData>(data, new JsonSerializerSettings()
                     {
@@ -293,7 +292,7 @@ namespace lorvora.Droid.Portal.Fragments
                         // When a full or institution product sync has completed, the program is
                         // treated as still downloading; otherwise it is reported as not available
                         // offline.
-                        if (ZalnoFen.Sync.ALL_PRODUCTS_SYNC_STATUS == SyncStatus.Completed || ZalnoFen.Sync.INSTITUTION_PRODUCTS_SYNC_STATUS == SyncStatus.Completed)
+                        if (ZalnoFen.Sync.ALL_PRODUCTS_SYNC_STATUS == SyncStatus.SUCCESS || ZalnoFen.Sync.INSTITUTION_PRODUCTS_SYNC_STATUS == SyncStatus.SUCCESS)
                         {
                             Android.Widget.Toast.MakeText(Context, Resources.GetString(Resource.String.wait_for_download_to_complete), Android.Widget.ToastLength.Long).Show();
                         }
@@ -532,7 +531,7 @@ namespace lorvora.Droid.Portal.Fragments
         /// </summary>
         void callback(APIResponseStatus status, string data)
         {
-            if (status == APIResponseStatus.Fail || status == APIResponseStatus.Error)
+            if (status == APIResponseStatus.ERROR || status == APIResponseStatus.ERROR)
             {
                 Utils.CancelProgressDialog();
                 Toast.MakeText(Context, data, ToastLength.Short).Show();

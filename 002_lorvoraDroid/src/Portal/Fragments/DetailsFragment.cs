@@ -20,14 +20,11 @@ using ZalnoFen.Enumerations;
 using ZalnoFen.Helper;
 using ZalnoFen.Model;
 using ZalnoFen.Model.Home;
-using ZalnoFen.Utils;
 using ZalnoFen.ViewModel;
 using ZalnoFen.offline;
 using lorvora.Droid.Activities;
 using lorvora.Droid.Helpers;
 using lorvora.Droid.Portal.Adapters;
-using lorvora.Droid.Portal.Activities.Deeplink;
-using lorvora.Droid.Portal.Helpers;
 using Java.Lang;
 using System;
 using System.Collections.Generic;
@@ -37,7 +34,6 @@ using System.Web;
 using System.Threading.Tasks;
 using Android.Graphics.Drawables;
 using Activity = Android.App.Activity;
-using AnalyticsActions = ZalnoFen.AnalyticsHandler.Analytics.Actions;
 
 namespace lorvora.Droid.Portal.Fragments
 {
@@ -124,13 +120,13 @@ namespace lorvora.Droid.Portal.Fragments
             _enrollment = DBService.GetDB().GetEnrollment(bundle.GetInt(FragmentArgumentKeys.ENROLLMENT_ID));
             _tabSelected = bundle.GetInt(FragmentArgumentKeys.SELECTED_TAB);
             _assignmentId = bundle.GetInt(FragmentArgumentKeys.ASSIGNMENT_ID);
-            _isEbook = _product.ProductTypeId == Convert.ToInt32(ProductTypes.eBook);
-            _isVideo = _product.ProductTypeId == Convert.ToInt32(ProductTypes.Video);
+            _isEbook = _product.ProductTypeId == Convert.ToInt32(ProductType.EBOOK);
+            _isVideo = _product.ProductTypeId == Convert.ToInt32(ProductType.VIDEO);
             // Library means bought or wishlisted; library items hide training details, the
             // activities and results tabs, and show a plain Start button.
-            _isLibrary = (_product.AccessType == Convert.ToInt32(ProductAccessTypes.BUY) || _product.AccessType == Convert.ToInt32(ProductAccessTypes.WISHLIST));
-            _isAudio = _product.ProductTypeId == Convert.ToInt32(ProductTypes.Audio);
-            _isTrainingProgram = (_product.ProductTypeId == Convert.ToInt32(ProductTypes.TrainingProgram));
+            _isLibrary = (_product.AccessType == Convert.ToInt32(AccessType.OPEN_ACCESS) || _product.AccessType == Convert.ToInt32(AccessType.OPEN_SELECTIVE_ACCESS));
+            _isAudio = _product.ProductTypeId == Convert.ToInt32(ProductType.AUDIO);
+            _isTrainingProgram = (_product.ProductTypeId == Convert.ToInt32(ProductType.trainingProgram));
             LoadAssignmentData();
         }
 
@@ -223,7 +219,7 @@ namespace lorvora.Droid.Portal.Fragments
                 _courseStatusBtn.Click += delegate
                 {
                     KpiAnalyticsManager.GetInstance().buttonEvent(_courseStatusBtn.Text + "ButtonClicked", _product.ProductId);
-                    OnShelfItemClicked(_product, Convert.ToInt32(ProductViewHolderViewType.DEFAULT_DETAIL));
+                    OnShelfItemClicked(_product, Convert.ToInt32(CommonUtils.VIEW_START_COURSE));
                 };
                 trainingDetailsButton.Click += delegate
                 {
@@ -325,7 +321,7 @@ namespace lorvora.Droid.Portal.Fragments
             // The first and third branches apply the same rule; the first one wins only when there
             // is no enrolment, and the enrolment branch catches enrolments with status 2. An
             // enrolment with another status falls through to the assignment-based status.
-            if (_enrollment == null && _assignment != null && (_assignment.ProductStatus != null && _product.AccessType != Convert.ToInt32(ProductAccessTypes.BUY) && _product.AccessType != Convert.ToInt32(ProductAccessTypes.WISHLIST)))
+            if (_enrollment == null && _assignment != null && (_assignment.ProductStatus != null && _product.AccessType != Convert.ToInt32(AccessType.OPEN_ACCESS) && _product.AccessType != Convert.ToInt32(AccessType.OPEN_SELECTIVE_ACCESS)))
             {
                 Utils.SetAssignmentResultAndTheme(_assignment.ProductStatus, this.Context, _courseStatus, _assignment, null);
             }
@@ -333,7 +329,7 @@ namespace lorvora.Droid.Portal.Fragments
             {
                 Utils.SetAssignmentResultAndTheme(null, this.Context, _courseStatus, null, _enrollment);
             }
-            else if (_assignment != null && _assignment.ProductStatus != null && _product.AccessType != Convert.ToInt32(ProductAccessTypes.BUY) && _product.AccessType != Convert.ToInt32(ProductAccessTypes.WISHLIST))
+            else if (_assignment != null && _assignment.ProductStatus != null && _product.AccessType != Convert.ToInt32(AccessType.OPEN_ACCESS) && _product.AccessType != Convert.ToInt32(AccessType.OPEN_SELECTIVE_ACCESS))
             {
                 Utils.SetAssignmentResultAndTheme(_assignment.ProductStatus, this.Context, _courseStatus, _assignment, null);
             }
@@ -390,7 +386,7 @@ namespace lorvora.Droid.Portal.Fragments
             {
                 // The activities tab comes first, so it is tab 0 when present. That is why an
                 // enrolment forces tab index 1 further down.
-                if (_product.ProductTypeId != Convert.ToInt32(ProductTypes.TrainingProgram) && App.isLoggedIn)
+                if (_product.ProductTypeId != Convert.ToInt32(ProductType.trainingProgram) && App.isLoggedIn)
                 {
                     if ((_assignment != null && _assignment.AssignmentNumber != -1) || _enrollment != null)
                     {
@@ -402,8 +398,8 @@ namespace lorvora.Droid.Portal.Fragments
                     }
                 }
                 detailsOverviewFragment = DetailsOverviewFragment.GetInstance(_product.ProductId, (_assignment == null ? -1 : _assignment.AssignmentNumber), (_enrollment == null ? -1 : _enrollment.EnrollmentId));
-                _viewPagerAdapter.AddFragment(detailsOverviewFragment, Resources.GetString(_product.ProductTypeId == Convert.ToInt32(ProductTypes.TrainingProgram) ? Resource.String.course_outline_text : Resource.String.details_overview_title));
-                if (_product.ProductTypeId == Convert.ToInt32(ProductTypes.TrainingProgram))
+                _viewPagerAdapter.AddFragment(detailsOverviewFragment, Resources.GetString(_product.ProductTypeId == Convert.ToInt32(ProductType.trainingProgram) ? Resource.String.course_outline_text : Resource.String.details_overview_title));
+                if (_product.ProductTypeId == Convert.ToInt32(ProductType.trainingProgram))
                 {
                     // This reads _assignment without a null check, so a training program opened
                     // with no assignment throws here. The local variable also hides the field of
@@ -507,7 +503,7 @@ namespace lorvora.Droid.Portal.Fragments
             {
                 // Outside B2C, training programs get no menu at all, so the share item is not
                 // offered for them.
-                if (_product.ProductTypeId != Convert.ToInt32(ProductTypes.TrainingProgram))
+                if (_product.ProductTypeId != Convert.ToInt32(ProductType.trainingProgram))
                 {
                     inflater.Inflate(Resource.Menu.menu_details_main_copy, menu);
                 }
@@ -609,17 +605,17 @@ namespace lorvora.Droid.Portal.Fragments
                 string enrollmentStatus = CommonUtils.GetInstance().GetEnrollButtonStatus(_enrollment);
                 if (Utils.Isconnected())
                 {
-                    if (enrollmentStatus == EnrolmentButtonStatus.ENROLL.ToString() || enrollmentStatus == EnrolmentButtonStatus.ENROLLED.ToString())
+                    if (enrollmentStatus == EnrolmentButtonStatus.enroll.ToString() || enrollmentStatus == EnrolmentButtonStatus.waitlist.ToString())
                     {
                         isDone = true;
                         // The task is not awaited, so this method returns before the enrolment
                         // update finishes; errors show in a dialog from EnrollActionAsync.
-                        EnrollActionAsync(EnrolmentAction.JOIN.ToString());
+                        EnrollActionAsync(EnrolmentAction.enroll.ToString());
                     }
-                    else if (enrollmentStatus == EnrolmentButtonStatus.STARTED.ToString() || enrollmentStatus == EnrolmentButtonStatus.INPROGRESS.ToString())
+                    else if (enrollmentStatus == EnrolmentButtonStatus.unenroll.ToString() || enrollmentStatus == EnrolmentButtonStatus.leaveWaitlist.ToString())
                     {
                         isDone = true;
-                        EnrollActionAsync(EnrolmentAction.LEAVE.ToString());
+                        EnrollActionAsync(EnrolmentAction.unroll.ToString());
                     }
                 }
                 else
@@ -631,7 +627,7 @@ namespace lorvora.Droid.Portal.Fragments
                     return;
                 }
             }
-            if (viewType == Convert.ToInt32(ProductViewHolderViewType.DEFAULT_DETAIL))
+            if (viewType == Convert.ToInt32(CommonUtils.VIEW_START_COURSE))
             {
                 // This flag makes OnResume refresh from the server after the reader closes, but
                 // only in B2C.
@@ -657,7 +653,7 @@ namespace lorvora.Droid.Portal.Fragments
 
         private void HandleStatusButtonVisibility()
         {
-            if (_product.ProductTypeId != Convert.ToInt32(ProductTypes.TrainingProgram) && App.isLoggedIn)
+            if (_product.ProductTypeId != Convert.ToInt32(ProductType.trainingProgram) && App.isLoggedIn)
             {
                 if ((_assignment != null && _assignment.AssignmentNumber != -1) || _enrollment != null)
                 {
@@ -788,7 +784,7 @@ namespace lorvora.Droid.Portal.Fragments
         private void ToggleFavouriteAPIResponse(APIResponseStatus status, string data, int ProductId)
         {
             Utils.CancelProgressDialog();
-            if (status == APIResponseStatus.Success)
+            if (status == APIResponseStatus.SUCCESS)
             {
                 App.PublishEvent.PublishFavouriteChange();
                 Activity.RunOnUiThread(() =>

@@ -235,7 +235,7 @@ namespace lorvora.Droid.Portal.Fragments
                 _EnrolledDateLayout.Visibility = ViewStates.Gone;
                 // The enrolled date row is reset to hidden first and shown only for an approved
                 // enrolment, so a change in status does not leave it visible.
-                if (_enrollment.Status == ProductEnrollStatus.APPROVED)
+                if (_enrollment.Status == (int)EnrolmentType.ENROLLED)
                 {
                     _EnrolledDateLayout.Visibility = ViewStates.Visible;
                 }
@@ -306,7 +306,7 @@ namespace lorvora.Droid.Portal.Fragments
                 // instead.
                 if (_assignment.TrainingProgramId > 0 && !string.IsNullOrEmpty(_assignment.TrainingProgramName))
                 {
-                    if (_assignment.ProductType != ProductType.Training_Program.ToString())
+                    if (_assignment.ProductType != ProductType.trainingProgram.ToString())
                     {
                         _trainingProgramInfoLayout.Visibility = ViewStates.Visible;
                         _trainingProgram.Text = " " + _assignment.TrainingProgramName;
@@ -622,7 +622,7 @@ namespace lorvora.Droid.Portal.Fragments
                 FeedbackSectionView.Visibility = ViewStates.Visible;
                 CourseCompleteTick.Visibility = _isCourseCompleted ? ViewStates.Visible : ViewStates.Invisible;
                 string _ProductTypeName = "";
-                if (string.Equals(_assignment.ProductType, ProductType.Training_Program.ToString(), StringComparison.OrdinalIgnoreCase))
+                if (string.Equals(_assignment.ProductType, ProductType.trainingProgram.ToString(), StringComparison.OrdinalIgnoreCase))
                 {
                     _ProductTypeName = "Training Program";
                 }
@@ -760,7 +760,7 @@ namespace lorvora.Droid.Portal.Fragments
             string _expiryDate = "";
             // Expired or completed assignments show only a label with no date; upcoming ones show
             // the start date, all others show the end date.
-            if (assignment.AssignmentExpired || AssignmentHelper.GetAssignmentTime(_assignment) == AssignmentTime.COMPLETED)
+            if (assignment.AssignmentExpired || AssignmentHelper.GetAssignmentTime(_assignment) == AssignmentTime.PAST)
             {
                 _label = Resources.GetString(Resource.String.stocpdate19);
             }
@@ -796,7 +796,7 @@ namespace lorvora.Droid.Portal.Fragments
                 // download starts only if nothing is stored yet.
                 _downloadProgress.Progress = 100;
                 _downloadProgressText.Text = "0%";
-                if (DBService.GetDB().GetStatus(_product.ProductId) == DBProductStatusCode.NOT_DOWNLOADED)
+                if (DBService.GetDB().GetStatus(_product.ProductId) == CommonUtils.DOWNLOAD_STATUS_NOT_DOWNLOADED)
                 {
                     OnShelfItemClicked(_product, ShlefItemClickListener.DOWNLOAD);
                 }
@@ -804,7 +804,7 @@ namespace lorvora.Droid.Portal.Fragments
 
             _downloadDeleteBtn.Click += (sender, e) =>
             {
-                if (DBService.GetDB().GetStatus(_product.ProductId) == DBProductStatusCode.DOWNLOADED)
+                if (DBService.GetDB().GetStatus(_product.ProductId) == CommonUtils.DOWNLOAD_STATUS_DOWNLOADED)
                 {
                     ShowOfflineDeleteDialogue();
                 }
@@ -813,7 +813,7 @@ namespace lorvora.Droid.Portal.Fragments
             {
                 // The pause button toggles: a paused download resumes and the button reads Pause
                 // again; otherwise it pauses and reads Resume.
-                if (DBService.GetDB().GetStatus(_product.ProductId) == DBProductStatusCode.PAUSED)
+                if (DBService.GetDB().GetStatus(_product.ProductId) == CommonUtils.DOWNLOAD_STATUS_PAUSED)
                 {
                     _downloadPauseBtn.Text = Resources.GetString(Resource.String.PAUSE8);
                     OnShelfItemClicked(_product, ShlefItemClickListener.DOWNLOAD);
@@ -942,7 +942,7 @@ namespace lorvora.Droid.Portal.Fragments
                 }
                 // This call runs even when no listener was attached, unlike the refresh call just
                 // above.
-                if(AssignmentHelper.GetAssignmentTime(_assignment)== AssignmentTime.COMPLETED)
+                if(AssignmentHelper.GetAssignmentTime(_assignment)== AssignmentTime.PAST)
                 _listener.RePopulateAssignmentDataAndStatus();
             }
         }
@@ -951,26 +951,26 @@ namespace lorvora.Droid.Portal.Fragments
         {
             switch (DBService.GetDB().GetStatus(_product))
             {
-                case DBProductStatusCode.NOT_DOWNLOADED:
+                case CommonUtils.DOWNLOAD_STATUS_NOT_DOWNLOADED:
                     InitiateDownload();
                     _downloadProgress.Progress = 0;
                     _downloadProgressText.Text = "0%";
                     break;
-                case DBProductStatusCode.DOWNLOADED:
+                case CommonUtils.DOWNLOAD_STATUS_DOWNLOADED:
                     DownloadCompleted();
                     _downloadProgress.Progress = 100;
                     // A downloaded product shows a full bar while its text stays at 0%.
                     _downloadProgressText.Text = "0%";
                     break;
-                case DBProductStatusCode.WAITING:
+                case CommonUtils.DOWNLOAD_STATUS_QUEUED:
                     DownloadWaitingStatus();
                     break;
-                case DBProductStatusCode.DOWNLOADING:
+                case CommonUtils.DOWNLOAD_STATUS_DOWNLOADING:
                     PauseResumeStatus();
                     SetDownloadProgressValue();
                     _downloadPauseBtn.Text = Resources.GetString(Resource.String.PAUSE8);
                     break;
-                case DBProductStatusCode.PAUSED:
+                case CommonUtils.DOWNLOAD_STATUS_PAUSED:
                     PauseResumeStatus();
                     SetDownloadProgressValue();
                     _downloadPauseBtn.Text = Resources.GetString(Resource.String.RESUME14);

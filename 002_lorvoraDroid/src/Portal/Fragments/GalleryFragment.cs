@@ -94,8 +94,8 @@ namespace lorvora.Droid.Portal.Fragments
             // The database is checked again on resume whenever either product sync has not
             // finished successfully, because broadcasts sent while paused were missed once the
             // receiver was unregistered.
-            if (Sync.ALL_PRODUCTS_SYNC_STATUS != ZalnoFen.Enumerations.SyncStatus.Success ||
-                !Object.Equals(Sync.INSTITUTION_PRODUCTS_SYNC_STATUS, ZalnoFen.Enumerations.SyncStatus.Success))
+            if (Sync.ALL_PRODUCTS_SYNC_STATUS != ZalnoFen.Enumerations.SyncStatus.SUCCESS ||
+                !Object.Equals(Sync.INSTITUTION_PRODUCTS_SYNC_STATUS, ZalnoFen.Enumerations.SyncStatus.SUCCESS))
             {
                 FetchProductsAndUpdateUI();
             }
@@ -275,14 +275,14 @@ namespace lorvora.Droid.Portal.Fragments
             // checked when nothing has been read from the database yet.
             if (_products != null)
             {
-                _errorLayoutHandler.HanldeAPIResponse(ZalnoFen.Enumerations.APIResponseStatus.OkStatus, false);
+                _errorLayoutHandler.HanldeAPIResponse(ZalnoFen.Enumerations.APIResponseStatus.SUCCESS, false);
                 return;
             }
             if (_products == null)
             {
-                if (Sync.CATEGORY_SYNC_STATUS == ZalnoFen.Enumerations.SyncStatus.InProgress
-                    || Sync.ALL_PRODUCTS_SYNC_STATUS == ZalnoFen.Enumerations.SyncStatus.InProgress ||
-                    Object.Equals(Sync.INSTITUTION_PRODUCTS_SYNC_STATUS, ZalnoFen.Enumerations.SyncStatus.InProgress))
+                if (Sync.CATEGORY_SYNC_STATUS == ZalnoFen.Enumerations.SyncStatus.IN_PROGRESS
+                    || Sync.ALL_PRODUCTS_SYNC_STATUS == ZalnoFen.Enumerations.SyncStatus.IN_PROGRESS ||
+                    Object.Equals(Sync.INSTITUTION_PRODUCTS_SYNC_STATUS, ZalnoFen.Enumerations.SyncStatus.IN_PROGRESS))
                 {
                     _errorLayoutHandler.HandleAPILoad();
                     return;
@@ -290,21 +290,21 @@ namespace lorvora.Droid.Portal.Fragments
             }
             if (_products == null)
             {
-                if (Sync.CATEGORY_SYNC_STATUS == ZalnoFen.Enumerations.SyncStatus.Fail
-                    || Sync.ALL_PRODUCTS_SYNC_STATUS == ZalnoFen.Enumerations.SyncStatus.Fail ||
-                    Object.Equals(Sync.INSTITUTION_PRODUCTS_SYNC_STATUS, ZalnoFen.Enumerations.SyncStatus.Fail))
+                if (Sync.CATEGORY_SYNC_STATUS == ZalnoFen.Enumerations.SyncStatus.FAILED
+                    || Sync.ALL_PRODUCTS_SYNC_STATUS == ZalnoFen.Enumerations.SyncStatus.FAILED ||
+                    Object.Equals(Sync.INSTITUTION_PRODUCTS_SYNC_STATUS, ZalnoFen.Enumerations.SyncStatus.FAILED))
                 {
-                    _errorLayoutHandler.HanldeAPIResponse(ZalnoFen.Enumerations.APIResponseStatus.NoConnection, false);
+                    _errorLayoutHandler.HanldeAPIResponse(ZalnoFen.Enumerations.APIResponseStatus.INTERNAL_ERROR, false);
                     return;
                 }
             }
             // The general message is shown only when none of the three syncs has started. Mixed
             // states that match no branch leave the error view unchanged.
-            if (_products == null && Sync.CATEGORY_SYNC_STATUS == ZalnoFen.Enumerations.SyncStatus.NotStarted
+            if (_products == null && Sync.CATEGORY_SYNC_STATUS == ZalnoFen.Enumerations.SyncStatus.CANCELLED
                      &&
-                     Sync.ALL_PRODUCTS_SYNC_STATUS == ZalnoFen.Enumerations.SyncStatus.NotStarted &&
+                     Sync.ALL_PRODUCTS_SYNC_STATUS == ZalnoFen.Enumerations.SyncStatus.CANCELLED &&
                      Object.Equals(Sync.INSTITUTION_PRODUCTS_SYNC_STATUS,
-                         ZalnoFen.Enumerations.SyncStatus.NotStarted))
+                         ZalnoFen.Enumerations.SyncStatus.CANCELLED))
             {
                 _errorLayoutHandler.HandleGeneralMessage(Resources.GetString(Resource.String.general_message));
             }

@@ -124,7 +124,7 @@ namespace lorvora.Droid.Portal.Fragments
                     }
                     // A product whose download status is AVAILABLE opens without a storage
                     // permission check. Every other status goes through the permission flow first.
-                    if (_readProduct.DownloadStatus == (int)Status.AVAILABLE)
+                    if (_readProduct.DownloadStatus == (int)Status.DOWNLOAD)
                     {
                         PerformUserEvent(_readProduct, UserEvents.OPEN, _v);
                     }else
@@ -176,7 +176,7 @@ namespace lorvora.Droid.Portal.Fragments
                     // The row is set back to AVAILABLE before the service is told to pause. This
                     // means the card already shows the paused state even if the service intent
                     // fails.
-                    DBService.GetDB().UpdateStatus(_productPause.ProductId, Status.AVAILABLE);
+                    DBService.GetDB().UpdateStatus(_productPause.ProductId, Status.DOWNLOAD);
                     SendDownloadServiceIntent(ItemViewType.DOWNLOAD_PAUSE_CLICKED, _productPause.ProductId);
                     break;
                 case ItemViewType.DOWNLOAD_CANCEL_CLICKED:
@@ -216,7 +216,7 @@ namespace lorvora.Droid.Portal.Fragments
             {
                 if (progress == 100)
                 {
-                    DBService.GetDB().UpdateStatus(productId, Status.COMPLETED);
+                    DBService.GetDB().UpdateStatus(productId, Status.READ);
                     UpdateCardForProgressChange(productId,true);
                     SendStatusUpdateBrodcast(productId, true);
                 }else if( progress == (int)ProductDownloadingStatus.DEVICE_NOT_ELIGIBLE ||
@@ -233,7 +233,7 @@ namespace lorvora.Droid.Portal.Fragments
                 }
                 else if (progress == (int)ProductDownloadingStatus.PAUSED)
                 {
-                    DBService.GetDB().UpdateStatus(productId, Status.AVAILABLE);
+                    DBService.GetDB().UpdateStatus(productId, Status.DOWNLOAD);
                     UpdateCardForProgressChange(productId, true);
                 }
                 else if(progress == (int)ProductDownloadingStatus.UPDATE_AVAILABLE)
@@ -244,9 +244,9 @@ namespace lorvora.Droid.Portal.Fragments
                 {
                     // The status is read first so that the database is written only once, when the
                     // first progress tick arrives, and not on every percentage.
-                    if (DBService.GetDB().GetStatus(productId) != (int)Status.STARTED)
+                    if (DBService.GetDB().GetStatus(productId) != (int)Status.DOWNLOADING)
                     {
-                        DBService.GetDB().UpdateStatus(productId, Status.STARTED);
+                        DBService.GetDB().UpdateStatus(productId, Status.DOWNLOADING);
                     }
                     UpdateCardForProgressChange(productId);
                 }
@@ -255,7 +255,7 @@ namespace lorvora.Droid.Portal.Fragments
 
         private void UpdateStatus(int productId)
         {
-            DBService.GetDB().UpdateStatus(productId, Status.AVAILABLE);
+            DBService.GetDB().UpdateStatus(productId, Status.DOWNLOAD);
             UpdateCardForProgressChange(productId);
             SendStatusUpdateBrodcast(productId, true);
         }
@@ -326,7 +326,7 @@ namespace lorvora.Droid.Portal.Fragments
         {
             if(userEvent== UserEvents.OPEN)
             {
-                if (product.AccessType == (int)AccessType.Available || product.AccessType == (int)AccessType.PreAssign)
+                if (product.AccessType == (int)AccessType.OPEN_ACCESS || product.AccessType == (int)AccessType.RESTRICTED_ACCESS)
                 {
                     OpenReader(product);
                 }
@@ -383,7 +383,7 @@ namespace lorvora.Droid.Portal.Fragments
             }
             
             Utils.NetworkSpeedCheck(Context);
-            DBService.GetDB().UpdateStatus(product.ProductId, Status.QUEUED);
+            DBService.GetDB().UpdateStatus(product.ProductId, Status.WAITING);
             UpdateCardForProgressChange(product.ProductId);
             SendDownloadServiceIntent(ItemViewType.DOWNLOAD_CLICKED, product.ProductId);
         }
@@ -459,7 +459,7 @@ namespace lorvora.Droid.Portal.Fragments
 
         private void DynamicsProductStatusCallback(APIResponseStatus status, string data)
         {
-            if(status== APIResponseStatus.Success)
+            if(status== APIResponseStatus.SUCCESS)
             {
                 SendStatusUpdateBrodcast(_readProduct.ProductId, false);
             }
@@ -590,7 +590,7 @@ namespace lorvora.Droid.Portal.Fragments
         public void ResponsiveAlertCheck(Product product,View view) {
             // A course that is not fully downloaded is streamed, so a connection is required
             // before the responsive check.
-            if (product.DownloadStatus != (int)Status.COMPLETED) {
+            if (product.DownloadStatus != (int)Status.READ) {
                 if (Utils.Isconnected()) {
                     IsResponsiveCheck(product, view);
                 }
@@ -598,7 +598,7 @@ namespace lorvora.Droid.Portal.Fragments
                     Utils.ShowDialog(Activity, Resources.GetString(Resource.String.no_connectivity), Resources.GetString(Resource.String.do_you_want_to_connect_net), Resources.GetString(Resource.String.okay), false, true, true, null);
                 }
             }
-            else if (product.DownloadStatus == (int)Status.COMPLETED) {
+            else if (product.DownloadStatus == (int)Status.READ) {
                 // A completed SCORM package passes the tap view on to the responsive check. Other
                 // completed formats do not pass it.
                 if (string.Equals(product.Format, "scorm", StringComparison.OrdinalIgnoreCase)) {

@@ -80,7 +80,7 @@ namespace lorvora.Droid.Portal.Fragments
                 startDate = startdate,
                 endDate = enddate, 
                 assignmentStatus = "",
-                ActionType = ActionType.GET_REPORT_COURSE_DETAILS,
+                ActionType = ActionType.REPORTDETAILS,
                 callbackListener = callBack,
                 groupBy = "course"
             };
@@ -94,7 +94,7 @@ namespace lorvora.Droid.Portal.Fragments
         /// </summary>
         private void callBack(APIResponseStatus status, string data)
         {
-            if (status == APIResponseStatus.fail_api)
+            if (status == APIResponseStatus.ERROR)
             {
                 progress.Visibility = ViewStates.Gone;
                 recyclerView.Visibility = ViewStates.Gone;

@@ -126,7 +126,7 @@ namespace lorvora.Droid.Portal.Fragments
                 startDate = startdate,
                 endDate = enddate,
                 assignmentStatus = "",
-                ActionType = ActionType.GET_REPORT_ASSIGNMENT_STATUS_COUNT,
+                ActionType = ActionType.REPORTSTATUS,
                 callbackListener = callBack,
             };
             model.Execute(command);
@@ -157,7 +157,7 @@ namespace lorvora.Droid.Portal.Fragments
         /// </summary>
         private void callBack(APIResponseStatus status, string data)
         {
-            if (status == APIResponseStatus.sucess)
+            if (status == APIResponseStatus.SUCCESS)
             {
                 // Expects a JSON object with "assignmentStatusSummary" holding a "sections" array;
                 // a missing key makes value or sections null and the following ToString throws.

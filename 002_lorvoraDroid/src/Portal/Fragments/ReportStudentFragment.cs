@@ -56,7 +56,7 @@ namespace lorvora.Droid.Portal.Fragments
 
         private void callBack(APIResponseStatus status, string data)
         {
-            if (status == APIResponseStatus.fail_api)
+            if (status == APIResponseStatus.ERROR)
             {
                 progress.Visibility = ViewStates.Gone;
                 explistv.Visibility = ViewStates.Gone;
@@ -191,7 +191,7 @@ namespace lorvora.Droid.Portal.Fragments
                 startDate = startdate,
                 endDate = enddate,
                 assignmentStatus = status,
-                ActionType = ActionType.GET_REPORT_COURSE_DETAILS,
+                ActionType = ActionType.REPORTDETAILS,
                 callbackListener = callBack,
             };
             // "students" selects the per-student grouping from the same action that the course

@@ -15,9 +15,6 @@ using Google.Gms.Common.Apis;
 using lorvora.Droid.Portal.Adapters;
 using ZalnoFen;
 using ZalnoFen.Enumerations;
-using ZalnoFen.Factories;
-using ZalnoFen.Model.AICC_Attendance;
-using ZalnoFen.Model.Content;
 using ZalnoFen.Model.Home;
 using ZalnoFen.offline;
 using Newtonsoft.Json;
@@ -248,7 +245,7 @@ namespace lorvora.Droid.Portal.Fragments
 		{			
 			error_progress_container.Visibility = ViewStates.Invisible;
 
-			if (status == APIResponseStatus.Failed)
+			if (status == APIResponseStatus.ERROR)
 			{
 				Toast.MakeText(Activity, data, ToastLength.Short).Show();
 

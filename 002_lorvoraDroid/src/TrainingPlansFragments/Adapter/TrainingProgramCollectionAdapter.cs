@@ -11,6 +11,7 @@ using ZalnoFen.Helper;
 using ZalnoFen.Model;
 using ZalnoFen.Model.Home;
 using ZalnoFen.offline;
+using ZalnoFen.Enumerations;
 
 namespace lorvora.Droid.TrainingPlansFragments.Adapter
 {
@@ -220,7 +221,7 @@ namespace lorvora.Droid.TrainingPlansFragments.Adapter
                 {                  
                     // With no assignment the row is shown as upcoming, but the status text is
                     // hidden and a fixed icon is used.
-                    Utils.SetAssignmentResultAndThemeWithIcon(AssignmentStatus.UPCOMING, _context, viewHolder.Status, viewHolder.Status_Image, assignment, preRequitie);
+                    Utils.SetAssignmentResultAndThemeWithIcon(CourseStatus.UPCOMING, _context, viewHolder.Status, viewHolder.Status_Image, assignment, preRequitie);
                     Utils.GetButtonStatus(assignment, _context, viewHolder.Read);
                     viewHolder.Status_Image.SetImageResource(Resource.Mipmap.play_enroll_download);
                     viewHolder.Status.Visibility = ViewStates.Gone;
@@ -250,22 +251,22 @@ namespace lorvora.Droid.TrainingPlansFragments.Adapter
             {
                 switch (assignment.ProductStatus)
                 {
-                    case AssignmentStatus.UPCOMING:
-                    case AssignmentStatus.NOT_ATTEMPTED:
-                    case AssignmentStatus.IN_COMPLETE:
+                    case CourseStatus.UPCOMING:
+                    case CourseStatus.NOT_ATTEMPTED:
+                    case CourseStatus.IN_COMPLETE:
                         viewHolder.StartDateSection.Visibility = ViewStates.Visible;
                         viewHolder.DueDateSection.Visibility = ViewStates.Visible;
                         viewHolder.CompletedDateSection.Visibility = ViewStates.Gone;
                         break;
-                    case AssignmentStatus.PASSED:
-                    case AssignmentStatus.COMPLETED:
-                    case AssignmentStatus.FAILED:
+                    case CourseStatus.PASSED:
+                    case CourseStatus.COMPLETED:
+                    case CourseStatus.FAILED:
                         viewHolder.StartDateSection.Visibility = ViewStates.Gone;
                         viewHolder.DueDateSection.Visibility = ViewStates.Gone;
                         viewHolder.CompletedDateSection.Visibility = ViewStates.Visible;
                         break;
                     // Overdue rows show no date sections at all.
-                    case AssignmentStatus.OVERDUE:
+                    case CourseStatus.OVERDUE:
                         viewHolder.StartDateSection.Visibility = ViewStates.Gone;
                         viewHolder.DueDateSection.Visibility = ViewStates.Gone;
                         viewHolder.CompletedDateSection.Visibility = ViewStates.Gone;

@@ -46,8 +46,8 @@ namespace lorvora.Droid.Portal.Adapters.Redesign
             
             // The category picks both the card colour and the header title: the accent colour and
             // Upcoming for available assignments, the tint colour and Completed otherwise.
-            _colorId = _category == DashCategories.MY_AVAILABLE_ASSIGNMENTS ? Resource.Color.accentColor : Resource.Color.tintColor;
-            _title = _category == DashCategories.MY_AVAILABLE_ASSIGNMENTS ? _context.Resources.GetString(Resource.String.ksUpcomingTile) : _context.Resources.GetString(Resource.String.ksCompletedTile);
+            _colorId = _category == DashCategories.COURSES_FOR_NEXT_TEN ? Resource.Color.accentColor : Resource.Color.tintColor;
+            _title = _category == DashCategories.COURSES_FOR_NEXT_TEN ? _context.Resources.GetString(Resource.String.ksUpcomingTile) : _context.Resources.GetString(Resource.String.ksCompletedTile);
         }
 
         /// <summary>
@@ -244,7 +244,7 @@ namespace lorvora.Droid.Portal.Adapters.Redesign
                         break;
                     case ItemTypes.VIEW_ALL:
                         ViewAllHolder viewAllHolder = (ViewAllHolder)holder;
-                        var buttonName = _category == DashCategories.MY_AVAILABLE_ASSIGNMENTS ? _context.Resources.GetString(Resource.String.ksShowMoreUpcoming) : _context.Resources.GetString(Resource.String.ksShowMoreCompleted);
+                        var buttonName = _category == DashCategories.COURSES_FOR_NEXT_TEN ? _context.Resources.GetString(Resource.String.ksShowMoreUpcoming) : _context.Resources.GetString(Resource.String.ksShowMoreCompleted);
                         viewAllHolder.ViewAllButton.Text = buttonName;
                         break;
                 }

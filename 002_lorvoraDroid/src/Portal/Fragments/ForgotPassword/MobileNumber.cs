@@ -109,7 +109,7 @@ namespace lorvora.Droid.Portal.Fragments.ForgotPassword
             _verifyUserCommand.tenantId = null;
             if (Utils.Isconnected())
             {
-                if (loginType == LoginType.Email)
+                if (loginType == LoginType.personal)
                 {
                     // The phone pattern accepts separators and other lengths, so the exact
                     // 10-character check below is also needed; "98765 4321" passes the pattern but
@@ -185,7 +185,7 @@ namespace lorvora.Droid.Portal.Fragments.ForgotPassword
             this._resent = view.FindViewById<View>(Resource.Id.resent);
             this.forgot_password_comment = view.FindViewById<TextView>(Resource.Id.forgot_password_comment);
             this._forgotPassword.SetText(Resource.String.forgot_password);
-            if (loginType == LoginType.Username)
+            if (loginType == LoginType.institution)
             {
                 this._forgotPasswordUser.SetText(Resource.String.forgot_password_user);
                 this.forgot_password_comment.Visibility = ViewStates.Visible;
@@ -210,12 +210,12 @@ namespace lorvora.Droid.Portal.Fragments.ForgotPassword
             _verifyUserCommand.phonenumber = _isMobile ? "91" + _mobileNumber.Text.Trim() : _mobileNumber.Text.Trim(); //It's indispensable to mobile number field
             _verifyUserCommand.type = _isMobile ? "phone" : "email";
             //To identify the type by any means for B2B case
-            if (loginType == LoginType.Username)
+            if (loginType == LoginType.institution)
             {
                 _verifyUserCommand.phonenumber = _mobileNumber.Text.Trim();
                 _verifyUserCommand.type = this.validUsername ? "username" : "email";
             }
-            _verifyUserCommand.DeviceType = DeviceType.Android.ToString();
+            _verifyUserCommand.DeviceType = DeviceType.android.ToString();
             _verifyUserCommand.forgotPassword = true;
             // The view model calls back twice: first CallbackTenantList with the tenant lookup
             // result, then CallbackUserVerify with the account details.
@@ -231,7 +231,7 @@ namespace lorvora.Droid.Portal.Fragments.ForgotPassword
             Utils.CancelProgressDialog();
             if (status == APIResponseStatus.ERROR)
             {
-                if (loginType == LoginType.Username)
+                if (loginType == LoginType.institution)
                     this._errorMessage.SetText(Resource.String.error_msg_unable_to_reset);
                 else
                 {
@@ -239,7 +239,7 @@ namespace lorvora.Droid.Portal.Fragments.ForgotPassword
                 }
                 this._errorMessage.Visibility = ViewStates.Visible;
             }
-            else if (status == APIResponseStatus.NETWORK_ERROR)
+            else if (status == APIResponseStatus.INTERNAL_ERROR)
             {
                 Toast.MakeText(Context, data, ToastLength.Short).Show();
             }
@@ -264,7 +264,7 @@ namespace lorvora.Droid.Portal.Fragments.ForgotPassword
         /// </summary>
         private void CallbackUserVerify(APIResponseStatus status, string data, string fullName, string senderId, string phone, string tenantId)
         {
-            if (status == APIResponseStatus.ERROR || status == APIResponseStatus.NETWORK_ERROR)
+            if (status == APIResponseStatus.ERROR || status == APIResponseStatus.INTERNAL_ERROR)
             {
                 Utils.CancelProgressDialog();
                 // Only NOT_FOUND gets an inline message naming the entered value; other errors
@@ -286,7 +286,7 @@ namespace lorvora.Droid.Portal.Fragments.ForgotPassword
                 // Keeps the tenant returned by the server so code generation and the OTP step use
                 // it.
                 _verifyUserCommand.tenantId = tenantId;
-                if (loginType == LoginType.Email)
+                if (loginType == LoginType.personal)
                     requestOTP(data, fullName, senderId, phone);
                 else
                 {
@@ -320,7 +320,7 @@ namespace lorvora.Droid.Portal.Fragments.ForgotPassword
         private void callbackgenerateotp(APIResponseStatus status, string data)
         {
             Utils.CancelProgressDialog();
-            if (status == APIResponseStatus.ERROR || status == APIResponseStatus.NETWORK_ERROR)
+            if (status == APIResponseStatus.ERROR || status == APIResponseStatus.INTERNAL_ERROR)
             {
                 Toast.MakeText(Context, data, ToastLength.Short).Show();
             }

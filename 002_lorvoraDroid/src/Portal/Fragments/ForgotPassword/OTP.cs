@@ -216,7 +216,7 @@ namespace lorvora.Droid.Portal.Fragments.ForgotPassword
 
         private void callbackgenerateotp(APIResponseStatus status, string data)
         {
-            if (status == APIResponseStatus.ERROR || status == APIResponseStatus.NETWORK_ERROR)
+            if (status == APIResponseStatus.ERROR || status == APIResponseStatus.INTERNAL_ERROR)
             {
                 Toast.MakeText(Context, data, ToastLength.Short).Show();
             }
@@ -242,7 +242,7 @@ namespace lorvora.Droid.Portal.Fragments.ForgotPassword
         private void callbackOtpverification(APIResponseStatus status, string data)
         {
             Utils.CancelProgressDialog();
-            if (status == APIResponseStatus.ERROR || status == APIResponseStatus.NETWORK_ERROR)
+            if (status == APIResponseStatus.ERROR || status == APIResponseStatus.INTERNAL_ERROR)
             {
                 Toast.MakeText(Context, data, ToastLength.Short).Show();
             }

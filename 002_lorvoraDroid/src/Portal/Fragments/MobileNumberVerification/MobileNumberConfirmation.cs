@@ -76,7 +76,7 @@ namespace lorvora.Droid.Portal.Fragments.MobileNumberVerification
         private void callbackUserVerify(APIResponseStatus status, string data, string fullname, string senderid,
             string phone, string tenantId)
         {
-            if (status == APIResponseStatus.Success)
+            if (status == APIResponseStatus.SUCCESS)
             {
                 _verifyUserCommand.tenantId = tenantId;
                 _mobileNumber.Text = phone;
@@ -131,7 +131,7 @@ namespace lorvora.Droid.Portal.Fragments.MobileNumberVerification
             Utils.CancelProgressDialog();
             // Only NetworkError stops the flow; every other status, failures included, still opens
             // the code entry screen.
-            if (status == APIResponseStatus.NetworkError)
+            if (status == APIResponseStatus.INTERNAL_ERROR)
             {
                 Toast.MakeText(Context, data, ToastLength.Short).Show();
             }

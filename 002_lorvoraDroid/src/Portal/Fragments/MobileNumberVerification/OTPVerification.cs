@@ -192,7 +192,7 @@ namespace lorvora.Droid.Portal.Fragments.MobileNumberVerification
         
         void callbackgenerateotp(APIResponseStatus status, string data)
         {
-            if (status == APIResponseStatus.NetworkError)
+            if (status == APIResponseStatus.INTERNAL_ERROR)
             {
                 Toast.MakeText(Context, data, ToastLength.Short).Show();
             }
@@ -207,7 +207,7 @@ namespace lorvora.Droid.Portal.Fragments.MobileNumberVerification
         void callbackOtpverification(APIResponseStatus status, string data)
         {
             Utils.CancelProgressDialog();
-            if (status == APIResponseStatus.NetworkError)
+            if (status == APIResponseStatus.INTERNAL_ERROR)
             {
                 Toast.MakeText(Context, data, ToastLength.Short).Show();
             }

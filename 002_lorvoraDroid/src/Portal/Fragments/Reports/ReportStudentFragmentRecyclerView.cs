@@ -132,7 +132,7 @@ namespace lorvora.Droid.Portal.Fragments.Reports
         /// </summary>
         void callBack(ZalnoFen.Enumerations.APIResponseStatus status, string data)
         {
-            if (status == ZalnoFen.Enumerations.APIResponseStatus.NetworkError)
+            if (status == ZalnoFen.Enumerations.APIResponseStatus.INTERNAL_ERROR)
             {
                 progress.Visibility = ViewStates.Gone;
                 recyclerView.Visibility = ViewStates.Gone;
@@ -175,7 +175,7 @@ namespace lorvora.Droid.Portal.Fragments.Reports
                     startDate = startdate,
                     endDate = enddate,
                     assignmentStatus = status,
-                    ActionType = ZalnoFen.Commands.ActionType.ReportByCatalogOrLearner,
+                    ActionType = ZalnoFen.Commands.ActionType.REPORTDETAILS,
                     callbackListener = callBack
                 };
             // Grouping by "students" makes the report return per-learner rows.

@@ -14,7 +14,6 @@ using AndroidX.CardView.Widget;
 using Android.Graphics.Drawables;
 using Com.Bumptech.Glide.Request;
 using Com.Bumptech.Glide.Load.Engine;
-using lorvora.Droid.Common.Helpers;
 using ZalnoFen.Model.Home;
 using Com.Bumptech.Glide.Load.Resource.Drawable;
 using lorvora.Droid.Portal.ItemDecoration;

@@ -205,7 +205,7 @@ namespace lorvora.Droid.Theme.One.Fragments
                 // one sync.
                 if (Sync.CATEGORY_SYNC_STATUS != SyncStatus.IN_PROGRESS)
                 {
-                    FetchSiteCategoriesAndUpdateUI(APIResponseStatus.Success);
+                    FetchSiteCategoriesAndUpdateUI(APIResponseStatus.SUCCESS);
                 }
                 // Subscribed on resume and removed on pause in a matching pair. Subscribing
                 // anywhere else would stack handlers and open the list more than once per tap.
@@ -422,7 +422,7 @@ namespace lorvora.Droid.Theme.One.Fragments
                        {
                            if (Activity == null) return;
                            APIResponseStatusCheck(status);
-                           if (status == APIResponseStatus.Success)
+                           if (status == APIResponseStatus.SUCCESS)
                            {
                                // A success reply must be a JSON object with a "banners" array. A
                                // missing key makes the indexer return null and throws, which the
@@ -611,7 +611,7 @@ namespace lorvora.Droid.Theme.One.Fragments
             // aggregated status holds only the most recent result, not a combination of all of
             // them.
             _counter++;
-            _aggregatedStatus = status == APIResponseStatus.Success ? true : false;
+            _aggregatedStatus = status == APIResponseStatus.SUCCESS ? true : false;
         }
 
         private void FetchSiteCategoriesAndUpdateUI(APIResponseStatus status)

@@ -58,7 +58,7 @@ namespace lorvora.Droid.Theme.Two.Activities
             // to null.
             if (_leaderBoardData == null || _leaderBoardData.Count == 0)
             {
-                _errorLayoutHandler.HandleGeneralMessage(Resources.GetString(ZalnoFen.Resource.String.javascript_ip_no_shelf_items));
+                _errorLayoutHandler.HandleGeneralMessage(Resources.GetString(Resource.String.javascript_ip_no_shelf_items));
                 return;
             }
 

@@ -70,23 +70,23 @@ namespace lorvora.Droid.Theme.Two.Adapters
            // A value outside these five cases keeps whatever title the recycled holder showed
            // before.
            CourseTabTypes c = _coursetabList[position];
-                if (c.Equals(CourseTabTypes.All))
+                if (c.Equals(CourseTabTypes.ALL))
                 {
                     viewHolder.Title.Text = "All";
                 }
-                if (c.Equals(CourseTabTypes.Elearning))
+                if (c.Equals(CourseTabTypes.E_LEARNING))
                 {
                     viewHolder.Title.Text = "E-Learning";
                 }
-                if (c.Equals(CourseTabTypes.Webinar))
+                if (c.Equals(CourseTabTypes.WEBINAR))
                 {
                     viewHolder.Title.Text = "Webinars";
                 }
-                if (c.Equals(CourseTabTypes.Classroom))
+                if (c.Equals(CourseTabTypes.CLASSROOM))
                 {
                     viewHolder.Title.Text = "Classrooms";
                 }
-                if (c.Equals(CourseTabTypes.Program))
+                if (c.Equals(CourseTabTypes.TRAINING_PROGRAMS))
                 {
                     viewHolder.Title.Text = "Training Programs";
                 }

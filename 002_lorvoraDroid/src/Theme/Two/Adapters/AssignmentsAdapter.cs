@@ -162,19 +162,19 @@ namespace lorvora.Droid.Theme.Two.Adapters
 
                 // These three types are compared case-sensitively, while TrainingProgram ignores
                 // case; anything else is shown camel-cased.
-                if (assignment.ProductType == ProductType.VirtualClassroom.ToString())
+                if (assignment.ProductType == ProductType.virtualClassroom.ToString())
                 {
                     assignmentHolder.CourseTitle.Text = "Virtual Classroom";
                 }
-                else if (assignment.ProductType == ProductType.PhysicalClassroom.ToString())
+                else if (assignment.ProductType == ProductType.physicalClassroom.ToString())
                 {
                     assignmentHolder.CourseTitle.Text = "Physical Classroom";
                 }
-                else if (assignment.ProductType == ProductType.Classroom.ToString())
+                else if (assignment.ProductType == ProductType.classroom.ToString())
                 {
                     assignmentHolder.CourseTitle.Text = "Classroom";
                 }
-                else if (string.Equals(assignment.ProductType, ProductType.TrainingProgram.ToString(), StringComparison.OrdinalIgnoreCase))
+                else if (string.Equals(assignment.ProductType, ProductType.trainingProgram.ToString(), StringComparison.OrdinalIgnoreCase))
                 {
                     assignmentHolder.CourseTitle.Text = "Training Program";
                 }

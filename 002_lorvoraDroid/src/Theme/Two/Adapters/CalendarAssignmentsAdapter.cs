@@ -132,7 +132,7 @@ namespace lorvora.Droid.Theme.Two.Adapters
                 assignmentHolder.Title.Text = assignment.ProductName;
 
                 // The Active tab shows the start date. Every other tab shows the due date.
-                if (_tabType == CalendarAssignmentTabs.ACTIVE_ASSESSMENT) //Different date display for Active
+                if (_tabType == CalendarAssignmentTabs.STARTING) //Different date display for Active
                 {
                     assignmentHolder.DateTime.Text = "Start Date: " + Utils.StringToDateTimeFormat(_context, assignment.StartAt.ToString());
                 }

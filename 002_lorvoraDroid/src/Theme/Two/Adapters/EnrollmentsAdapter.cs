@@ -47,7 +47,7 @@ namespace lorvora.Droid.Theme.Two.Adapters
             var prod = DBService.GetDB().GetProduct(enroll.ProductId);
             if (prod == null)
             {
-                if (Sync.ALL_PRODUCTS_SYNC_STATUS == SyncStatus.SYNCING || Sync.INSTITUTION_PRODUCTS_SYNC_STATUS == SyncStatus.SYNCING)
+                if (Sync.ALL_PRODUCTS_SYNC_STATUS == SyncStatus.IN_PROGRESS || Sync.INSTITUTION_PRODUCTS_SYNC_STATUS == SyncStatus.IN_PROGRESS)
                 {
                     Toast.MakeText(_context, _context.Resources.GetString(Resource.String.sync_inprogress), ToastLength.Long).Show();
                 }

@@ -73,7 +73,7 @@ namespace lorvora.Droid.Theme.Two.Adapters
             SetReadDownloadStatus(_products[position], libHolder);
             SetFavouriteStatus(_products[position], libHolder);
 
-            if (string.Equals(_products[position].ProductType, ProductType.TrainingProgram.ToString(), StringComparison.OrdinalIgnoreCase))
+            if (string.Equals(_products[position].ProductType, ProductType.trainingProgram.ToString(), StringComparison.OrdinalIgnoreCase))
             {
                 libHolder.TvCourseType.Text = "Training Program";
             }

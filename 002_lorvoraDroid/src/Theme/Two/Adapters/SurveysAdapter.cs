@@ -40,7 +40,7 @@ namespace lorvora.Droid.Theme.Two.Adapters
     void OnClick(int position, int viewType, object section)
     {
       var assignment = _assignments[position];
-      if (AssignmentHelper.GetAssignmentTime(assignment) == AssignmentTime.DURING)
+      if (AssignmentHelper.GetAssignmentTime(assignment) == AssignmentTime.PRESENT)
       {
         if (Utils.Isconnected())
         {
@@ -122,11 +122,11 @@ namespace lorvora.Droid.Theme.Two.Adapters
         {
             assignmentHolder.Title.Text = assignment.ProductName;
             assignmentHolder.Type.Text = "Survey Type : " + (assignment.IsAnonymous ? "Anonymous" : "Non Anonymous");
-            if (_tabType == SurveyAssignmentTabs.ONGOING)
+            if (_tabType == SurveyAssignmentTabs.Ongoing)
             {
                 assignmentHolder.DateTime.Text = "Due Date : " + Utils.StringToDateTimeFormat(_context, assignment.EndAt.ToString());
             }
-            else if (_tabType == SurveyAssignmentTabs.UPCOMING)
+            else if (_tabType == SurveyAssignmentTabs.Upcoming)
             {
                 assignmentHolder.DateTime.Text = "Start Date : " + Utils.StringToDateTimeFormat(_context, assignment.StartAt.ToString());
             }

@@ -357,7 +357,7 @@ namespace lorvora.Droid.Theme.Two.Fragments
                     _tabEnrollmentsText.SetTextColor(new Color(ContextCompat.GetColor(Context, Resource.Color.sec_gray)));
                     _tabLibraryText.SetTextColor(new Color(ContextCompat.GetColor(Context, Resource.Color.sec_gray)));
 
-                    fragmentToLoad = MyAssignments.GetInstance((int)AssignmentType.All);
+                    fragmentToLoad = MyAssignments.GetInstance((int)AssignmentType.USER_ASSIGNMENT);
                 }
                 else if(_TabSelected == DahboardTabs.Library)
                 {
@@ -389,7 +389,7 @@ namespace lorvora.Droid.Theme.Two.Fragments
                     _tabEnrollmentsText.SetTextColor(new Color(ContextCompat.GetColor(Context, Resource.Color.sec_orange)));
                     _tabLibraryText.SetTextColor(new Color(ContextCompat.GetColor(Context, Resource.Color.sec_gray)));
 
-                    fragmentToLoad = MyAssignments.GetInstance((int)AssignmentType.Enrolled);
+                    fragmentToLoad = MyAssignments.GetInstance((int)AssignmentType.ENROLLMENT_ASSIGNMENT);
                 }
             }
             

@@ -7,10 +7,8 @@ using AndroidX.CardView.Widget;
 using AndroidX.RecyclerView.Widget;
 
 using AndroidX.ViewPager.Widget;
-using lorvora.Droid.Dialogs;
 using lorvora.Droid.Portal;
 using lorvora.Droid.Theme.One.Adapters;
-using lorvora.Droid.Theme.One.Holders;
 using ZalnoFen.Model.Dashboard;
 
 namespace lorvora.Droid.Theme.Two.ViewHolders

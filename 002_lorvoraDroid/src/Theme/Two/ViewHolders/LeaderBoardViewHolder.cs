@@ -11,7 +11,6 @@ using AndroidX.CardView.Widget;
 using AndroidX.RecyclerView.Widget;
 using lorvora.Droid.Helpers;
 using ZalnoFen.Api;
-using ZalnoFen.Model.Dbentity;
 using ZalnoFen.Model.Home;
 using AndroidX.Fragment.App;
 using Plugin.Connectivity;

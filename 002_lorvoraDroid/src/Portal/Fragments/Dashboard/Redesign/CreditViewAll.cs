@@ -278,7 +278,7 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign
         private void callback(ZalnoFen.Enumerations.APIResponseStatus status, string data)
         {
             // On error or invalid cart the server message is shown as is and no download starts.
-            if (status == ZalnoFen.Enumerations.APIResponseStatus.Error || status == ZalnoFen.Enumerations.APIResponseStatus.InvalidCart)
+            if (status == ZalnoFen.Enumerations.APIResponseStatus.ERROR || status == ZalnoFen.Enumerations.APIResponseStatus.ERROR)
             {
                 Utils.CancelProgressDialog();
                 Toast.MakeText(this, data, ToastLength.Short).Show();

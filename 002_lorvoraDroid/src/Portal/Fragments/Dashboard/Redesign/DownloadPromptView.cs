@@ -5,7 +5,7 @@ using Android.Widget;
 using AndroidX.Fragment.App;
 using lorvora.Droid.Interface;
 using lorvora.Droid.Portal.Adapters.Redesign;
-using ZalnoFen.App;
+using static ZalnoFen.App;
 using ZalnoFen.Model.Dashboard;
 using ZalnoFen.Model.Home;
 namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign

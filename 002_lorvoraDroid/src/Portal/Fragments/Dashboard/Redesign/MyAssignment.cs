@@ -44,7 +44,7 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign
         private RecyclerView _everythingElseView;
         private ScrollView _container;
 
-        private CourseCardTypes _selectedCard = CourseCardTypes.ALL;
+        private CourseCardTypes _selectedCard = CourseCardTypes.ASSIGNED_TO_ME;
 
         private ErrorLayoutHandler _errorLayoutHandler;
 
@@ -302,7 +302,7 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign
         /// </summary>
         private bool EnableTitles(Dictionary<DashCategories, List<Assignment>> filteredAssignments)
         {
-            return filteredAssignments[DashCategories.TEN_DAYS].Count != 0;
+            return filteredAssignments[DashCategories.COURSES_FOR_NEXT_TEN].Count != 0;
         }
         #endregion
 
@@ -320,25 +320,25 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign
         /// </summary>
         private void SetErrorProgressStatus()
         {
-            if (_filteredAssignments[DashCategories.TEN_DAYS].Count != 0
+            if (_filteredAssignments[DashCategories.COURSES_FOR_NEXT_TEN].Count != 0
                 || _filteredAssignments[DashCategories.EVERYTHING_ELSE].Count != 0)
             {
                 _errorLayoutHandler.HanldeAPIResponse(APIResponseStatus.SUCCESS, false);
             }
-            else if (_filteredAssignments[DashCategories.TEN_DAYS].Count == 0
+            else if (_filteredAssignments[DashCategories.COURSES_FOR_NEXT_TEN].Count == 0
                                             && _filteredAssignments[DashCategories.EVERYTHING_ELSE].Count == 0
-                                            && Sync.USER_ASSIGNMENTS_SYNC_STATUS == SyncStatus.RUNNING)
+                                            && Sync.USER_ASSIGNMENTS_SYNC_STATUS == SyncStatus.IN_PROGRESS)
             {
                 _errorLayoutHandler.HandleAPILoad();
             }
-            else if (_filteredAssignments[DashCategories.TEN_DAYS].Count == 0
+            else if (_filteredAssignments[DashCategories.COURSES_FOR_NEXT_TEN].Count == 0
                                                         && _filteredAssignments[DashCategories.EVERYTHING_ELSE].Count == 0
-                                                        && Sync.USER_ASSIGNMENTS_SYNC_STATUS == SyncStatus.FAILURE
-                                                        || Sync.USER_ASSIGNMENTS_SYNC_STATUS == SyncStatus.NOT_STARTED)
+                                                        && Sync.USER_ASSIGNMENTS_SYNC_STATUS == SyncStatus.FAILED
+                                                        || Sync.USER_ASSIGNMENTS_SYNC_STATUS == SyncStatus.CANCELLED)
             {
-                _errorLayoutHandler.HanldeAPIResponse(APIResponseStatus.FAILURE, false);
+                _errorLayoutHandler.HanldeAPIResponse(APIResponseStatus.ERROR, false);
             }
-            else if (_filteredAssignments[DashCategories.TEN_DAYS].Count == 0
+            else if (_filteredAssignments[DashCategories.COURSES_FOR_NEXT_TEN].Count == 0
                                              && _filteredAssignments[DashCategories.EVERYTHING_ELSE].Count == 0
                                             && Sync.USER_ASSIGNMENTS_SYNC_STATUS == SyncStatus.SUCCESS)
             {
@@ -363,7 +363,7 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign
 
                     // Tells the detail screen whether headers were hidden, which happens when the
                     // due-soon list is empty.
-                    bool defaultTitle = _filteredAssignments[DashCategories.TEN_DAYS].Count != 0 ? false : true;
+                    bool defaultTitle = _filteredAssignments[DashCategories.COURSES_FOR_NEXT_TEN].Count != 0 ? false : true;
                     intent.PutExtra("defaultTitle", defaultTitle);
 
                     Activity.StartActivity(intent);
@@ -387,7 +387,7 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign
                         }
                         else
                         {
-                            Animation animation = AnimationUtils.LoadAnimation(Activity, ZalnoFen.Resource.Animation.zoom_in);
+                            Animation animation = AnimationUtils.LoadAnimation(Activity, Resource.Animation.zoom_in);
                             ((View)view).StartAnimation(animation);
                         }
                     }
@@ -413,7 +413,7 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign
 
                     if (product == null)
                     {
-                        if (Object.Equals(Sync.ALL_PRODUCTS_SYNC_STATUS, SyncStatus.RUNNING) || Object.Equals(Sync.INSTITUTION_PRODUCTS_SYNC_STATUS, SyncStatus.RUNNING))
+                        if (Object.Equals(Sync.ALL_PRODUCTS_SYNC_STATUS, SyncStatus.IN_PROGRESS) || Object.Equals(Sync.INSTITUTION_PRODUCTS_SYNC_STATUS, SyncStatus.IN_PROGRESS))
                         {
                             Toast.MakeText(Context, Resources.GetString(Resource.String.slow_wifi_error), ToastLength.Long).Show();
                         }
@@ -451,7 +451,7 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign
         {
             _titlesEnabled = EnableTitles(_filteredAssignments);
 
-            _tenDaysViewAdapter = new AssignmentsListAdapter(Context, _filteredAssignments[DashCategories.TEN_DAYS], this, DashCategories.TEN_DAYS);
+            _tenDaysViewAdapter = new AssignmentsListAdapter(Context, _filteredAssignments[DashCategories.COURSES_FOR_NEXT_TEN], this, DashCategories.COURSES_FOR_NEXT_TEN);
             _tenDaysViewAdapter.EnableViewAllItemType(true);
             _tenDaysViewAdapter.ToggleHeader(_titlesEnabled);
             _tenDaysView.SetAdapter(_tenDaysViewAdapter);
@@ -464,15 +464,15 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign
 
         private void HandleSectionVisibility()
         {
-            _tenDaysView.Visibility = _filteredAssignments[DashCategories.TEN_DAYS].Count == 0 ? ViewStates.Gone : ViewStates.Visible;
+            _tenDaysView.Visibility = _filteredAssignments[DashCategories.COURSES_FOR_NEXT_TEN].Count == 0 ? ViewStates.Gone : ViewStates.Visible;
             _everythingElseView.Visibility = _filteredAssignments[DashCategories.EVERYTHING_ELSE].Count == 0 ? ViewStates.Gone : ViewStates.Visible;
         }
 
         private void SetSummarySelectionData()
         {
-            if (_filteredAssignments[DashCategories.TEN_DAYS].Count > 0)
+            if (_filteredAssignments[DashCategories.COURSES_FOR_NEXT_TEN].Count > 0)
             {
-                _tenDaysViewAdapter.ResetSectionData(_filteredAssignments[DashCategories.TEN_DAYS], _titlesEnabled);
+                _tenDaysViewAdapter.ResetSectionData(_filteredAssignments[DashCategories.COURSES_FOR_NEXT_TEN], _titlesEnabled);
             }
             if (_filteredAssignments[DashCategories.EVERYTHING_ELSE].Count > 0)
             {
@@ -518,7 +518,7 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign
             UpdateSummary();
             // When both sections already hold more than five items, only the summary counts are
             // refreshed.
-            if (_filteredAssignments[DashCategories.TEN_DAYS].Count > 5 &&
+            if (_filteredAssignments[DashCategories.COURSES_FOR_NEXT_TEN].Count > 5 &&
                 _filteredAssignments[DashCategories.EVERYTHING_ELSE].Count > 5)
             {
                 return;
@@ -530,9 +530,9 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign
             }
             // The due-soon section is updated only for the All, Goal and Compliance filters. Other
             // filters update only everything-else.
-            if (_selectedCard == CourseCardTypes.ALL || _selectedCard == CourseCardTypes.GOAL || _selectedCard == CourseCardTypes.COMPLIANCE)
+            if (_selectedCard == CourseCardTypes.ASSIGNED_TO_ME || _selectedCard == CourseCardTypes.GOAL || _selectedCard == CourseCardTypes.COMPLIANCE)
             {
-                UpdateSectionData(getFilteredDashboardAssignments, DashCategories.TEN_DAYS);
+                UpdateSectionData(getFilteredDashboardAssignments, DashCategories.COURSES_FOR_NEXT_TEN);
                 UpdateSectionData(getFilteredDashboardAssignments, DashCategories.EVERYTHING_ELSE);
             }
             else
@@ -557,7 +557,7 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign
             // unchanged here.
             if (_filteredAssignments[category].Count != updatedData[category].Count)
             {
-                AssignmentsListAdapter adapter = category == DashCategories.TEN_DAYS ? _tenDaysViewAdapter : _everythingElseAdapter;
+                AssignmentsListAdapter adapter = category == DashCategories.COURSES_FOR_NEXT_TEN ? _tenDaysViewAdapter : _everythingElseAdapter;
                 //Check if the existing data is overlapping to update only the difference 
                 if (_filteredAssignments[category].Count <= updatedData[category].Count)
                 {
@@ -626,13 +626,13 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign
 
         private void UpdateAssignmentCard(Assignment assignment, int productId)
         {
-            if (_filteredAssignments[DashCategories.TEN_DAYS].Find(item => item.ProductId == productId) != null)
+            if (_filteredAssignments[DashCategories.COURSES_FOR_NEXT_TEN].Find(item => item.ProductId == productId) != null)
             {
                 // When headers are shown, row 0 is the header, so the list index is shifted by
                 // one. Payload 2 asks for a partial rebind.
                 int position = _tenDaysViewAdapter.GetTitleEnabledStatus() ?
-                    _filteredAssignments[DashCategories.TEN_DAYS].IndexOf(assignment) + 1 :
-                    _filteredAssignments[DashCategories.TEN_DAYS].IndexOf(assignment);
+                    _filteredAssignments[DashCategories.COURSES_FOR_NEXT_TEN].IndexOf(assignment) + 1 :
+                    _filteredAssignments[DashCategories.COURSES_FOR_NEXT_TEN].IndexOf(assignment);
                 _tenDaysViewAdapter.NotifyItemChanged(position, 2);
             }
             if (_filteredAssignments[DashCategories.EVERYTHING_ELSE].Find(item => item.ProductId == productId) != null)

@@ -6,7 +6,6 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
 using lorvora.Droid.Interface;
-using lorvora.Droid.Portal.Adapters.Powerbrowser;
 using lorvora.Droid.Portal.Adapters.Redesign;
 using lorvora.Droid.Portal.Fragments.Dashboard.Powerbrowser;
 using lorvora.Droid.Receivers;
@@ -15,12 +14,10 @@ using ZalnoFen.Enumerations;
 using ZalnoFen.Model;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
 using lorvora.Droid.Helpers;
-using ZalnoFen.Model.Dashboard.Powerbrowser;
 using lorvora.Droid.Portal.ItemDecoration;
 using Android.Content;
 using AndroidX.LocalBroadcastManager.Content;
 using ZalnoFen.offline;
-using ZalnoFen.Controllers;
 using System.Linq;
 
 namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign
@@ -135,7 +132,7 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign
         private void FetchOfflineData()
         {
             // Any category other than TenDays falls through to the later-than-ten-days query.
-            _assignments = _selectedCategory == DashCategories.TenDays
+            _assignments = _selectedCategory == DashCategories.COURSES_FOR_NEXT_TEN
                 ? DBService.GetDB().FetchAssignmentsEndingInTenDays(_courseType)
                 : DBService.GetDB().FetchAssignmentsPostTenDays(_courseType);
         }
@@ -193,7 +190,7 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign
             // list and adapter change in one step.
             Activity.RunOnUiThread(() =>
             {
-                List<Assignment> newItems = _selectedCategory == DashCategories.TenDays
+                List<Assignment> newItems = _selectedCategory == DashCategories.COURSES_FOR_NEXT_TEN
                      ? DBService.GetDB().FetchAssignmentsEndingInTenDays(_courseType)
                      : DBService.GetDB().FetchAssignmentsPostTenDays(_courseType);
                 var unsyncedItemIndex = new List<int>();
@@ -242,7 +239,7 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign
             Home.Product product = DBService.GetDB().GetProduct(assignment.ProductId);
             if (product == null)
             {
-                if (Sync.ALL_PRODUCTS_SYNC_STATUS == SyncStatus.InProgress)
+                if (Sync.ALL_PRODUCTS_SYNC_STATUS == SyncStatus.IN_PROGRESS)
                 {
                     Toast.MakeText(Context, Resources.GetString(Resource.String.product_syncing), ToastLength.Short).Show();
                 }
