@@ -31,6 +31,7 @@ using AndroidX.Core.App;
 using Newtonsoft.Json;
 using ZalnoFen.Enumerations;
 using ZalnoFen.Model;
+using Home = ZalnoFen.Model.Home;
 using ZalnoFen.Model.B2B;
 using ZalnoFen.Model.Portal;
 using ZalnoFen.offline;

@@ -74,7 +74,7 @@ namespace lorvora.Droid.Activities
 
             // Offline mode needs the product to be marked Downloaded. CourseExists below may still
             // send it down the online path.
-            _isOffline = _product.DownloadStatus == Status.READ;
+            _isOffline = _product.DownloadStatus == (int)Status.READ;
 
             _isReview = string.Equals(CommonUtils.GetInstance().GetButtonStatus(_assignment), "review");
             

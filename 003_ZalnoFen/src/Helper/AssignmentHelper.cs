@@ -81,6 +81,15 @@ namespace ZalnoFen.Helper
         }
 
         /// <summary>
+        /// The stored assignment of a course within a training program's session (and within the
+        /// training plan, when one other than 0 is given); null when there is none.
+        /// </summary>
+        public static Assignment GetAssignmentForProductUnderTrainingProgram(int productId, int trainingProgramId, string sessionName, int trainingPlanId = 0)
+        {
+            return offline.DBService.GetDB().GetAssignmentForProductUnderTrainingProgram(productId, trainingProgramId, sessionName, trainingPlanId);
+        }
+
+        /// <summary>
         /// The lesson status of a commit: for ICF content from lmsCommit.sco.data, otherwise from
         /// the top level of the SCORM CMI data.
         /// </summary>

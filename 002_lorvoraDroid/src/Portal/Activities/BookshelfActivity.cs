@@ -349,7 +349,7 @@ namespace lorvora.Droid.Portal.Activities
                     ZalnoFen.App.ExcludeDataModel = JsonConvert.DeserializeObject<ExcludeData>(DictionaryToString(snashShot.Data));
                     // The announcement is shown at most once per app session, even though the
                     // listener fires on every update.
-                    if (ZalnoFen.App.ExcludeDataModel.show_medlern && !ZalnoFen.App.CalraBexPopupShown)
+                    if (ZalnoFen.App.ExcludeDataModel.show_calrabex && !ZalnoFen.App.CalraBexPopupShown)
                     {
                         ZalnoFen.App.CalraBexPopupShown = true;
                         Utils.Utils.ShowDialog(this, "Announcement", GetString(Resource.String.can_access_your_products_via_medlern), "Close", false, false, true, null, false, false);

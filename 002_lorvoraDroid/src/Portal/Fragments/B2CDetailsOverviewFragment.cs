@@ -377,7 +377,7 @@ namespace lorvora.Droid.Portal.Fragments
                 }
 
                 // Re-populates assignment data only for assignments in the POST time phase.
-                if (AssignmentHelper.GetAssignmentTime(_assignment) == Enumerations.AssignmentTime.POST)
+                if (AssignmentHelper.GetAssignmentTime(_assignment) == ZalnoFen.Enumerations.AssignmentTime.PAST)
                 {
                     _listener.RePopulateAssignmentDataAndStatus();
                 }

@@ -200,7 +200,7 @@ namespace lorvora.Droid.Portal.Adapters.Redesign
             assignmentHolder.Instructor.Text = CommonUtils.GetInstance().GetInstructors(assignment);
             assignmentHolder.Score.Text = assignment.Score ?? "--";
 
-            if (DBService.GetDB().GetDownloadStatus(assignment.ProductId) == CourseStatus.COMPLETED)
+            if (DBService.GetDB().GetDownloadStatus(assignment.ProductId) == CommonUtils.DOWNLOAD_STATUS_DOWNLOADED)
                 assignmentHolder.DownloadLayout.Visibility = ViewStates.Visible;
             else assignmentHolder.DownloadLayout.Visibility = ViewStates.Invisible;
 

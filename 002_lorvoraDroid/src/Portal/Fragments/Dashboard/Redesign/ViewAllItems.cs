@@ -12,6 +12,7 @@ using lorvora.Droid.Receivers;
 using ZalnoFen;
 using ZalnoFen.Enumerations;
 using ZalnoFen.Model;
+using Home = ZalnoFen.Model.Home;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
 using lorvora.Droid.Helpers;
 using lorvora.Droid.Portal.ItemDecoration;
