@@ -18,6 +18,7 @@ using Newtonsoft.Json;
 using ZalnoFen.Model;
 using ZalnoFen;
 using ZalnoFen.com.dorvanor.reader.models;
+using ExamTestInstance = ZalnoFen.com.dorvanor.reader.models.ExamTestInstance;
 
 namespace lorvora.Droid.native_reader
 {

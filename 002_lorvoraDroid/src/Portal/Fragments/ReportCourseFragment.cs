@@ -12,7 +12,6 @@ using lorvora.Droid.Portal.Adapters;
 using ZalnoFen.Commands;
 using ZalnoFen.Enumerations;
 using ZalnoFen.Model.Coursedetails;
-using ZalnoFen.Model.Students;
 using ZalnoFen.ViewModel;
 using Newtonsoft.Json;
 using ZalnoFen;
