@@ -2,6 +2,7 @@ using Android.Content;
 using Android.Views;
 using Android.Widget;
 using lorvora.Droid.Portal.ViewHolders;
+using lorvora.Droid.Theme.One.Adapters;
 using ZalnoFen;
 using ZalnoFen.Model;
 using ZalnoFen.Model.Home;

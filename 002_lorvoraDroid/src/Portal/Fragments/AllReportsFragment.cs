@@ -24,7 +24,7 @@ namespace lorvora.Droid.Portal.Fragments
         IShelfItemClickListener _clickEventHandler;
         int itemSelected;
         ProgressBar progress;
-        RootObject courseResultData;
+        RootStudentDetails courseResultData;
         ReportItemsAdapter adapter;
         TextView reportHeading, description;
         RelativeLayout relativeLayout, rLayout;
@@ -49,7 +49,7 @@ namespace lorvora.Droid.Portal.Fragments
                 // settingsJson is assigned near the end of OnCreateView, after FetchData has
                 // already been started, so a response that arrives earlier is deserialized with
                 // default settings.
-                courseResultData = JsonConvert.DeserializeObject<RootObject>(data, settingsJson);
+                courseResultData = JsonConvert.DeserializeObject<RootStudentDetails>(data, settingsJson);
                 adapter = new ReportItemsAdapter(Context, courseResultData, _clickEventHandler, itemSelected);
                 recyclerView.SetAdapter(adapter);
                 ViewLoaded();
