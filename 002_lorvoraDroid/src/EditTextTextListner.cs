@@ -3,6 +3,7 @@ using Android.Runtime;
 using Android.Text;
 using Android.Views;
 using Java.Lang;
+using lorvora.Droid.Interface;
 
 namespace lorvora.Droid
 {

@@ -20,6 +20,7 @@ using ZalnoFen.ViewModel;
 using ZalnoFen.Commands;
 using AndroidX.LocalBroadcastManager.Content;
 using Android.Content.PM;
+using lorvora.Droid.Controllers;
 
 namespace lorvora.Droid
 {

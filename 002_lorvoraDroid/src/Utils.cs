@@ -10,7 +10,6 @@ using Android.Views.InputMethods;
 using Android.Widget;
 using ZalnoFen;
 using ZalnoFen.Helper;
-using lorvora.Droid.Portal.SubFragments;
 using System.Collections.Generic;
 using ZalnoFen.offline;
 using ZalnoFen.Model.Coursedetails;
@@ -21,7 +20,6 @@ using Android.Gms.Common.Apis;
 using Android.Gms.Auth.Api;
 using Android.Gms.Auth.Api.Phone;
 using Android.Text;
-using ZalnoFen.Model.Courseware;
 using System.IO;
 using Android.OS;
 
@@ -32,8 +30,6 @@ using Newtonsoft.Json;
 using ZalnoFen.Enumerations;
 using ZalnoFen.Model;
 using Home = ZalnoFen.Model.Home;
-using ZalnoFen.Model.B2B;
-using ZalnoFen.Model.Portal;
 using ZalnoFen.offline;
 using Plugin.Connectivity;
 using lorvora.Droid;
@@ -1086,10 +1082,10 @@ namespace lorvora.Droid
             try
             {
                 ((NotificationManager)context.GetSystemService(Context.NotificationService)).CancelAll();
-                if (JALLAZODownloadService.InstanceCreated())
+                if (IPCDownloadService.InstanceCreated())
                 {
-                    Intent intent = new Intent(context, typeof(JALLAZODownloadService));
-                    // Action code 24 is the cancel request understood by JALLAZODownloadService.
+                    Intent intent = new Intent(context, typeof(IPCDownloadService));
+                    // Action code 24 is the cancel request understood by IPCDownloadService.
                     // Action code 20 in RestartDownloads is the start request. Both sides must use
                     // the same values.
                     intent.PutExtra("Action", 24);
@@ -1143,7 +1139,7 @@ namespace lorvora.Droid
                     // for the remaining items.
                     try
                     {
-                        Intent intent = new Intent(context, typeof(JALLAZODownloadService));
+                        Intent intent = new Intent(context, typeof(IPCDownloadService));
                         intent.PutExtra("Action", 20);
                         intent.PutExtra(FragmentArgumentKeys.PRODUCT_ID, _queued_item.Id);
                         if (Build.VERSION.SdkInt >= BuildVersionCodes.O)

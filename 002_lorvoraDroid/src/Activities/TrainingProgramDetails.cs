@@ -36,7 +36,7 @@ namespace lorvora.Droid.Activities
     /// Shows one training program. B2C users get a completion message built from the assignment and
     /// a certificate view/share option; B2B users get required/optional status text instead.
     /// </summary>
-    public class TrainingProgramDetails : JALLAZOBaseFragment, IOnClickListener
+    public class TrainingProgramDetails : IPCBaseFragment, IOnClickListener
     {
         Assignment assignment;
         public JsonSerializerSettings jsonSettings { get; private set; }

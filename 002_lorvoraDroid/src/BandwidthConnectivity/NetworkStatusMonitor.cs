@@ -13,6 +13,7 @@ using lorvora.Droid.Helpers;
 using ZalnoFen;
 using System;
 using System.Collections.Generic;
+using lorvora.Droid.Controllers;
 
 namespace lorvora.Droid.BandwidthConnectivity
 {

@@ -1,3 +1,4 @@
+using Android.Content;
 using ZalnoFen;
 using static ZalnoFen.App;
 using Microsoft.AppCenter.Analytics;

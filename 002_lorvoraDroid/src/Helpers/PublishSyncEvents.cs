@@ -3,6 +3,7 @@ using AndroidX.LocalBroadcastManager.Content;
 using lorvora.Droid.Fragments;
 using ZalnoFen.Enumerations;
 using System;
+using lorvora.Droid.Controllers;
 
 namespace lorvora.Droid.Helpers
 {

@@ -1,5 +1,6 @@
 using Android.App;
 using Android.Content;
+using lorvora.Droid.Interface;
 
 namespace lorvora.Droid.Receivers
 {

@@ -21,7 +21,6 @@ using ZalnoFen.Model;
 using ZalnoFen.offline;
 using ZalnoFen.ViewModel;
 using Newtonsoft.Json;
-using Scorm.Droid;
 using lorvora.Droid.BandwidthConnectivity;
 using lorvora.Droid.CustomComponents;
 using lorvora.Droid.Helpers;
@@ -29,6 +28,7 @@ using lorvora.Droid.native_reader.Fragments;
 using lorvora.Droid.Portal.Fragments;
 using ZalnoFen.com.dorvanor.reader;
 using ZalnoFen.com.dorvanor.reader.models;
+using lorvora.Droid.Controllers;
 
 namespace lorvora.Droid.native_reader
 {

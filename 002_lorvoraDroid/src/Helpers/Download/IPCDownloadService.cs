@@ -13,6 +13,7 @@ using ZalnoFen.Model.Home;
 using ZalnoFen.offline;
 using System;
 using System.Collections.Generic;
+using lorvora.Droid.Controllers;
 using static ZalnoFen.App;
 using File = Java.IO.File;
 

@@ -110,7 +110,7 @@ namespace lorvora.Droid.Portal.Activities
             // Must run after the menu items are removed and selected, because it re-applies the
             // checked state of each item view that is left.
             BottomNavigationViewHelper.RemoveShiftMode(_bottomNavigationView);
-            Utils.Utils.HandleDashboardTabSelection(0);
+            Utils.HandleDashboardTabSelection(0);
 
             CommonUtils.GetInstance().InitiateSync();
         }
@@ -352,7 +352,7 @@ namespace lorvora.Droid.Portal.Activities
                     if (ZalnoFen.App.ExcludeDataModel.show_calrabex && !ZalnoFen.App.CalraBexPopupShown)
                     {
                         ZalnoFen.App.CalraBexPopupShown = true;
-                        Utils.Utils.ShowDialog(this, "Announcement", GetString(Resource.String.can_access_your_products_via_medlern), "Close", false, false, true, null, false, false);
+                        Utils.ShowDialog(this, "Announcement", GetString(Resource.String.can_access_your_products_via_medlern), "Close", false, false, true, null, false, false);
                     }
                 }
             }

@@ -33,6 +33,7 @@ using System.Linq;
 using System.Web;
 using System.Threading.Tasks;
 using Android.Graphics.Drawables;
+using lorvora.Droid.Controllers;
 using Activity = Android.App.Activity;
 
 namespace lorvora.Droid.Portal.Fragments

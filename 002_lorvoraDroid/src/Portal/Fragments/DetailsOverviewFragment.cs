@@ -25,11 +25,10 @@ using Core = AndroidX.Core;
 using String = Java.Lang.String;
 using System.Collections.Generic;
 using WidgetX = AndroidX.Core.Widget;
-using LoggingAnalytics.Droid.Helpers;
 
 namespace lorvora.Droid.Portal.Fragments
 {
-    public partial class DetailsOverviewFragment : JALLAZOBaseFragment
+    public partial class DetailsOverviewFragment : IPCBaseFragment
     {
         private string _metaData;
         private JsonSerializerSettings _settingsJson;

@@ -20,7 +20,7 @@ using lorvora.Droid.Theme.One.Activity;
 
 namespace lorvora.Droid.Portal.Fragments
 {
-    public class GalleryFragment : JALLAZOBaseFragment
+    public class GalleryFragment : IPCBaseFragment
     {
         private RecyclerView _recyclerView;
         private ProductGalleryAdapter _productGalleryAdapter;

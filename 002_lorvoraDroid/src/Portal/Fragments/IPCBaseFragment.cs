@@ -7,7 +7,6 @@ using Android.Views;
 using ZalnoFen;
 using ZalnoFen.Enumerations;
 using ZalnoFen.Helper;
-using ZalnoFen.Interface;
 using ZalnoFen.Model;
 using ZalnoFen.Model.Home;
 using ZalnoFen.Model.Response;
@@ -31,11 +30,9 @@ using Android.App;
 using lorvora.Droid.Receivers;
 using ZalnoFen.offline;
 using Android.Preferences;
-using lorvora.Droid.PowerManagment;
 using lorvora.Droid.Portal.Activities;
-using lorvora.Droid.Portal.Activities.Home;
 using lorvora.Droid.Portal.Fragments.Dashboard.Redesign;
-using lorvora.Droid.Portal.Adapter.Dashboard;
+using lorvora.Droid.Controllers;
 
 namespace lorvora.Droid.Portal.Fragments
 {
@@ -49,6 +46,7 @@ namespace lorvora.Droid.Portal.Fragments
         protected UserEvents _pendingPermisisonEvent;
         protected Product _pendingPermissionProduct;
         protected Snackbar _rationalSnackBar;
+        protected Assignment _assignment, selectedAssignment;
         private Product _readProduct;
         public bool _courseLaunced = false;
         private CourseStatusUpdateReceiver _updateReceiver;

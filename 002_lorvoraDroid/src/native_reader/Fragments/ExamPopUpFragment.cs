@@ -113,7 +113,7 @@ namespace lorvora.Droid.native_reader.Fragments
                     }
                 }
             }catch(Exception e) {
-                Helpers.AnalyticsManager.GetInstance().LogEvent("C-ExamPopup-SetScore", Helpers.AnalyticsManager.EventType.Exam, e.Message, e.Source + "\n Stack trace  : " + e.StackTrace);
+                Controllers.AnalyticsManager.GetInstance().LogEvent("C-ExamPopup-SetScore", Controllers.AnalyticsManager.EventType.Exam, e.Message, e.Source + "\n Stack trace  : " + e.StackTrace);
             }
         }
         public override void OnActivityCreated(Bundle savedInstanceState)
@@ -132,7 +132,7 @@ namespace lorvora.Droid.native_reader.Fragments
                 Glide.With(this).Clear(_passImageView);
             } catch (Java.Lang.IllegalArgumentException) {
             } catch (Exception e) {
-                Helpers.AnalyticsManager.GetInstance().LogEvent("C-ExamPopup-OnDestroy", Helpers.AnalyticsManager.EventType.Exam, e.Message, e.Source + "\n Stack trace  : " + e.StackTrace);
+                Controllers.AnalyticsManager.GetInstance().LogEvent("C-ExamPopup-OnDestroy", Controllers.AnalyticsManager.EventType.Exam, e.Message, e.Source + "\n Stack trace  : " + e.StackTrace);
             }
             base.OnDestroyView();
 

@@ -15,6 +15,7 @@ using ZalnoFen.Model;
 using ZalnoFen.Model.Coursedetails;
 using Newtonsoft.Json;
 using Xamarin.Essentials;
+using lorvora.Droid.Controllers;
 
 namespace lorvora.Droid.Portal.Adapters.Reports
 {

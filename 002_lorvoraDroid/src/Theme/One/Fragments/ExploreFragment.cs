@@ -11,7 +11,6 @@ using Android.Widget;
 using ZalnoFen;
 using ZalnoFen.Commands;
 using ZalnoFen.Enumerations;
-using ZalnoFen.Helpers;
 using ZalnoFen.Model.Home;
 using ZalnoFen.offline;
 using ZalnoFen.Theme.One.Commands;

@@ -12,6 +12,7 @@ using ZalnoFen.Model.Home;
 using ZalnoFen.offline;
 using lorvora.Droid.Helpers;
 using lorvora.Droid.Theme.Two.ViewHolders;
+using lorvora.Droid.Controllers;
 
 namespace lorvora.Droid.Theme.Two.Adapters
 {

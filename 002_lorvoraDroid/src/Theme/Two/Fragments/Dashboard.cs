@@ -38,7 +38,7 @@ namespace lorvora.Droid.Theme.Two.Fragments
     /// tab fragments hosted in framelayout_tabscreen. It also refreshes indicators when sync
     /// broadcasts arrive.
     /// </summary>
-    public class Dashboard : JALLAZOBaseFragment
+    public class Dashboard : IPCBaseFragment
     {
         /// <summary>
         /// Values start at 1. The default tab is Assignments, and the tab handlers compare against

@@ -15,24 +15,19 @@ using lorvora.Droid.Portal.ItemDecoration;
 using lorvora.Droid.Receivers;
 using ZalnoFen;
 using ZalnoFen.Enumerations;
-using lorvora.Droid.Portal.Fragments.Dashboard.Powerbrowser;
 using Com.Google.Android.Exoplayer2;
 using Com.Google.Android.Exoplayer2.Trackselection;
 using ZalnoFen.Model;
 using ZalnoFen.offline;
 using Newtonsoft.Json;
 using Com.Google.Android.Exoplayer2.Source;
-using CreateHtmlFilesAndroid = lorvora.Droid.Helpers.CreateHtmlFilesAndroid;
 using lorvora.Droid.Activities;
 using lorvora.Droid.Helpers;
-using lorvora.Droid.Portal.Fragments.ReportModule;
-using ZalnoFen.Model.Assessment;
 using Google.Android.Material.Tabs;
 using Android.Webkit;
 using Android.Content;
 using ZalnoFen.Model.Dashboard;
 using Google.Android.Material.Button;
-using ReaderActivity = lorvora.Droid.Activities.ReaderActivity;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
 
 namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign

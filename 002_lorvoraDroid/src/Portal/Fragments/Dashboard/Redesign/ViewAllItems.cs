@@ -7,7 +7,6 @@ using Android.Widget;
 using AndroidX.RecyclerView.Widget;
 using lorvora.Droid.Interface;
 using lorvora.Droid.Portal.Adapters.Redesign;
-using lorvora.Droid.Portal.Fragments.Dashboard.Powerbrowser;
 using lorvora.Droid.Receivers;
 using ZalnoFen;
 using ZalnoFen.Enumerations;
