@@ -41,6 +41,19 @@ namespace lorvora.Droid
 {
     public static class Utils
     {
+        /// <summary>
+        /// Taps on a card, numbered as the adapters and IPCBaseFragment read them.
+        /// </summary>
+        public enum ClickType
+        {
+            RowContent = 0,
+            Read = CommonUtils.VIEW_START_COURSE,
+            CardContent = CommonUtils.VIEW_START_DETAILS,
+            FavouriteToggleClick = 4,
+            Download = Interface.ItemViewType.DOWNLOAD_CLICKED,
+            CancelClick = Interface.ItemViewType.DOWNLOAD_CANCEL_CLICKED
+        }
+
         public enum FragmentType
         {
             COURSE,
