@@ -18,15 +18,16 @@ namespace lorvora.Droid.Theme.Two.ViewHolders
         public Button Read { get; set; }
         public CalendarAssignmentsCardHolder(View itemView, Action<int, int, object> listener) : base(itemView)
     {
-      Title = (TextView)itemView.FindViewById(Resource.Id.assignmentTitle);
-      DateTime = (TextView)itemView.FindViewById(Resource.Id.dueDateTime);
-      Status = (TextView)itemView.FindViewById(Resource.Id.assignment_status);
-      Read = (Button)itemView.FindViewById(Resource.Id.v2_btnRead);
+      // The card has two layouts; each view is found by its id in either.
+      Title = (TextView)(itemView.FindViewById(Resource.Id.assignmentTitle) ?? itemView.FindViewById(Resource.Id.assignment_card_title));
+      DateTime = (TextView)(itemView.FindViewById(Resource.Id.dueDateTime) ?? itemView.FindViewById(Resource.Id.assignment_card_date_and_time));
+      Status = (TextView)(itemView.FindViewById(Resource.Id.assignment_status) ?? itemView.FindViewById(Resource.Id.assignment_card_status));
+      Read = (Button)(itemView.FindViewById(Resource.Id.v2_btnRead) ?? itemView.FindViewById(Resource.Id.read_btn));
       // Read passes the button itself as the third argument. The top section passes the boxed 0
       // instead, so the listener must not assume it gets a view.
       Read.Click += (sender, e) => listener(LayoutPosition, (int)Utils.ClickType.Read, Read);
 
-      TopSection = (RelativeLayout)itemView.FindViewById(Resource.Id.itemWrapper);
+      TopSection = (RelativeLayout)(itemView.FindViewById(Resource.Id.itemWrapper) ?? itemView.FindViewById(Resource.Id.card_main_container));
       TopSection.Click += (sender, e) => listener(LayoutPosition, (int)Utils.ClickType.CardContent, 0);
     }
   }
