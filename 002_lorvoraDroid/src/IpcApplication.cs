@@ -218,7 +218,7 @@ namespace lorvora.Droid
         {
                 App.TokenFetch = SyncStatus.SUCCESS;
                 _tokenResponse = status;
-                Intent intent = new Intent("com.example.learnerapp.token_event");
+                Intent intent = new Intent("com.dorvanor.ipchealth.token_event");
                 intent.PutExtra("status", status.ToString());
                 LocalBroadcastManager.GetInstance(this).SendBroadcast(new Intent(intent));
 

@@ -669,7 +669,7 @@ namespace lorvora.Droid
         public static void HandlePreviousUserData(Activity activityType)
         {
             //Stop any downloads and sync tasks
-            App.SyncHandler.CancelSync();
+            App.SyncHandler?.CancelSync();
 
             var previousUser = DBService.GetDB().GetPreviousUser();
             // A missing previous user counts as a switch too, so a first login on the device also

@@ -1,0 +1,80 @@
+using System.Collections.Generic;
+using Android.App;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using AndroidX.AppCompat.App;
+using ZalnoFen;
+using ZalnoFen.Commands;
+using ZalnoFen.Enumerations;
+using ZalnoFen.Model;
+using ZalnoFen.offline;
+using ZalnoFen.ViewModel;
+
+namespace lorvora.Droid.Portal.Activities
+{
+    /// <summary>
+    /// Sign-in with user name (or mobile number) and password through LoginViewModel. When the
+    /// name belongs to several tenants, the tenant is picked from a list and the login runs again
+    /// with it; a successful login opens the bookshelf.
+    /// </summary>
+    [Activity(Label = "Login", Theme = "@style/Theme.AppCompat.Light.NoActionBar", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait, WindowSoftInputMode = SoftInput.AdjustResize)]
+    public class Login : AppCompatActivity
+    {
+        private EditText _userName;
+        private EditText _password;
+        private Button _loginButton;
+        private TextView _errorMessage;
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            SetContentView(Resource.Layout.activity_login);
+            _userName = FindViewById<EditText>(Resource.Id.edtUserName);
+            _password = FindViewById<EditText>(Resource.Id.edtPassword);
+            _loginButton = FindViewById<Button>(Resource.Id.btnLogin);
+            _errorMessage = FindViewById<TextView>(Resource.Id.login_error);
+            _loginButton.Click += (sender, e) => DoLogin(null);
+        }
+
+        private void DoLogin(string tenantId)
+        {
+            _errorMessage.Visibility = ViewStates.Gone;
+            if (!Utils.Isconnected())
+            {
+                Utils.ShowDialog(this, GetString(Resource.String.network_error), GetString(Resource.String.network_error_message), GetString(Resource.String.alert_ok), false);
+                return;
+            }
+            Utils.ShowProgressDialog(this, GetString(Resource.String.progress_validate));
+            LoginCommand command = new LoginCommand();
+            command.username = _userName.Text.Trim();
+            command.password = _password.Text;
+            command.tenantId = tenantId;
+            command.loginType = CommonUtils.GetInstance().IsB2C() ? LoginType.personal : LoginType.institution;
+            command.platformId = App.PlatformId;
+            command.callbackListener = (status, data) => RunOnUiThread(() => OnLoginResult(status, data));
+            new LoginViewModel().Execute(command);
+        }
+
+        private void OnLoginResult(APIResponseStatus status, string data)
+        {
+            Utils.CancelProgressDialog();
+            if (status == APIResponseStatus.SUCCESS && data == "MultipleTenantExist")
+            {
+                List<Tenant> tenants = DBService.GetDB().FetchAllTenants();
+                Utils.ShowTenantDialog(this, tenants, position => DoLogin(tenants[position].TenantId));
+            }
+            else if (status == APIResponseStatus.SUCCESS)
+            {
+                Utils.HandlePreviousUserData(this);
+                StartActivity(typeof(BookshelfActivity));
+                Finish();
+            }
+            else
+            {
+                _errorMessage.Text = string.IsNullOrEmpty(data) ? GetString(Resource.String.login_error) : data;
+                _errorMessage.Visibility = ViewStates.Visible;
+            }
+        }
+    }
+}
