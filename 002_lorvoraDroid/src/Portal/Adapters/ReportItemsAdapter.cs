@@ -66,7 +66,7 @@ namespace lorvora.Droid.Portal.Adapters
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             var holder = new UserStatsAdapter.UserCardVH(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.user_stats_card, parent, false));
-            holder.Container.Click += (sender, e) => _clickListener?.OnShelfItemClicked(_reportData, holder.LayoutPosition, null);
+            holder.ItemView.Click += (sender, e) => _clickListener?.OnShelfItemClicked(_reportData, holder.LayoutPosition, null);
             return holder;
         }
     }

@@ -41,7 +41,7 @@ namespace lorvora.Droid.Portal.Adapters
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             var holder = new UserStatsAdapter.UserCardVH(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.user_stats_card, parent, false));
-            holder.Container.Click += (sender, e) => OnStatusSelected(holder.LayoutPosition);
+            holder.ItemView.Click += (sender, e) => OnStatusSelected(holder.LayoutPosition);
             return holder;
         }
 
