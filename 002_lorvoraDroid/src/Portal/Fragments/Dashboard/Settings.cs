@@ -1,0 +1,119 @@
+using System.Collections.Generic;
+using Android.Content;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using AndroidX.Fragment.App;
+using AndroidX.RecyclerView.Widget;
+using lorvora.Droid.Portal.Activities;
+using lorvora.Droid.Portal.Adapters;
+using ZalnoFen;
+using ZalnoFen.Commands;
+using ZalnoFen.Enumerations;
+using ZalnoFen.ViewModel;
+
+namespace lorvora.Droid.Portal.Fragments.Dashboard
+{
+    /// <summary>
+    /// The "More" tab: the profile card (or a log in row when nobody is signed in), the reports and
+    /// notifications screens, the support chat and the app version. Reports and notifications
+    /// open in the shelf's container under their own back stack tag.
+    /// </summary>
+    public class Settings : Fragment, IProfileItemClick
+    {
+        private const int ROW_PROFILE = 0;
+        private const int ROW_REPORTS = 1;
+        private const int ROW_NOTIFICATIONS = 2;
+        private const int ROW_CHAT = 3;
+
+        private RecyclerView _recyclerView;
+
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+        {
+            return inflater.Inflate(Resource.Layout.fragment_settings, container, false);
+        }
+
+        public override void OnViewCreated(View view, Bundle savedInstanceState)
+        {
+            base.OnViewCreated(view, savedInstanceState);
+            _recyclerView = view.FindViewById<RecyclerView>(Resource.Id.settings_recycler);
+            _recyclerView.SetLayoutManager(new LinearLayoutManager(Context));
+        }
+
+        /// <summary>
+        /// Built on resume, so the first row follows a log in or log out made elsewhere.
+        /// </summary>
+        public override void OnResume()
+        {
+            base.OnResume();
+            var options = new List<string>
+            {
+                Resources.GetString(Resource.String.settings_login),
+                Resources.GetString(Resource.String.settings_reports),
+                Resources.GetString(Resource.String.settings_notifications),
+                Resources.GetString(Resource.String.settings_chat),
+                Resources.GetString(Resource.String.settings_version) + " " + CommonUtils.GetInstance().AppVersionCode
+            };
+            _recyclerView.SetAdapter(new MySettingsAdapter(options, Activity, this));
+        }
+
+        public void OnProfileItemClicked(int position, int eventtype)
+        {
+            if (eventtype == (int)Utils.SettingsItemClicked.LOGOUT)
+            {
+                Logout();
+                return;
+            }
+            switch (position)
+            {
+                case ROW_PROFILE:
+                    if (!App.isLoggedIn)
+                    {
+                        StartActivity(new Intent(Activity, typeof(Login)));
+                    }
+                    break;
+                case ROW_REPORTS:
+                    OpenInShelf(new ReportParentFragment(), "Report");
+                    break;
+                case ROW_NOTIFICATIONS:
+                    OpenInShelf(new NotificationsFragment(), "Notifications");
+                    break;
+                case ROW_CHAT:
+                    Utils.ShowChat(Activity);
+                    break;
+            }
+        }
+
+        private void OpenInShelf(Fragment fragment, string tag)
+        {
+            Activity.SupportFragmentManager.BeginTransaction()
+                .Replace(Resource.Id.container, fragment, tag)
+                .AddToBackStack(tag)
+                .Commit();
+        }
+
+        /// <summary>
+        /// LogOutViewModel signs out locally before it asks the server; on success the offline
+        /// content goes too and the login screen replaces the whole task.
+        /// </summary>
+        private void Logout()
+        {
+            Utils.ShowProgressDialog(Activity, Resources.GetString(Resource.String.please_wait));
+            NavigationCommand command = new NavigationCommand();
+            command.callbackListener = (status, data) => Activity?.RunOnUiThread(() =>
+            {
+                Utils.CancelProgressDialog();
+                if (status != APIResponseStatus.SUCCESS)
+                {
+                    Toast.MakeText(Context, data, ToastLength.Long).Show();
+                    return;
+                }
+                Utils.ClearOfflineDataOnLogout(Activity);
+                Intent intent = new Intent(Activity, typeof(Login));
+                intent.SetFlags(ActivityFlags.NewTask | ActivityFlags.ClearTask);
+                StartActivity(intent);
+            });
+            new LogOutViewModel().Execute(command);
+        }
+    }
+}
