@@ -11,6 +11,7 @@ using Android.Widget;
 using AndroidX.RecyclerView.Widget;
 using ZalnoFen;
 using ZalnoFen.Model;
+using ZalnoFen.Model.Feedback;
 using ZalnoFen.Enumerations;
 using lorvora.Droid.Helpers.Compat;
 using static Android.Views.View;
