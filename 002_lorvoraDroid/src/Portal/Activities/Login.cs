@@ -16,7 +16,7 @@ namespace lorvora.Droid.Portal.Activities
     /// <summary>
     /// Sign-in with user name (or mobile number) and password through LoginViewModel. When the
     /// name belongs to several tenants, the tenant is picked from a list and the login runs again
-    /// with it; a successful login opens the bookshelf.
+    /// with it; a successful login opens the bookshelf. "Forgot password" opens its own steps.
     /// </summary>
     [Activity(Label = "Login", Theme = "@style/Theme.AppCompat.Light.NoActionBar", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait, WindowSoftInputMode = SoftInput.AdjustResize)]
     public class Login : AppCompatActivity
@@ -35,6 +35,7 @@ namespace lorvora.Droid.Portal.Activities
             _loginButton = FindViewById<Button>(Resource.Id.btnLogin);
             _errorMessage = FindViewById<TextView>(Resource.Id.login_error);
             _loginButton.Click += (sender, e) => DoLogin(null);
+            FindViewById<TextView>(Resource.Id.txt_forgot_password).Click += (sender, e) => StartActivity(typeof(ForgotPasswordActivity));
         }
 
         private void DoLogin(string tenantId)
