@@ -7,16 +7,17 @@ namespace ZalnoFen
         /// <summary>
         /// Click actions that the shelf adapters pass to IShelfItemClickListener.OnShelfItemClicked:
         /// 1 opens the content and 2 its details, as the base fragment reads them; 7 and 8 are the
-        /// taps on a card's training plan and training program labels. Of the downloads tab, 14
-        /// removes a download, 15 (re)starts one and 16 pauses one.
+        /// taps on a card's training plan and training program labels. Of the downloads tab, 21
+        /// removes a download, 20 (re)starts one and 22 pauses one, the numbers the download service
+        /// reads for starting (DOWNLOADFRESH) and stopping (CANCELDOWNLOADREQUESTED) a download.
         /// </summary>
         public const int VIEW_START_COURSE = 1;
         public const int VIEW_START_DETAILS = 2;
         public const int VIEW_COMPLETE = 7;
         public const int VIEW_EXTERNAL_COMPLETE = 8;
-        public const int VIEW_ARCHIVE_COURSES = 14;
-        public const int VIEW_PAUSE_DOWNLOAD = 15;
-        public const int VIEW_PAUSE_RESUME_DOWNLOAD = 16;
+        public const int VIEW_ARCHIVE_COURSES = 21;
+        public const int VIEW_PAUSE_DOWNLOAD = (int)DownloadCode.DOWNLOADFRESH;
+        public const int VIEW_PAUSE_RESUME_DOWNLOAD = (int)DownloadCode.CANCELDOWNLOADREQUESTED;
 
         /// <summary>
         /// A product's DownloadStatus, as the Status enumeration stores it.
