@@ -348,7 +348,7 @@ namespace LmsServer
                 {
                     ["userId"] = userId, ["assetId"] = id * 10, ["productId"] = id, ["scormId"] = id, ["scoInstanceId"] = Math.Max(0, number),
                     ["mode"] = review ? "review" : "normal", ["scormType"] = contentType, ["currentTocId"] = 1,
-                    ["icfcmidata"] = cmi?.DeepClone() ?? new JsonObject(), ["tocFlag"] = true,
+                    ["icfcmidata"] = cmi?.DeepClone() ?? new JsonObject(), ["cmiData"] = new JsonObject { ["1"] = cmi?.DeepClone() ?? new JsonObject { ["cmi.core.lesson_status"] = "not attempted" } }, ["tocFlag"] = true,
                     ["attempt"] = review ? Wire.QueryInt(context.Request, "attempt", 1) : (assignment == null ? 1 : Wire.I(assignment, "lastAttempt", 1)),
                     ["assetFormat"] = contentType, ["assetUrl"] = ContentUrl(state, product), ["readerId"] = 1, ["readerVersion"] = "1",
                     ["assignmentNumber"] = number, ["minScore"] = minScore, ["attemptLimit"] = assignment == null ? 1 : Wire.I(assignment, "attemptLimit", 1),
@@ -389,7 +389,7 @@ namespace LmsServer
                 return new JsonObject
                 {
                     ["attempt"] = Wire.QueryInt(context.Request, "attempt", Wire.I(assignment, "lastAttempt", 1)),
-                    ["cmiData"] = new JsonObject { ["1"] = cmi?.DeepClone() ?? new JsonObject() },
+                    ["cmiData"] = new JsonObject { ["1"] = cmi?.DeepClone() ?? new JsonObject { ["cmi.core.lesson_status"] = "not attempted" } },
                     ["scoInstanceId"] = number,
                     ["parcedxml"] = new JsonArray(new JsonArray(new JsonObject { ["1"] = "{\"scoId\":\"1\"}" })),
                     ["currentTocId"] = 1

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using LmsServer;
 using Xunit;
@@ -86,6 +87,37 @@ namespace ZalnoFen.Tests.Jobs
                 && (!institution || DBService.GetDB().GetInstitutionDetails().Count > 0)
                 && DBService.GetDB().GetActiveAccount()?.InstitutionName != null), "sign-in tasks did not end");
             System.Threading.Thread.Sleep(50);
+        }
+
+        /// <summary>
+        /// Runs the background sync as the app starts it and waits until the named feeds of
+        /// <see cref="Sync"/> have ended; each must end in SUCCESS.
+        /// </summary>
+        public void RunSync(params string[] names)
+        {
+            Func<SyncStatus>[] feeds = names.Select(n => (Func<SyncStatus>)(() => (SyncStatus)typeof(Sync).GetField(n).GetValue(null))).ToArray();
+            // The feeds' statuses stay from an earlier run; each feed sets its own when it ends.
+            foreach (var name in names)
+            {
+                typeof(Sync).GetField(name).SetValue(null, SyncStatus.IN_PROGRESS);
+            }
+            new SyncViewModel().Execute();
+            Assert.True(Call.Until(() => feeds.All(f => f() == SyncStatus.SUCCESS || f() == SyncStatus.FAILED)), "sync did not finish");
+            Assert.All(names, n => Assert.Equal(n + " " + SyncStatus.SUCCESS, n + " " + (SyncStatus)typeof(Sync).GetField(n).GetValue(null)));
+        }
+
+        public static readonly string[] InstitutionFeeds =
+        {
+            "INSTITUTION_PRODUCTS_SYNC_STATUS", "SURVEY_ASSIGNMENTS_SYNC_STATUS", "PRODUCT_COLLECTION_SYNC_STATUS", "TRAINING_PLAN_SYNC_STATUS",
+            "TRAINING_PLAN_PRODUCTS_SYNC_STATUS", "ENROLLED_ASSIGNMENTS_SYNC_STATUS", "CATEGORY_SYNC_STATUS", "USER_ASSIGNMENTS_SYNC_STATUS",
+            "LIBRARY_SYNC_STATUS", "ALL_PRODUCTS_SYNC_STATUS", "ENROLMENTS_SYNC_STATUS"
+        };
+
+        /// <summary>Signs the user in and brings the device store up to date, as after the app's start.</summary>
+        public void SignInAndSync(string userName, string tenantId)
+        {
+            SignIn(userName, tenantId);
+            RunSync(InstitutionFeeds);
         }
 
         public void Dispose()

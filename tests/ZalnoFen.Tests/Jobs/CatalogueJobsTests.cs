@@ -63,19 +63,6 @@ namespace ZalnoFen.Tests.Jobs
             Assert.Equal(new[] { 21, 22 }, JObject.Parse(sub.Data)["categories"].Select(c => (int)c["id"]));
         }
 
-        private static void RunSync(params string[] names)
-        {
-            System.Func<SyncStatus>[] feeds = names.Select(n => (System.Func<SyncStatus>)(() => (SyncStatus)typeof(Sync).GetField(n).GetValue(null))).ToArray();
-            // The feeds' statuses stay from an earlier run; each feed sets its own when it ends.
-            foreach (var name in names)
-            {
-                typeof(Sync).GetField(name).SetValue(null, SyncStatus.IN_PROGRESS);
-            }
-            new SyncViewModel().Execute();
-            Assert.True(Call.Until(() => feeds.All(f => f() == SyncStatus.SUCCESS || f() == SyncStatus.FAILED)), "sync did not finish");
-            Assert.All(feeds, f => Assert.Equal(SyncStatus.SUCCESS, f()));
-        }
-
         private int[] TenantProducts(string tenantId)
         {
             lock (_backend.State.Sync)
@@ -88,9 +75,7 @@ namespace ZalnoFen.Tests.Jobs
         public void BackgroundSyncStoresEveryFeed()
         {
             _backend.SignIn("asha", "t-northwind");
-            RunSync("INSTITUTION_PRODUCTS_SYNC_STATUS", "SURVEY_ASSIGNMENTS_SYNC_STATUS", "PRODUCT_COLLECTION_SYNC_STATUS", "TRAINING_PLAN_SYNC_STATUS",
-                "TRAINING_PLAN_PRODUCTS_SYNC_STATUS", "ENROLLED_ASSIGNMENTS_SYNC_STATUS", "CATEGORY_SYNC_STATUS", "USER_ASSIGNMENTS_SYNC_STATUS",
-                "LIBRARY_SYNC_STATUS", "ALL_PRODUCTS_SYNC_STATUS", "ENROLMENTS_SYNC_STATUS");
+            _backend.RunSync(BackendFixture.InstitutionFeeds);
 
             var realm = Realm.GetInstance();
             Assert.Equal(TenantProducts("t-northwind"), realm.All<Product>().ToList().Select(p => p.ProductId).OrderBy(i => i));
@@ -107,7 +92,7 @@ namespace ZalnoFen.Tests.Jobs
         {
             _backend.SignIn("meera", "t-learnhub");
             Assert.True(CommonUtils.GetInstance().IsB2C());
-            RunSync("B2C_ALL_PRODUCT_SYNC_STATUS", "PRODUCT_COLLECTION_SYNC_STATUS", "SUBSCRIBED_ASSIGNMENT_SYNC_STATUS", "SUBSCRIBED_PRODUCT_SYNC_STATUS");
+            _backend.RunSync("B2C_ALL_PRODUCT_SYNC_STATUS", "PRODUCT_COLLECTION_SYNC_STATUS", "SUBSCRIBED_ASSIGNMENT_SYNC_STATUS", "SUBSCRIBED_PRODUCT_SYNC_STATUS");
 
             var realm = Realm.GetInstance();
             // Open-access products are left out until cached; the subscribed ones are stored.

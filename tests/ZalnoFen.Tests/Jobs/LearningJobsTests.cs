@@ -1,0 +1,247 @@
+using System;
+using System.IO;
+using System.Linq;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xunit;
+using ZalnoFen.Cloud;
+using ZalnoFen.com.dorvanor.components;
+using ZalnoFen.com.dorvanor.models;
+using ZalnoFen.com.dorvanor.reader;
+using ZalnoFen.com.dorvanor.reader.models;
+using ZalnoFen.com.dorvanor.reader.patformComponents;
+using ZalnoFen.com.dorvanor.services;
+using ZalnoFen.Commands;
+using ZalnoFen.Enumerations;
+using ZalnoFen.Helper;
+using ZalnoFen.Model;
+using ZalnoFen.Model.Feedback;
+using ZalnoFen.offline;
+using ZalnoFen.ViewModel;
+
+namespace ZalnoFen.Tests.Jobs
+{
+    /// <summary>
+    /// Feedback, content launch data, progress commits, exams, downloads, device registration and
+    /// app versions, as the reader, download and notification code calls them.
+    /// </summary>
+    [Collection("Backend")]
+    public class LearningJobsTests
+    {
+        private readonly BackendFixture _backend;
+
+        public LearningJobsTests(BackendFixture backend)
+        {
+            _backend = backend;
+        }
+
+        private static readonly JsonSerializerSettings Lenient = new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore, MissingMemberHandling = MissingMemberHandling.Ignore };
+
+        /// <summary>
+        /// Fetches the launch data as the launcher screen does, which also keeps the product's
+        /// format from it.
+        /// </summary>
+        private static (APIResponseStatus Status, string Data) ReadLaunchData(int productId, int assignmentId)
+        {
+            var result = Call.Wait(done => new GetReaderDataViewModel().Execute(new GetReaderDataCommand { id = productId, assignmentId = assignmentId, attempt = 1, callbackListener = done }));
+            Call.Ok(result);
+            DBService.GetDB().SetProductFormat(DBService.GetDB().GetProduct(productId), JsonConvert.DeserializeObject<LauncherData>(result.Data, Lenient).ReaderConfig.assetFormat);
+            return result;
+        }
+
+        [Fact]
+        public void FeedbackQuestionsAreStoredAndTheAnswersSent()
+        {
+            _backend.SignInAndSync("asha", "t-northwind");
+            var result = Call.Wait(done => new FeedbackQuestionViewmodel().Execute(new FeedbackQuestionsCommand { feedbackId = 7001, assignmentId = 8001, feedbackAssignmentId = 8501, callbackListener = done }));
+            Call.Ok(result);
+            FeedbackAssignment feedback = CommonUtils.GetInstance().GetFeedbackAssignment(DBService.GetDB().GetAssignment(8001).AssignmentFeedbacks, 8501);
+            Assert.Equal(JObject.Parse(result.Data)["questions"].Count(), feedback.Feedback.questions.Count);
+
+            var answers = new FeedbackResponse { AssignmentId = 8001, AssignmentSurveyId = 8501 };
+            answers.questions.AddRange(feedback.Feedback.questions.Select(q => new RespondedQuestion { Id = q.Id, Text = "Fine" }));
+            var sent = CloudService.GetCloud().SubmitFeedbackResponse(feedback, answers).Result;
+
+            Assert.Equal("data", sent.status);
+            lock (_backend.State.Sync)
+            {
+                Assert.Contains(_backend.State.SurveyAnswers, a => (int)a["surveyId"] == 7001 && (string)a["userId"] == "1001");
+            }
+        }
+
+        [Fact]
+        public void LaunchDataAndTheContentConfigAreStoredForTheCourse()
+        {
+            _backend.SignInAndSync("asha", "t-northwind");
+            var launch = ReadLaunchData(501, 8001);
+            Assert.Equal(launch.Data, DBService.GetDB().GetCMIData(501));
+
+            var config = Call.Wait(done => new ProductConfigViewModel().Execute(new ScormConfigCommand { id = 501, AssetId = DBService.GetDB().GetAssetRevisionId(501), ActionType = ActionType.CMIDATA, callbackListener = done }));
+
+            Call.Ok(config);
+            Assert.Equal(config.Data, DBService.GetDB().GetCMIData(501));
+            Assert.Equal("1", DBService.GetDB().GetScoId(501));
+            Assert.Equal("8001", DBService.GetDB().GetScoInstanceId(501));
+        }
+
+        private int CommitCount()
+        {
+            lock (_backend.State.Sync)
+            {
+                return _backend.State.Commits.Count;
+            }
+        }
+
+        [Fact]
+        public void AProgressCommitReachesTheServerAndAFailedOneIsRetried()
+        {
+            _backend.SignInAndSync("asha", "t-northwind");
+            var launch = ReadLaunchData(503, 8004);
+            LauncherData launcher = JsonConvert.DeserializeObject<LauncherData>(launch.Data, Lenient);
+            int commits = CommitCount();
+
+            CommonUtils.GetInstance().commitStatus(503, launcher, 3);
+            Assert.True(Call.Until(() => CommitCount() == commits + 1), "no commit");
+
+            // The network drops: the commit fails and the assignment keeps it as not sent.
+            string backend = App.BackendUrl;
+            App.BackendUrl = "http://127.0.0.1:9";
+            try
+            {
+                CommonUtils.GetInstance().commitStatus(503, launcher, 5);
+                Assert.True(Call.Until(() => DBService.GetDB().GetAllPatchCallFailedProducts().Any(a => a.ProductId == 503)), "failure not kept");
+            }
+            finally
+            {
+                App.BackendUrl = backend;
+            }
+
+            CommonUtils.MakeFailedPatchCalls();
+
+            Assert.True(Call.Until(() => !DBService.GetDB().GetAllPatchCallFailedProducts().Any(a => a.ProductId == 503)), "not retried");
+            Assert.Equal(commits + 2, CommitCount());
+        }
+
+        /// <summary>The app's download progress listener.</summary>
+        private static int Download(FileDownloader downloader, string url, string folder, int productId)
+        {
+            return Call.Wait<int>(done =>
+            {
+                downloader.progressListener = (id, progress) =>
+                {
+                    if (progress == 100 || progress < 0)
+                    {
+                        done(progress);
+                    }
+                };
+                downloader.Download(url, folder, productId);
+            });
+        }
+
+        [Fact]
+        public void DownloadingACourseUnzipsItAndPreparesItsExam()
+        {
+            _backend.SignInAndSync("ravi", "t-northwind");
+            ReadLaunchData(501, 8021);
+            var url = CloudService.GetCloud().GetDownLoadURL("501", true).Result;
+            Assert.Equal("data", url.status);
+            string offline = JsonConvert.DeserializeObject<DownloadPath>(url.data).contentUrl.Offline;
+            string folder = Path.Combine(Path.GetTempPath(), "zalnofen-jobs-" + Guid.NewGuid().ToString("N")) + "/";
+            int instances;
+            lock (_backend.State.Sync)
+            {
+                instances = _backend.State.TestInstances.Count;
+            }
+
+            int progress = Download(new FileDownloader(), offline, folder, 501);
+
+            Assert.Equal(100, progress);
+            Assert.True(File.Exists(folder + "501/manifest.json"));
+            Assert.True(File.Exists(folder + "501/html/welcome.html"));
+            int created;
+            lock (_backend.State.Sync)
+            {
+                Assert.Equal(instances + 1, _backend.State.TestInstances.Count);
+                created = _backend.State.TestInstances.Keys.Max();
+            }
+            var exam = Assert.Single(DBService.GetDB().GetAssignment(8021).ExamTestInstance);
+            Assert.Equal(created, JsonConvert.DeserializeObject<TestInstanceExamData>(exam.ExamData).testInstance.id);
+            Directory.Delete(folder, true);
+        }
+
+        private class QuestionList : IListView
+        {
+            public void SetView()
+            {
+            }
+
+            public void SetSource(Item v)
+            {
+            }
+
+            public void SetSource(com.dorvanor.reader.models.ExamTestInstance v)
+            {
+            }
+        }
+
+        [Fact]
+        public void AnExamIsCreatedResumedAndSubmitted()
+        {
+            _backend.SignIn("asha", "t-northwind");
+            var manifest = JsonConvert.DeserializeObject<ICFCourseManifest>(File.ReadAllText(Path.Combine(_backend.State.DataDirectory, "course", "manifest.json")));
+            Spine test = manifest.SpineData.Single(s => s.Type == "PostTest");
+            var created = CloudService.GetCloud().GetDynamicTestInstance(ExamService.getDynamicTestPayloadObject(test, manifest.Title)).Result;
+            Assert.Equal("data", created.status);
+            int id = JsonConvert.DeserializeObject<TestInstanceExamData>(created.data).testInstance.id;
+
+            var resumed = Call.Wait(done => new ResumeExamViewmodel().Execute(new ResumeExamCommand { examid = id, responseCallbackListener = done }));
+            Call.Ok(resumed);
+            var exam = new ExamReader(new VirtualReader(null, new QuestionList()));
+            exam.SetTestInstance(JsonConvert.DeserializeObject<TestInstanceExamData>(resumed.Data), "");
+            Item first = JsonConvert.DeserializeObject<TestInstanceExamData>(resumed.Data).testInstance.items[0];
+            var answered = JsonConvert.DeserializeObject<TestInstanceExamData>(resumed.Data);
+            answered.testInstance.items[0].userAttemptDetails.userAnswer = JsonConvert.SerializeObject(new[] { new UserAttemtedAnswer { id = first.choiceInteraction.simpleChoices[0].id } });
+            exam.SetTestInstance(answered, "");
+
+            var submitted = CloudService.GetCloud().BulkSubmitTestInstance(exam.GetExamId(), true, exam.SubmitOrUpdateExamStatus(true)).Result;
+
+            Assert.Equal("data", submitted.status);
+            lock (_backend.State.Sync)
+            {
+                var instance = _backend.State.TestInstances[id];
+                Assert.Equal("completed", (string)instance["testStatus"]);
+                Assert.Equal(1, (int)instance["totalAnswered"]);
+            }
+        }
+
+        [Fact]
+        public void TheDeviceIsRegisteredForPushMessages()
+        {
+            _backend.SignIn("asha", "t-northwind");
+            CommonUtils.GetInstance().HandleFCMTokenDetails("fcm-token-42");
+
+            Assert.True(Call.Until(() =>
+            {
+                lock (_backend.State.Sync)
+                {
+                    return _backend.State.DeviceInstances.ContainsKey("fcm-token-42");
+                }
+            }), "not registered");
+            lock (_backend.State.Sync)
+            {
+                Assert.Equal("1001", (string)_backend.State.DeviceInstances["fcm-token-42"]["userId"]);
+            }
+        }
+
+        [Fact]
+        public void AppVersionsOfThePlatform()
+        {
+            _backend.SignIn("asha", "t-northwind");
+            var versions = CloudService.GetCloud().FetchAppVersionDetails("android").Result;
+
+            Assert.Equal("data", versions.status);
+            Assert.All(JObject.Parse(versions.data)["appVersions"], v => Assert.Equal("android", ((string)v["platform"]).ToLowerInvariant()));
+            Assert.NotEmpty(JObject.Parse(versions.data)["appVersions"]);
+        }
+    }
+}
