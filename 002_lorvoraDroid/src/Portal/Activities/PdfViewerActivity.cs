@@ -32,6 +32,7 @@ using ZalnoFen.Model.Home;
 using ZalnoFen.offline;
 
 using pdftron.PDF;
+using PDFViewCtrl = ixratra.PDF.PDFViewCtrl;
 
 using Newtonsoft.Json;
 
