@@ -94,7 +94,7 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard
 
         /// <summary>
         /// LogOutViewModel signs out locally before it asks the server; on success the offline
-        /// content goes too and the login screen replaces the whole task.
+        /// content goes too and the login screen replaces the shelf.
         /// </summary>
         private void Logout()
         {
@@ -109,9 +109,8 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard
                     return;
                 }
                 Utils.ClearOfflineDataOnLogout(Activity);
-                Intent intent = new Intent(Activity, typeof(Login));
-                intent.SetFlags(ActivityFlags.NewTask | ActivityFlags.ClearTask);
-                StartActivity(intent);
+                StartActivity(new Intent(Activity, typeof(Login)));
+                Activity.Finish();
             });
             new LogOutViewModel().Execute(command);
         }

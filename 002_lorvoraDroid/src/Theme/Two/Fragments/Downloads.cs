@@ -22,6 +22,8 @@ namespace lorvora.Droid.Theme.Two.Fragments
     {
         private RecyclerView _recyclerView;
         private TextView _emptyText;
+        private List<Product> _products;
+        private DownloadsAdapter _adapter;
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
@@ -46,15 +48,31 @@ namespace lorvora.Droid.Theme.Two.Fragments
             {
                 return;
             }
-            List<Product> products = DBService.GetDB().GetDownloadedProducts() ?? new List<Product>();
+            _products = DBService.GetDB().GetDownloadedProducts() ?? new List<Product>();
             int width = Resources.DisplayMetrics.WidthPixels / Resources.GetInteger(Resource.Integer.no_of_columns);
-            _recyclerView.SetAdapter(new DownloadsAdapter(Context, products, this, width, (int)(width * 1.61f)));
-            _emptyText.Visibility = products.Count == 0 ? ViewStates.Visible : ViewStates.Gone;
+            _adapter = new DownloadsAdapter(Context, _products, this, width, (int)(width * 1.61f));
+            _recyclerView.SetAdapter(_adapter);
+            _emptyText.Visibility = _products.Count == 0 ? ViewStates.Visible : ViewStates.Gone;
         }
 
+        /// <summary>
+        /// A progress tick redraws only the card's download state; a finished, paused or unknown
+        /// download reads the list again.
+        /// </summary>
         protected override void UpdateCardForProgressChange(int productId, bool sort = false)
         {
-            Activity?.RunOnUiThread(LoadProducts);
+            int index = _products == null ? -1 : _products.FindIndex(item => item.ProductId == productId);
+            if (sort || index < 0)
+            {
+                LoadProducts();
+                return;
+            }
+            _adapter.NotifyItemChanged(index, CommonUtils.PAYLOAD_REFRESH_DOWNLOAD_STATUS);
+        }
+
+        public override void UpdateSyncedProductDetails(Product product)
+        {
+            LoadProducts();
         }
 
         public override void OnShelfItemClicked(object obj, int viewType, object view = null)
@@ -74,11 +92,7 @@ namespace lorvora.Droid.Theme.Two.Fragments
             else if (viewType == ItemViewType.DOWNLOAD_CANCEL_CLICKED)
             {
                 Utils.ShowGenDialog(Activity, Resources.GetString(Resource.String.delete_download), Resources.GetString(Resource.String.delete_download_message),
-                    Resources.GetString(Resource.String.ok), Resources.GetString(Resource.String.cancel), positiveAction: () =>
-                    {
-                        base.OnShelfItemClicked(obj, ItemViewType.DOWNLOAD_CANCEL_CLICKED, view);
-                        LoadProducts();
-                    });
+                    Resources.GetString(Resource.String.ok), Resources.GetString(Resource.String.cancel), positiveAction: () => base.OnShelfItemClicked(obj, ItemViewType.DOWNLOAD_CANCEL_CLICKED, view));
                 return;
             }
             base.OnShelfItemClicked(obj, viewType, view);

@@ -66,9 +66,9 @@ namespace lorvora.Droid.Theme.Two.Fragments
             LoadProducts();
         }
 
-        protected override void UpdateCardForProgressChange(int productId, bool sort = false)
+        public override void UpdateSyncedProductDetails(Product product)
         {
-            Activity?.RunOnUiThread(LoadProducts);
+            LoadProducts();
         }
 
         public override void OnShelfItemClicked(object obj, int viewType, object view = null)

@@ -94,9 +94,9 @@ namespace lorvora.Droid.Theme.Two.Fragments
             LoadAssignments();
         }
 
-        protected override void UpdateCardForProgressChange(int productId, bool sort = false)
+        public override void UpdateSyncedProductDetails(Product product)
         {
-            Activity?.RunOnUiThread(LoadAssignments);
+            LoadAssignments();
         }
 
         public override void OnShelfItemClicked(object obj, int viewType, object view = null)
