@@ -313,8 +313,8 @@ namespace lorvora.Droid.TrainingPlansFragments
             {
             _receiverRegistered = true;
             var intentFilter = new IntentFilter();
-            intentFilter.AddAction("com.dorvanor.talnonia.assignments_sync_broadcast");
-            intentFilter.AddAction("com.dorvanor.talnonia.sync_completed");
+            intentFilter.AddAction("com.dorvanor.ipchealth.assignments_sync_broadcast");
+            intentFilter.AddAction("com.dorvanor.ipchealth.sync_completed");
             LocalBroadcastManager.GetInstance(Context).RegisterReceiver(_syncStatusReceiver, intentFilter);
         }
         }
@@ -330,7 +330,7 @@ namespace lorvora.Droid.TrainingPlansFragments
             // Broadcasts may arrive off the UI thread, and the views may only be touched on it.
             Activity.RunOnUiThread(() =>
             {
-                if (string.Equals(eventName, "com.dorvanor.talnonia.sync_completed"))
+                if (string.Equals(eventName, "com.dorvanor.ipchealth.sync_completed"))
                 {
                     _swipeRefreshLayout.Refreshing = false;
                     return;
@@ -338,11 +338,11 @@ namespace lorvora.Droid.TrainingPlansFragments
                 _swipeRefreshLayout.Refreshing = false;
                 // Only a sync that actually returned assignments (count > 0) triggers a full
                 // reload.
-                if (string.Equals(eventName, "com.dorvanor.talnonia.assignments_sync_broadcast") && count > 0)
+                if (string.Equals(eventName, "com.dorvanor.ipchealth.assignments_sync_broadcast") && count > 0)
                 {
                     FetchDataAndUpdateUI();
                 }
-                else if (string.Equals(eventName, "com.dorvanor.talnonia.products_sync_broadcast") || string.Equals(eventName, "com.dorvanor.talnonia.institution_products_sync_broadcast"))
+                else if (string.Equals(eventName, "com.dorvanor.ipchealth.products_sync_broadcast") || string.Equals(eventName, "com.dorvanor.ipchealth.institution_products_sync_broadcast"))
                 {
                     UpdateImageForVisibleCells();
                 }

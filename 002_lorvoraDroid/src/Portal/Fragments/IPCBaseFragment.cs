@@ -493,11 +493,11 @@ namespace lorvora.Droid.Portal.Fragments
             Intent statusUpdateIntent;
             if (isDownload)
             {
-                statusUpdateIntent = new Intent("com.dorvanor.talnonia.download_update_broadcast");
+                statusUpdateIntent = new Intent("com.dorvanor.ipchealth.download_update_broadcast");
             }
             else
             {
-                statusUpdateIntent = new Intent("com.dorvanor.talnonia.course_update_broadcast");
+                statusUpdateIntent = new Intent("com.dorvanor.ipchealth.course_update_broadcast");
             }
 
             statusUpdateIntent.PutExtra("productId", productId);
@@ -514,20 +514,20 @@ namespace lorvora.Droid.Portal.Fragments
                 // and download progress.
                 _receiverRegistered = true;
                 var filter = new IntentFilter();
-                filter.AddAction("com.dorvanor.talnonia.course_update_broadcast");
-                filter.AddAction("com.dorvanor.talnonia.download_update_broadcast");
+                filter.AddAction("com.dorvanor.ipchealth.course_update_broadcast");
+                filter.AddAction("com.dorvanor.ipchealth.download_update_broadcast");
                 LocalBroadcastManager.GetInstance(Context).RegisterReceiver(_updateReceiver, filter);
                 IntentFilter syncFilter = new IntentFilter();
-                syncFilter.AddAction("com.dorvanor.talnonia.assignments_sync_broadcast");
-                syncFilter.AddAction("com.dorvanor.talnonia.products_sync_broadcast");
-                syncFilter.AddAction("com.dorvanor.talnonia.institution_products_sync_broadcast");
-                syncFilter.AddAction("com.dorvanor.talnonia.category_sync_broadcast");
-                syncFilter.AddAction("com.dorvanor.talnonia.favourite");
+                syncFilter.AddAction("com.dorvanor.ipchealth.assignments_sync_broadcast");
+                syncFilter.AddAction("com.dorvanor.ipchealth.products_sync_broadcast");
+                syncFilter.AddAction("com.dorvanor.ipchealth.institution_products_sync_broadcast");
+                syncFilter.AddAction("com.dorvanor.ipchealth.category_sync_broadcast");
+                syncFilter.AddAction("com.dorvanor.ipchealth.favourite");
                 LocalBroadcastManager.GetInstance(Context).RegisterReceiver(_syncStatusReceiver, syncFilter);
 
                 //Registering progress broadcast
                 IntentFilter progressFilter = new IntentFilter();
-                progressFilter.AddAction("com.dorvanor.talnonia.download_progress_broadcast");
+                progressFilter.AddAction("com.dorvanor.ipchealth.download_progress_broadcast");
                 LocalBroadcastManager.GetInstance(Context).RegisterReceiver(_downloadListener, progressFilter);
             }
         }

@@ -61,7 +61,7 @@ namespace lorvora.Droid.Portal.Fragments.MobileNumberVerification
             }
 
             var filter = new IntentFilter();
-            filter.AddAction("com.dorvanor.talnonia.otp_update_broadcast");
+            filter.AddAction("com.dorvanor.ipchealth.otp_update_broadcast");
             // Registered on every OnViewCreated and unregistered in OnStop; a restart that does
             // not re-create the view leaves it unregistered until the view is rebuilt.
             LocalBroadcastManager.GetInstance(Context).RegisterReceiver(_receiveOtp, filter);
