@@ -7,5 +7,6 @@ namespace Android.Content
     public enum ActivityFlags
     {
         NewTask = 268435456,
+        ClearTask = 32768,
     }
 }

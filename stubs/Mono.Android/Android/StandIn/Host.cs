@@ -118,6 +118,10 @@ namespace Android.StandIn
             {
                 below.Finish();
             }
+            if ((intent.Flags & ActivityFlags.ClearTask) != 0)
+            {
+                Activities.Where(a => a != activity).ToList().ForEach(a => a.Finish());
+            }
             return activity;
         }
 

@@ -24,6 +24,10 @@ namespace Android.Graphics.Drawables
         {
         }
 
+        public void SetColorFilter(Color color, PorterDuff.Mode mode)
+        {
+        }
+
         public override string ToString() => Name;
     }
 }

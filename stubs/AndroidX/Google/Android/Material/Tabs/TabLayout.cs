@@ -24,6 +24,8 @@ namespace Google.Android.Material.Tabs
         {
         }
 
+        public int TabCount => tabs.Count;
+
         public Tab GetTabAt(int index)
         {
             return index >= 0 && index < tabs.Count ? tabs[index] : null;
@@ -87,6 +89,12 @@ namespace Google.Android.Material.Tabs
             public void Select()
             {
                 parent.Select(this);
+            }
+
+            public Tab SetText(string text)
+            {
+                View.Text = text;
+                return this;
             }
         }
     }
