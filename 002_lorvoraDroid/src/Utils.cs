@@ -24,7 +24,6 @@ using System.IO;
 using Android.OS;
 
 using AndroidX.Core.Content;
-using Xamarin.Essentials;
 using AndroidX.Core.App;
 using Newtonsoft.Json;
 using ZalnoFen.Enumerations;

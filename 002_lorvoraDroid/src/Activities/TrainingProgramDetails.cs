@@ -5,7 +5,6 @@ using System;
 using Android.Widget;
 using lorvora.Droid.TrainingPlansFragments.Adapter;
 using System.Collections.Generic;
-using org.apache.sanselan.formats.tiff;
 using System.Linq;
 using Android.Content;
 using Android.Content.PM;

@@ -7,7 +7,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using AndroidX.AppCompat.Widget;
-using AndroidX.Core.Content.Resources;
 using ZalnoFen;
 using ZalnoFen.offline;
 using lorvora.Droid.Helpers;

@@ -6,7 +6,6 @@ using Android.Runtime;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using AndroidX.Core.View;
 using AndroidX.RecyclerView.Widget;
 using lorvora.Droid.Adapters;
 using Reader;

@@ -4,7 +4,6 @@ using ZalnoFen;
 using ZalnoFen.Enumerations;
 using ZalnoFen.Helper;
 using Java.Lang;
-using MediaManager.Platforms.Android.Media;
 using System;
 using static Android.Views.ViewTreeObserver;
 

@@ -1,4 +1,5 @@
 using System;
+using Android.App;
 using Android.Content;
 using Android.Gms.Auth.Api.Phone;
 using Android.OS;

@@ -1,3 +1,4 @@
+using Android.App;
 using Android.Content;
 using ZalnoFen.Enumerations;
 using lorvora.Droid.Interface;

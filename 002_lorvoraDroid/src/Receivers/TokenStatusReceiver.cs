@@ -1,4 +1,5 @@
 using System;
+using Android.App;
 using Android.Content;
 using ZalnoFen.Enumerations;
 using lorvora.Droid.Interface;

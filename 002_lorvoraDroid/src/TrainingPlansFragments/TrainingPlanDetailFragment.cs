@@ -6,7 +6,6 @@ using Android.Views;
 using Android.Content;
 using Android.Views.InputMethods;
 using AndroidX.RecyclerView.Widget;
-using Google.Android.Material.TextField;
 using Google.Android.Material.Snackbar;
 using ZalnoFen;
 using ZalnoFen.Enumerations;

@@ -6,7 +6,6 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
 
-using Google.Android.ExoPlayer2;
 using ZalnoFen.com.dorvanor.reader.models;
 using ZalnoFen;
 

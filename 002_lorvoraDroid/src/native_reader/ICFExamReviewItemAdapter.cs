@@ -10,10 +10,7 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
 
-using Google.Android.ExoPlayer2;
 using Android.Util;
-using MediaManager.Library;
-using Org.Json;
 using Newtonsoft.Json;
 using ZalnoFen.Model;
 using ZalnoFen;

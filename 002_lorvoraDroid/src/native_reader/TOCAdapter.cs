@@ -10,7 +10,6 @@ using Android.Widget;
 using AndroidX.RecyclerView.Widget;
 using AndroidX.Core.Content;
 using Android.Graphics;
-using Google.Android.ExoPlayer2;
 using ZalnoFen.com.dorvanor.models;
 using ZalnoFen;
 using Com.Bumptech.Glide;

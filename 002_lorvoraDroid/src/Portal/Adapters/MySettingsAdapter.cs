@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Android.Content;
 using Android.Graphics.Drawables;
 using Android.Views;
-using AndroidX.AppCompat.Content.Res;
 using AndroidX.Core.Content;
 using AndroidX.Fragment.App;
 using AndroidX.RecyclerView.Widget;

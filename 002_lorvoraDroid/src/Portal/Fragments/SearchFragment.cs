@@ -11,7 +11,6 @@ using Android.Text;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
-using Google.Gms.Common.Apis;
 using lorvora.Droid.Portal.Adapters;
 using ZalnoFen;
 using ZalnoFen.Enumerations;

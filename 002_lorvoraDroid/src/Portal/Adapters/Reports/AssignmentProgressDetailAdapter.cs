@@ -7,14 +7,12 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.Core.Content;
 using AndroidX.RecyclerView.Widget;
-using Com.Realpage.Marshmallowstepper.Internal;
 using lorvora.Droid.Helpers;
 using ZalnoFen;
 using ZalnoFen.Enumerations;
 using ZalnoFen.Model;
 using ZalnoFen.Model.Coursedetails;
 using Newtonsoft.Json;
-using Xamarin.Essentials;
 using lorvora.Droid.Controllers;
 
 namespace lorvora.Droid.Portal.Adapters.Reports

@@ -2,7 +2,6 @@ using System;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
-using Android.Telephony;
 using Android.Views;
 using Android.Widget;
 using AndroidX.Fragment.App;

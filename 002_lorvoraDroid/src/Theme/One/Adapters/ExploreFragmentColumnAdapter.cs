@@ -10,8 +10,6 @@ using Android.Widget;
 using AndroidX.CardView.Widget;
 using AndroidX.RecyclerView.Widget;
 using Com.Bumptech.Glide;
-using Com.Bumptech.Glide.Load.Engine;
-using Com.Bumptech.Glide.Load.Resource.Drawable;
 using Com.Bumptech.Glide.Request;
 using lorvora.Droid.Portal.ViewHolders;
 using ZalnoFen;

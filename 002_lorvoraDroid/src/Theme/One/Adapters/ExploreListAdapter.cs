@@ -15,7 +15,6 @@ using AndroidX.Fragment.App;
 using ZalnoFen;
 using AndroidX.ViewPager.Widget;
 using lorvora.Droid.Theme.Two.Fragments;
-using Android.Animation;
 using lorvora.Droid.Theme.One.Fragments;
 
 namespace lorvora.Droid.Theme.One.Adapters

@@ -13,9 +13,7 @@ using AndroidX.CardView.Widget;
 
 using Android.Graphics.Drawables;
 using Com.Bumptech.Glide.Request;
-using Com.Bumptech.Glide.Load.Engine;
 using ZalnoFen.Model.Home;
-using Com.Bumptech.Glide.Load.Resource.Drawable;
 using lorvora.Droid.Portal.ItemDecoration;
 using ZalnoFen;
 

@@ -1,5 +1,4 @@
 using System;
-using Android.Animation;
 using Android.App;
 using Android.Graphics;
 using Android.OS;
@@ -15,19 +14,15 @@ using lorvora.Droid.Portal.ItemDecoration;
 using lorvora.Droid.Receivers;
 using ZalnoFen;
 using ZalnoFen.Enumerations;
-using Com.Google.Android.Exoplayer2;
-using Com.Google.Android.Exoplayer2.Trackselection;
 using ZalnoFen.Model;
 using ZalnoFen.offline;
 using Newtonsoft.Json;
-using Com.Google.Android.Exoplayer2.Source;
 using lorvora.Droid.Activities;
 using lorvora.Droid.Helpers;
 using Google.Android.Material.Tabs;
 using Android.Webkit;
 using Android.Content;
 using ZalnoFen.Model.Dashboard;
-using Google.Android.Material.Button;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
 
 namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign
