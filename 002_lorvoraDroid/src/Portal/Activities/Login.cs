@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Android.App;
+using Android.Content;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
@@ -68,8 +69,10 @@ namespace lorvora.Droid.Portal.Activities
             else if (status == APIResponseStatus.SUCCESS)
             {
                 Utils.HandlePreviousUserData(this);
-                StartActivity(typeof(BookshelfActivity));
-                Finish();
+                // The signed-in shelf replaces every screen below it, a guest shelf included.
+                Intent intent = new Intent(this, typeof(BookshelfActivity));
+                intent.SetFlags(ActivityFlags.NewTask | ActivityFlags.ClearTask);
+                StartActivity(intent);
             }
             else
             {
