@@ -3,10 +3,8 @@ using Android.OS;
 using Android.Runtime;
 using AndroidX.AppCompat.App;
 using lorvora.Droid.BandwidthConnectivity;
-using lorvora.Droid.Portal.Settings;
 using lorvora.Droid.Theme.One.Activity;
 using lorvora.Droid.Theme.Two.Fragments;
-using lorvora.Localization;
 
 namespace lorvora.Droid.Portal.Activities
 {

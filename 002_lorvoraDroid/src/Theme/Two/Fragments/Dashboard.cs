@@ -26,7 +26,6 @@ using ZalnoFen.Enumerations;
 using ZalnoFen.Model.Dashboard;
 using ZalnoFen.offline;
 using ZalnoFen.ViewModel;
-using lorvora.Droid.Helpers.Common;
 using lorvora.Droid.Portal.Activities;
 using Java.Lang;
 using Newtonsoft.Json;

@@ -10,7 +10,6 @@ using Android.Widget;
 using AndroidX.CardView.Widget;
 using AndroidX.RecyclerView.Widget;
 using lorvora.Droid.Helpers;
-using ZalnoFen.Api;
 using ZalnoFen.Model.Home;
 using AndroidX.Fragment.App;
 using Plugin.Connectivity;

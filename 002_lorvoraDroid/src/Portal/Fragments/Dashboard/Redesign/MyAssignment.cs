@@ -16,7 +16,6 @@ using lorvora.Droid.Portal.Fragments;
 using lorvora.Droid.Portal.ItemDecoration;
 using lorvora.Droid.Receivers;
 using ZalnoFen;
-using ZalnoFen.Api;
 using ZalnoFen.Enumerations;
 using ZalnoFen.Helper;
 using ZalnoFen.Model;
