@@ -114,7 +114,7 @@ namespace lorvora.Droid.Theme.Two.Fragments
         {
             base.OnViewCreated(view, savedInstanceState);
                     
-            _errorLayoutHandler = new ErrorLayoutHandler(view.FindViewById(Resource.Id.errorLayout), settingsClick: null, connectNetworkClick:null, reLoadClick: openActivity);
+            _errorLayoutHandler = new ErrorLayoutHandler(view.FindViewById(Resource.Id.errorLayout), null, null, openActivity);
             if (!App.isLoggedIn)
             {
                 _errorLayoutHandler.HandleGeneralMessage(Resources.GetString(Resource.String.stringNoPersonalNotificationMessage));
