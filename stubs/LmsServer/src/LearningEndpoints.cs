@@ -353,7 +353,7 @@ namespace LmsServer
                     ["assetFormat"] = contentType, ["assetUrl"] = ContentUrl(state, product), ["readerId"] = 1, ["readerVersion"] = "1",
                     ["assignmentNumber"] = number, ["minScore"] = minScore, ["attemptLimit"] = assignment == null ? 1 : Wire.I(assignment, "attemptLimit", 1),
                     ["review"] = review, ["readPercentage"] = Wire.S(assignment, "readPercentage") ?? "0", ["deliveryFormat"] = "online",
-                    ["parcedxml"] = new JsonArray(new JsonArray(new JsonObject { ["1"] = "{\"scoId\":\"1\"}" }))
+                    ["parcedxml"] = new JsonArray(new JsonObject { ["1"] = "{\"scoId\":\"1\"}" })
                 };
                 return new JsonObject
                 {
@@ -391,7 +391,7 @@ namespace LmsServer
                     ["attempt"] = Wire.QueryInt(context.Request, "attempt", Wire.I(assignment, "lastAttempt", 1)),
                     ["cmiData"] = new JsonObject { ["1"] = cmi?.DeepClone() ?? new JsonObject { ["cmi.core.lesson_status"] = "not attempted" } },
                     ["scoInstanceId"] = number,
-                    ["parcedxml"] = new JsonArray(new JsonArray(new JsonObject { ["1"] = "{\"scoId\":\"1\"}" })),
+                    ["parcedxml"] = new JsonArray(new JsonObject { ["1"] = "{\"scoId\":\"1\"}" }),
                     ["currentTocId"] = 1
                 };
             }));

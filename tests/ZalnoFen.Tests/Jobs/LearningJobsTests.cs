@@ -70,18 +70,19 @@ namespace ZalnoFen.Tests.Jobs
         }
 
         [Fact]
-        public void LaunchDataAndTheContentConfigAreStoredForTheCourse()
+        public void LaunchDataAndTheScormConfigAreStoredForTheCourse()
         {
             _backend.SignInAndSync("asha", "t-northwind");
-            var launch = ReadLaunchData(501, 8001);
-            Assert.Equal(launch.Data, DBService.GetDB().GetCMIData(501));
+            var launch = ReadLaunchData(511, 8007);
+            Assert.Equal(launch.Data, DBService.GetDB().GetCMIData(511));
+            Assert.Equal("zip", DBService.GetDB().GetProduct(511).Format);
 
-            var config = Call.Wait(done => new ProductConfigViewModel().Execute(new ScormConfigCommand { id = 501, AssetId = DBService.GetDB().GetAssetRevisionId(501), ActionType = ActionType.CMIDATA, callbackListener = done }));
+            var config = Call.Wait(done => new ProductConfigViewModel().Execute(new ScormConfigCommand { id = 511, AssetId = DBService.GetDB().GetAssetRevisionId(511), ActionType = ActionType.CMIDATA, callbackListener = done }));
 
             Call.Ok(config);
-            Assert.Equal(config.Data, DBService.GetDB().GetCMIData(501));
-            Assert.Equal("1", DBService.GetDB().GetScoId(501));
-            Assert.Equal("8001", DBService.GetDB().GetScoInstanceId(501));
+            Assert.Equal("1", DBService.GetDB().GetScoId(511));
+            Assert.Equal("8007", DBService.GetDB().GetScoInstanceId(511));
+            Assert.Equal(JObject.Parse(config.Data)["cmiData"]["1"].ToString(), DBService.GetDB().GetCMIData(511));
         }
 
         private int CommitCount()
