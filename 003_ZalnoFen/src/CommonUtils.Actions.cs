@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -95,8 +97,8 @@ namespace ZalnoFen
         }
 
         /// <summary>
-        /// Deletes all downloaded content under the storage folder and marks no product
-        /// downloading any more.
+        /// Deletes all downloaded content under the storage folder; every product that was
+        /// downloaded, queued or downloading is then marked not downloaded and leaves the queue.
         /// </summary>
         public void ClearAppOfflineData(string storagePath)
         {
@@ -104,7 +106,13 @@ namespace ZalnoFen
             {
                 Directory.Delete(storagePath, true);
             }
-            DBService.GetDB().ResetDownloadedProductsStatus();
+            List<int> productIds = Realms.Realm.GetInstance().All<Product>()
+                .Where(item => item.DownloadStatus != (int)Status.DOWNLOAD).Select(item => item.ProductId).ToList();
+            foreach (int productId in productIds)
+            {
+                DBService.GetDB().RemoveDownloadItem(productId);
+                DBService.GetDB().UpdateStatus(productId, Status.DOWNLOAD);
+            }
         }
 
         /// <summary>
@@ -174,7 +182,7 @@ namespace ZalnoFen
                 }
                 catch (Exception e)
                 {
-                    LogEvent("RefreshAssignment", new System.Collections.Generic.Dictionary<string, string> { ["Exception"] = e.Message });
+                    LogEvent("RefreshAssignment", new Dictionary<string, string> { ["Exception"] = e.Message });
                 }
             }
             return response;
