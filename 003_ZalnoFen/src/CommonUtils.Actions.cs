@@ -56,6 +56,7 @@ namespace ZalnoFen
             App.IXBELIX_SecretKey = (string)tenants.SelectToken(AccountType.IXBELIX + ".secret") ?? App.IXBELIX_SecretKey;
             App.Personal_TenantId = (string)tenants.SelectToken(AccountType.Personal + ".tenantId") ?? App.Personal_TenantId;
             App.Personal_SecretKey = (string)tenants.SelectToken(AccountType.Personal + ".secret") ?? App.Personal_SecretKey;
+            App.IPCHealthSupportingTenants = (string)tenants["supportingTenants"] ?? App.IPCHealthSupportingTenants;
         }
 
         public void SetVersionCode(int versionCode)
