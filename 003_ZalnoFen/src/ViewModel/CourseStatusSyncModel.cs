@@ -33,6 +33,14 @@ namespace ZalnoFen.ViewModel
             // icf courses resend the payload saved with the commit; SCORM courses rebuild it from
             // their CMI data, as LMSOfflineCommit does.
             string body = DBService.GetDB().GetProduct(productId).Format == "icf" ? assignment.CommitPayLoad : CourseCommitObject.MakeScormCommitBody(assignment, assignment.CmiData, -1)["cloudcmi"];
+            // Progress that gives no body cannot be sent; like LMSOfflineCommit, it is no longer
+            // marked as pending.
+            if (string.IsNullOrEmpty(body))
+            {
+                DBService.GetDB().UpdateLmsCommitAPIStatus(productId, false);
+                command.callbackListener(status, data);
+                return;
+            }
             Task.Run(async () =>
             {
                 Cloud.Model.Response response = await CloudService.GetCloud().UpdateProductStatus(command.id, App.tocken, body);

@@ -123,6 +123,39 @@ namespace ZalnoFen.Tests.Jobs
             Assert.Equal(commits + 2, CommitCount());
         }
 
+        [Fact]
+        public void AScormCommitMadeOfflineIsSentWhenTheCourseOpensAgain()
+        {
+            _backend.SignInAndSync("asha", "t-northwind");
+            ReadLaunchData(511, 8007);
+            Call.Ok(Call.Wait(done => new ProductConfigViewModel().Execute(new ScormConfigCommand { id = 511, AssetId = DBService.GetDB().GetAssetRevisionId(511), ActionType = ActionType.CMIDATA, callbackListener = done })));
+            int commits = CommitCount();
+            string cmi = "{\"cmi.core.lesson_status\":\"incomplete\",\"cmi.core.lesson_location\":\"3\",\"cmi.core.score.raw\":\"40\",\"cmi.core.score.max\":\"100\",\"cmi.core.score.min\":\"\",\"cmi.suspend_data\":\"p3\"}";
+
+            string backend = App.BackendUrl;
+            App.BackendUrl = "http://127.0.0.1:9";
+            try
+            {
+                Call.Wait(done => new LMSService().UpdateCMIData(cmi, "511", false, done));
+            }
+            finally
+            {
+                App.BackendUrl = backend;
+            }
+            Assert.Contains(DBService.GetDB().GetAllPatchCallFailedProducts(), a => a.ProductId == 511);
+            Assert.Equal(commits, CommitCount());
+
+            var synced = Call.Wait(done => new CourseStatusSyncModel().Execute(new CourseStatusSyncCommand { id = "511", callbackListener = done }));
+
+            Call.Ok(synced);
+            Assert.DoesNotContain(DBService.GetDB().GetAllPatchCallFailedProducts(), a => a.ProductId == 511);
+            lock (_backend.State.Sync)
+            {
+                Assert.Equal(commits + 1, _backend.State.Commits.Count);
+                Assert.Equal("3", (string)_backend.State.ScoData[8007]["cmi.core.lesson_location"]);
+            }
+        }
+
         /// <summary>The app's download progress listener.</summary>
         private static int Download(FileDownloader downloader, string url, string folder, int productId)
         {
