@@ -68,6 +68,12 @@ namespace lorvora.Droid.Helpers.Download
                 _callbacks.DownloadPaused(_productId);
                 return;
             }
+            catch (System.Exception)
+            {
+                // The backend could not be reached or answered in another form: a failed try.
+                _callbacks.DownloadCancelled(_productId, DownloadCode.ERROR);
+                return;
+            }
             if (result == (int)DownloadCode.COMPLETED)
             {
                 _callbacks.DownloadCompleted(_productId);
