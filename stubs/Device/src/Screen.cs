@@ -1,0 +1,124 @@
+// Stand-in device: prints what the stand-in's screen shows, and finds the views on it.
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using Android.App;
+using Android.StandIn;
+using Android.Views;
+using AndroidX.RecyclerView.Widget;
+using AndroidX.ViewPager.Widget;
+
+namespace Device
+{
+    /// <summary>The windows of the top activity and those above it, each view a line indented by its depth.</summary>
+    public static class Screen
+    {
+        /// <summary>The shown windows from the bottom up: the top activity's and those opened after it.</summary>
+        public static List<ScreenWindow> Shown()
+        {
+            var windows = Host.Windows.Where(w => !(w.Owner is Activity a) || !a.IsFinishing).ToList();
+            int top = windows.FindLastIndex(w => w.Owner == Host.TopActivity);
+            return windows.Skip(System.Math.Max(0, top)).ToList();
+        }
+
+        /// <summary>The visible view with the id, in the topmost window that has one.</summary>
+        public static View Find(int id)
+        {
+            var windows = Shown();
+            for (int i = windows.Count - 1; i >= 0; i--)
+            {
+                var found = Find(windows[i].Content, id);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
+        static View Find(View view, int id)
+        {
+            if (view == null || view.Visibility != ViewStates.Visible)
+            {
+                return null;
+            }
+            if (view.Id == id)
+            {
+                return view;
+            }
+            var group = view as ViewGroup;
+            for (int i = 0; group != null && i < group.ChildCount; i++)
+            {
+                var found = Find(group.GetChildAt(i), id);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>The screen as text; a toast is shown once.</summary>
+        public static string Render()
+        {
+            var text = new StringBuilder();
+            var windows = Shown();
+            if (windows.Count == 0)
+            {
+                text.AppendLine("== (no window: the app is closed)");
+            }
+            foreach (var window in windows)
+            {
+                string name = window.Owner is Activity ? window.Owner.GetType().Name : null;
+                text.Append("== ").Append(window.Kind);
+                Append(text, name, window.Title == null ? null : "\"" + window.Title + "\"",
+                    window.Message == null ? null : "message=\"" + window.Message + "\"");
+                foreach (var button in window.Buttons)
+                {
+                    text.Append(' ').Append(button.Key).Append("=\"").Append(button.Value.label).Append('"');
+                }
+                text.AppendLine();
+                var content = window.Content as ViewGroup;
+                for (int i = 0; content != null && i < content.ChildCount; i++)
+                {
+                    Print(text, content.GetChildAt(i), 1);
+                }
+            }
+            Host.Windows.RemoveAll(w => w.Kind == "toast");
+            return text.ToString();
+        }
+
+        static void Print(StringBuilder text, View view, int depth)
+        {
+            if (view.Visibility != ViewStates.Visible)
+            {
+                return;
+            }
+            text.Append(' ', depth * 2).Append(view.GetType().Name);
+            string state = view.ToString();
+            if (view is RecyclerView recycler)
+            {
+                state = "items=" + (recycler.GetAdapter()?.ItemCount ?? 0);
+            }
+            else if (view is ViewPager pager)
+            {
+                state = "page=" + pager.CurrentItem + "/" + (pager.Adapter?.Count ?? 0);
+            }
+            Append(text, ResourceTable.NameOf(view.Id).name, string.IsNullOrEmpty(state) ? null : state, view.Enabled ? null : "(disabled)");
+            text.AppendLine();
+            var group = view as ViewGroup;
+            for (int i = 0; group != null && i < group.ChildCount; i++)
+            {
+                Print(text, group.GetChildAt(i), depth + 1);
+            }
+        }
+
+        static void Append(StringBuilder text, params string[] parts)
+        {
+            foreach (var part in parts.Where(p => p != null))
+            {
+                text.Append(' ').Append(part);
+            }
+        }
+    }
+}
