@@ -83,13 +83,9 @@ namespace Android.App
             DismissEvent?.Invoke(this, EventArgs.Empty);
         }
 
-        /// <summary>Back on the stand-in device: a cancelable dialog is cancelled.</summary>
+        /// <summary>Cancels the dialog (the app's call always does; Back only when the dialog is cancelable).</summary>
         public void Cancel()
         {
-            if (!Cancelable && IsShowing)
-            {
-                return;
-            }
             Dismiss();
         }
     }

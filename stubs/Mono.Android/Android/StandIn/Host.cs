@@ -158,13 +158,16 @@ namespace Android.StandIn
             activity.PerformDestroy();
         }
 
-        /// <summary>Back: the top window if it is a dialog is closed, else the top activity gets OnBackPressed.</summary>
+        /// <summary>Back: a dialog on top is cancelled if it is cancelable (else it keeps the key); without one the top activity gets OnBackPressed.</summary>
         public static void Back()
         {
             var top = Windows.LastOrDefault(w => w.Kind == "dialog");
             if (top != null && top.Owner is Dialog dialog)
             {
-                dialog.Cancel();
+                if (dialog.Cancelable)
+                {
+                    dialog.Cancel();
+                }
                 return;
             }
             TopActivity?.OnBackPressed();
