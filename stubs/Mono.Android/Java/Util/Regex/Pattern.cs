@@ -7,6 +7,8 @@ namespace Java.Util.Regex
 
         Pattern(string pattern)
         {
+            // Java lets a backslash quote '_'; .NET does not, and '_' needs no quoting.
+            pattern = System.Text.RegularExpressions.Regex.Replace(pattern, @"(?<!\\)((?:\\\\)*)\\_", "$1_");
             regex = new System.Text.RegularExpressions.Regex("^(?:" + pattern + ")$");
         }
 
