@@ -34,6 +34,19 @@ namespace ZalnoFen.Tests.Jobs
             return done.Task.Result;
         }
 
+        /// <summary>
+        /// A loopback address where nothing listens: the backend as the app sees it while the
+        /// network is down.
+        /// </summary>
+        public static string UnreachableBackend()
+        {
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return "http://127.0.0.1:" + port;
+        }
+
         /// <summary>Polls until the condition holds or the timeout passes.</summary>
         public static bool Until(Func<bool> condition)
         {

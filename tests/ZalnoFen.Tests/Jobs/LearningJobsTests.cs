@@ -106,7 +106,7 @@ namespace ZalnoFen.Tests.Jobs
 
             // The network drops: the commit fails and the assignment keeps it as not sent.
             string backend = App.BackendUrl;
-            App.BackendUrl = "http://127.0.0.1:9";
+            App.BackendUrl = Call.UnreachableBackend();
             try
             {
                 CommonUtils.GetInstance().commitStatus(503, launcher, 5);
@@ -133,7 +133,7 @@ namespace ZalnoFen.Tests.Jobs
             string cmi = "{\"cmi.core.lesson_status\":\"incomplete\",\"cmi.core.lesson_location\":\"3\",\"cmi.core.score.raw\":\"40\",\"cmi.core.score.max\":\"100\",\"cmi.core.score.min\":\"\",\"cmi.suspend_data\":\"p3\"}";
 
             string backend = App.BackendUrl;
-            App.BackendUrl = "http://127.0.0.1:9";
+            App.BackendUrl = Call.UnreachableBackend();
             try
             {
                 Call.Wait(done => new LMSService().UpdateCMIData(cmi, "511", false, done));
