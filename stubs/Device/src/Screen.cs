@@ -62,6 +62,10 @@ namespace Device
         public static string Render()
         {
             var text = new StringBuilder();
+            foreach (var (title, body) in StatusBar.Notifications)
+            {
+                text.AppendLine("== notification \"" + title + "\" \"" + body + "\"");
+            }
             var windows = Shown();
             if (windows.Count == 0)
             {

@@ -294,7 +294,7 @@ namespace Device
                     long id = (list as AbsListView)?.Adapter?.GetItemId(position) ?? position;
                     return list.PerformItemClick(list.GetChildAt(position), position, id) ? null : "nothing takes the item click";
                 case RecyclerView recycler when recycler.FindViewHolderForAdapterPosition(position) is RecyclerView.ViewHolder holder:
-                    return holder.ItemView.PerformClick() ? null : "nothing takes the click on item " + position;
+                    return Tap(holder.ItemView) ? null : "nothing takes the click on item " + position;
                 case ViewPager pager when position >= 0 && position < (pager.Adapter?.Count ?? 0):
                     pager.SetCurrentItem(position, false);
                     return null;
@@ -313,6 +313,28 @@ namespace Device
                 default:
                     return ResourceTable.NameOf(view.Id).name + " is not a list";
             }
+        }
+
+        /// <summary>A tap on a row: the row takes it if it listens, else the first view in it that does.</summary>
+        static bool Tap(View view)
+        {
+            if (view.Visibility != ViewStates.Visible)
+            {
+                return false;
+            }
+            if (view.PerformClick())
+            {
+                return true;
+            }
+            var group = view as ViewGroup;
+            for (int i = 0; group != null && i < group.ChildCount; i++)
+            {
+                if (Tap(group.GetChildAt(i)))
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         static string Menu(string idName)

@@ -1,5 +1,6 @@
 // Stand-in (AndroidX, Material): Google.Android.Material.Snackbar.Snackbar, a window with its text and action on the stand-in device's screen.
 using System;
+using System.Linq;
 using Android.Content;
 using Android.StandIn;
 using Android.Util;
@@ -52,6 +53,11 @@ namespace Google.Android.Material.Snackbar
                 return;
             }
             IsShown = true;
+            // One snackbar at a time: a new one takes the place of the one shown.
+            foreach (var shown in Host.Windows.Select(w => w.Owner).OfType<Snackbar>().ToList())
+            {
+                shown.Dismiss();
+            }
             var window = new ScreenWindow("snackbar", this) { Message = text, Content = View };
             if (action != null)
             {
