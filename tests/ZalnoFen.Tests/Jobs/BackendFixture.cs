@@ -17,7 +17,7 @@ namespace ZalnoFen.Tests.Jobs
 {
     /// <summary>
     /// Starts the LMS stand-in once on a free loopback port, points the backend setting at it and
-    /// gives App the tenant settings that the app sets at start.
+    /// sets up App as the app's start does (the stand-in's domains for the startup tokens).
     /// </summary>
     public class BackendFixture : IDisposable
     {
@@ -25,15 +25,9 @@ namespace ZalnoFen.Tests.Jobs
         {
             Server = LmsServer.Server.Start("http://127.0.0.1:0");
             System.Environment.SetEnvironmentVariable(CommonUtils.BACKEND_URL_VARIABLE, Server.BaseUrl);
-            App.BackendUrl = CommonUtils.GetAppUrl(App.Environment);
-            CloudService.GetCloud().UpdateBase();
-            App.IPCHealthTenantID = "t-northwind";
-            App.IPCHealthSecretKey = "nw-secret-01";
-            App.IXBELIX_TenantId = "t-riverside";
-            App.IXBELIX_SecretKey = "rs-secret-01";
-            App.Personal_TenantId = "t-learnhub";
-            App.Personal_SecretKey = "lh-secret-01";
-            App.IPCHealthSupportingTenants = "-t-northwind-t-riverside-t-learnhub-";
+            // As the app's start does: backend root and the app's tenants from the settings.
+            CommonUtils.GetInstance().setEnviromentValues();
+            Assert.Equal(Server.BaseUrl, App.BackendUrl);
             App.DomainName = "northwind.lms.test";
             App.FreeCourseDomain = "learnhub.lms.test";
             App.PublishEvent = Events;
