@@ -107,7 +107,7 @@ namespace LmsServer
             }));
 
             catalog.MapGet("/v1/assignmentDetails", (HttpContext context, string groupBy) => Staff(state, context, (caller, rows) =>
-                string.Equals(groupBy, "user", StringComparison.OrdinalIgnoreCase) ? Students(state, rows) : Courses(state, rows)));
+                string.Equals(groupBy, "user", StringComparison.OrdinalIgnoreCase) || string.Equals(groupBy, "students", StringComparison.OrdinalIgnoreCase) ? Students(state, rows) : Courses(state, rows)));
 
             catalog.MapGet("/v1/users/{userId}/assignments", (HttpContext context, string userId) => Staff(state, context, (caller, rows) =>
                 Students(state, rows.Where(a => Wire.S(a, "userId") == userId).ToList())));

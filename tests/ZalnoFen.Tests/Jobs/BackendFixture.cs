@@ -1,12 +1,9 @@
 using System;
 using System.Linq;
-using System.Threading.Tasks;
 using LmsServer;
 using Xunit;
-using ZalnoFen.Cloud;
 using ZalnoFen.Commands;
 using ZalnoFen.Enumerations;
-using ZalnoFen.Model;
 using ZalnoFen.offline;
 using ZalnoFen.ViewModel;
 
