@@ -52,7 +52,10 @@ namespace ZalnoFen.Tests.Jobs
             _backend.SignIn("asha", "t-northwind");
             var banners = Call.Wait(done => new BannerViewModel().Execute(new BannerCommand { callbackListener = done }));
             Call.Ok(banners);
-            Assert.Equal(3, JObject.Parse(banners.Data)["banners"].Count());
+            var read = JsonConvert.DeserializeObject<System.Collections.Generic.List<Banner>>(JObject.Parse(banners.Data)["banners"].ToString());
+            Assert.Equal(3, read.Count);
+            Assert.All(read, b => Assert.Equal("t-northwind", b.TenantId));
+            Assert.Contains(read, b => b.Title == "Mandatory training");
 
             var categories = Call.Wait(done => new SiteCategoriesViewModel().Execute(new SiteCategoriesCommand { callbackListener = done }));
             Call.Ok(categories);
