@@ -95,7 +95,8 @@ namespace ZalnoFen.Tests.Jobs
             _backend.SignIn("asha", "t-northwind");
             var issued = Call.Wait(done => new CertificateViewModel().Execute(new CertificateCommand { certificateid = 9002, callbackListener = done }));
             Call.Ok(issued);
-            Assert.EndsWith("/files/certificates/9002.pdf", (string)JObject.Parse(issued.Data)["certificate"]["filePath"]);
+            var certificate = Newtonsoft.Json.JsonConvert.DeserializeObject<ZalnoFen.Model.Dashboard.Certificate>(JObject.Parse(issued.Data)["certificate"].ToString());
+            Assert.EndsWith("/files/certificates/9002.pdf", certificate.FilePath);
 
             var notYet = Call.Wait(done => new CertificateViewModel().Execute(new CertificateCommand { certificateid = 9001, callbackListener = done }));
             Assert.Equal((APIResponseStatus.ERROR, "The certificate is issued when the course is completed."), notYet);
