@@ -1,0 +1,74 @@
+using System;
+using System.Linq;
+using Android.App;
+using Android.Content;
+using Android.StandIn;
+using Device;
+using lorvora.Droid.Portal.Activities;
+using Xunit;
+
+// The stand-in OS and the app's state are one per process: the tests run one at a time on one device.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace lorvora.Droid.Tests
+{
+    /// <summary>The app booted once on the stand-in device against the LMS stand-in, as `dotnet run --project stubs/Device` does.</summary>
+    public class DeviceFixture : IDisposable
+    {
+        public DeviceFixture()
+        {
+            Session = Session.Start();
+            BootScreen = Session.Screen();
+            BootActivities = Host.Activities.Select(a => a.GetType().Name).ToArray();
+        }
+
+        public Session Session { get; }
+
+        public string BootScreen { get; }
+
+        public string[] BootActivities { get; }
+
+        /// <summary>Runs a device command that must succeed; gives the screen after it.</summary>
+        public string Run(string command)
+        {
+            string screen = Session.Run(command);
+            Assert.False(screen.StartsWith("error:") || screen.Contains("app error:"), command + ": " + screen);
+            return screen;
+        }
+
+        /// <summary>Starts an activity over the top one, as a tap that opens it would.</summary>
+        public T Open<T>()
+            where T : Activity
+        {
+            return (T)Session.OnMain(() => Host.StartActivity(Host.TopActivity, new Intent(Host.TopActivity, typeof(T))));
+        }
+
+        /// <summary>Signed in as ravi (once) with the home screen on top and its Home tab chosen.</summary>
+        public BookshelfActivity Home()
+        {
+            if (!ZalnoFen.App.isLoggedIn)
+            {
+                if (!(Host.TopActivity is Login))
+                {
+                    Open<Login>();
+                }
+                Run("text edtUserName ravi");
+                Run("text edtPassword Ravi@123");
+                Run("click btnLogin");
+            }
+            Session.OnMain(() => Host.Activities.SkipWhile(a => !(a is BookshelfActivity)).Skip(1).ToList().ForEach(a => a.Finish()));
+            Run("click dashboard");
+            return Assert.IsType<BookshelfActivity>(Host.TopActivity);
+        }
+
+        public void Dispose()
+        {
+            Session.Dispose();
+        }
+    }
+
+    [CollectionDefinition("Device")]
+    public class DeviceCollection : ICollectionFixture<DeviceFixture>
+    {
+    }
+}
