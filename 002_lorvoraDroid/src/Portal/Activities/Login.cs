@@ -17,7 +17,8 @@ namespace lorvora.Droid.Portal.Activities
     /// <summary>
     /// Sign-in with user name (or mobile number) and password through LoginViewModel. When the
     /// name belongs to several tenants, the tenant is picked from a list and the login runs again
-    /// with it; a successful login opens the bookshelf. "Forgot password" opens its own steps.
+    /// with it; a successful login opens the bookshelf. A personal account signs in to the
+    /// personal tenant directly. "Forgot password" opens its own steps for the chosen kind.
     /// </summary>
     [Activity(Label = "Login", Theme = "@style/Theme.AppCompat.Light.NoActionBar", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait, WindowSoftInputMode = SoftInput.AdjustResize)]
     public class Login : AppCompatActivity
@@ -26,6 +27,7 @@ namespace lorvora.Droid.Portal.Activities
         private EditText _password;
         private Button _loginButton;
         private TextView _errorMessage;
+        private CheckBox _personalAccount;
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -35,8 +37,20 @@ namespace lorvora.Droid.Portal.Activities
             _password = FindViewById<EditText>(Resource.Id.edtPassword);
             _loginButton = FindViewById<Button>(Resource.Id.btnLogin);
             _errorMessage = FindViewById<TextView>(Resource.Id.login_error);
-            _loginButton.Click += (sender, e) => DoLogin(null);
-            FindViewById<TextView>(Resource.Id.txt_forgot_password).Click += (sender, e) => StartActivity(typeof(ForgotPasswordActivity));
+            _personalAccount = FindViewById<CheckBox>(Resource.Id.chk_personal_account);
+            _loginButton.Click += (sender, e) => DoLogin(_personalAccount.Checked ? App.Personal_TenantId : null);
+            FindViewById<TextView>(Resource.Id.txt_forgot_password).Click += (sender, e) =>
+            {
+                Intent intent = new Intent(this, typeof(ForgotPasswordActivity));
+                intent.PutExtra("loginType", (int)GetLoginType());
+                intent.PutExtra("tenantId", _personalAccount.Checked ? App.Personal_TenantId : null);
+                StartActivity(intent);
+            };
+        }
+
+        private LoginType GetLoginType()
+        {
+            return _personalAccount.Checked ? LoginType.personal : LoginType.institution;
         }
 
         private void DoLogin(string tenantId)
@@ -52,7 +66,7 @@ namespace lorvora.Droid.Portal.Activities
             command.username = _userName.Text.Trim();
             command.password = _password.Text;
             command.tenantId = tenantId;
-            command.loginType = CommonUtils.GetInstance().IsB2C() ? LoginType.personal : LoginType.institution;
+            command.loginType = GetLoginType();
             command.platformId = App.PlatformId;
             command.callbackListener = (status, data) => RunOnUiThread(() => OnLoginResult(status, data));
             new LoginViewModel().Execute(command);
