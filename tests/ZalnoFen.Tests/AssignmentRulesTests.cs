@@ -5,6 +5,7 @@ using ZalnoFen;
 using ZalnoFen.Enumerations;
 using ZalnoFen.Helper;
 using ZalnoFen.Model;
+using ZalnoFen.Model.Home;
 
 namespace ZalnoFen.Tests
 {
@@ -86,6 +87,35 @@ namespace ZalnoFen.Tests
             assignment.LastAttempt = lastAttempt;
 
             Assert.Equal(expected, CommonUtils.GetInstance().GetButtonStatus(assignment));
+        }
+
+        [Theory]
+        [InlineData("video", "play")]
+        [InlineData("ebook", "read")]
+        [InlineData("course", "start")]
+        public void ProductWithoutAssignmentOffersItsKindsStep(string type, string expected)
+        {
+            Assert.Equal(expected, CommonUtils.GetInstance().GetButtonStatus(new Product { ProductType = type }));
+        }
+
+        [Theory]
+        [InlineData(EnrolmentType.ENROLLED, 2, 20, false, 5, "unenroll")]
+        [InlineData(EnrolmentType.ENROLLED, -1, 20, false, 5, "details")]
+        [InlineData(EnrolmentType.WAITLIST, 2, 10, true, 5, "leaveWaitlist")]
+        [InlineData(EnrolmentType.OPEN, 2, 20, false, 5, "enroll")]
+        [InlineData(EnrolmentType.OPEN, 2, 10, true, 5, "waitlist")]
+        [InlineData(EnrolmentType.OPEN, 2, 10, false, 5, "details")]
+        [InlineData(EnrolmentType.OPEN, 2, 20, false, -1, "details")]
+        public void EnrolButtonFollowsTheSeatAndTheDeadlines(EnrolmentType status, int leaveTill, int seats, bool waitList, int sessionDay, string expected)
+        {
+            var enrolment = new Enrolments
+            {
+                Status = (int)status, IsUnEnrollment = true, UnEnrollmentAvailableTill = DateTimeOffset.Now.AddDays(leaveTill),
+                AvailableSeats = seats, EnrolledUserCount = 10, IsWaitList = waitList,
+                EndAt = DateTimeOffset.Now.AddDays(sessionDay), SessionStartAt = DateTimeOffset.Now.AddDays(sessionDay)
+            };
+
+            Assert.Equal(expected, CommonUtils.GetInstance().GetEnrollButtonStatus(enrolment));
         }
 
         [Theory]
