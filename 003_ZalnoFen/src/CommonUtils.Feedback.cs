@@ -103,6 +103,15 @@ namespace ZalnoFen
         }
 
         /// <summary>
+        /// The answers recorded so far for the survey; null when none.
+        /// </summary>
+        public FeedbackResponse GetFeedbackResponse(int feedbackId)
+        {
+            FeedbackResponse response;
+            return _feedbackResponses.TryGetValue(feedbackId, out response) ? response : null;
+        }
+
+        /// <summary>
         /// True when the question at the index of the survey has a valid recorded answer.
         /// </summary>
         public bool IsValidResponse(Feedback feedback, int index)

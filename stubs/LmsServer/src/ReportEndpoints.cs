@@ -36,6 +36,7 @@ namespace LmsServer
                 return new JsonObject { ["assignments"] = new JsonArray(rows.ToArray()) };
             }));
 
+            // The caller's own row is named "You": the app finds the learner's rank and highlights the row by that name.
             catalog.MapGet("/v1/leaderboards", (HttpContext context) => CatalogueEndpoints.Read(state, context, caller =>
             {
                 var scores = state.Users.Where(u => Wire.S(u, "tenantId") == caller.TenantId).Select(u => new
@@ -45,7 +46,7 @@ namespace LmsServer
                 }).OrderByDescending(x => x.Score).ThenBy(x => Wire.S(x.User, "firstName")).ToList();
                 var rows = scores.Select((x, index) => (JsonNode)new JsonObject
                 {
-                    ["rank"] = index + 1, ["userId"] = Wire.S(x.User, "id"), ["name"] = Wire.S(x.User, "firstName") + " " + Wire.S(x.User, "lastName"), ["department"] = Wire.S(x.User, "department"), ["score"] = x.Score
+                    ["rank"] = index + 1, ["userId"] = Wire.S(x.User, "id"), ["name"] = Wire.S(x.User, "id") == caller.UserId ? "You" : Wire.S(x.User, "firstName") + " " + Wire.S(x.User, "lastName"), ["department"] = Wire.S(x.User, "department"), ["score"] = x.Score
                 });
                 return new JsonObject { ["leaderBoards"] = new JsonArray(rows.ToArray()) };
             }));

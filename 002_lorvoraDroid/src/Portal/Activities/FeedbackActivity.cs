@@ -5,10 +5,15 @@ using Android.Widget;
 using AndroidX.AppCompat.App;
 using AndroidX.RecyclerView.Widget;
 using lorvora.Droid.Portal.Adapters;
+using Newtonsoft.Json;
 using ZalnoFen;
+using ZalnoFen.Cloud;
+using ZalnoFen.Cloud.Model;
 using ZalnoFen.Commands;
 using ZalnoFen.Enumerations;
 using ZalnoFen.Model;
+using ZalnoFen.Model.Feedback;
+using ZalnoFen.Model.Response;
 using ZalnoFen.offline;
 using ZalnoFen.ViewModel;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
@@ -92,12 +97,40 @@ namespace lorvora.Droid.Portal.Activities
         }
 
         /// <summary>
-        /// Marks the questions whose answer is missing or not valid.
+        /// Marks the questions whose answer is missing or not valid; once every one is answered the
+        /// answers go to the server, and the survey is marked completed here.
         /// </summary>
         public void OnSubmit()
         {
             _adapter.Validate = true;
             _adapter.NotifyDataSetChanged();
+            Feedback feedback = _feedbackAssignment.Feedback;
+            for (int i = 0; i < feedback.questions.Count; i++)
+            {
+                if (!CommonUtils.GetInstance().IsValidResponse(feedback, i))
+                {
+                    return;
+                }
+            }
+            SubmitAnswers();
+        }
+
+        private async void SubmitAnswers()
+        {
+            Utils.ShowProgressDialog(this, GetString(Resource.String.please_wait));
+            Response response = await CloudService.GetCloud().SubmitFeedbackResponse(_feedbackAssignment, CommonUtils.GetInstance().GetFeedbackResponse(_feedbackAssignment.Feedback.Id));
+            RunOnUiThread(() =>
+            {
+                Utils.CancelProgressDialog();
+                if (response.status == "data")
+                {
+                    DBService.GetDB().UpdateAssignmentFeedbackStatus(_feedbackAssignment, CourseStatus.COMPLETED);
+                    Finish();
+                    return;
+                }
+                string message = response.status == "error" ? JsonConvert.DeserializeObject<Error>(response.data).Message : response.data;
+                Utils.ShowDialog(this, GetString(Resource.String.an_error_occurred), message, GetString(Resource.String.ok), true);
+            });
         }
 
         public override bool OnSupportNavigateUp()
