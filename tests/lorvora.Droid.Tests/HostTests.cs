@@ -115,6 +115,23 @@ namespace lorvora.Droid.Tests
             Assert.Equal(("com.dorvanor.ipchealth.category_sync_broadcast", APIResponseStatus.SUCCESS, 7, "main"), heard.Events.Single());
         }
 
+        /// <summary>The SMS retriever's broadcast reaches the receiver the manifest declares, which passes the code on by
+        /// a local broadcast to the OTP fragment that replaced the number step in its container.</summary>
+        [Fact]
+        public void AnSmsFillsTheOtpFieldsThroughTheReceivers()
+        {
+            var login = device.Open<Login>();
+            device.Run("click chk_personal_account");
+            device.Run("click txt_forgot_password");
+            device.Run("text edt_mobileNumber 9822222222");
+            device.Run("click btn_continue");
+            string screen = device.Run("sms Your code is 482913, valid 5 min");
+            Assert.Matches("otpvalue1 \"4\"\\s+EditText otpvalue2 \"8\"(\\s+EditText otpvalue\\d \"\\d\"){4}", screen);
+            device.Run("click btn_close");
+            device.Run("back");
+            Assert.NotSame(login, Host.TopActivity);
+        }
+
         sealed class Heard : ISyncBroadcastReceived
         {
             public List<(string, APIResponseStatus, int, string)> Events { get; } = new List<(string, APIResponseStatus, int, string)>();

@@ -82,6 +82,14 @@ namespace Device
                     text.Append(' ').Append(button.Key).Append("=\"").Append(button.Value.label).Append('"');
                 }
                 text.AppendLine();
+                var menu = (window.Owner as Activity)?.OptionsMenu;
+                for (int i = 0; menu != null && i < menu.Size(); i++)
+                {
+                    var item = menu.GetItem(i);
+                    text.Append("  menu");
+                    Append(text, ResourceTable.NameOf(item.ItemId).name, "\"" + item.TitleFormatted + "\"", (item as MenuItem)?.Icon is string icon ? "icon=" + icon : null, item.IsChecked ? "[x]" : null);
+                    text.AppendLine();
+                }
                 var content = window.Content as ViewGroup;
                 for (int i = 0; content != null && i < content.ChildCount; i++)
                 {

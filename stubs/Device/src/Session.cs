@@ -283,7 +283,8 @@ namespace Device
                 refresh.PerformRefresh();
                 return null;
             }
-            return view.PerformClick() ? null : (view.Enabled ? "nothing takes the click on " : "disabled: ") + ResourceTable.NameOf(view.Id).name;
+            // A check box or switch toggles on a click even when nothing listens.
+            return view.PerformClick() || (view is CompoundButton && view.Enabled) ? null : (view.Enabled ? "nothing takes the click on " : "disabled: ") + ResourceTable.NameOf(view.Id).name;
         }
 
         static string Item(View view, int position)

@@ -1,4 +1,5 @@
-// Stand-in (Mono.Android): Android.Widget.EditText; the stand-in device types into it by setting Text.
+// Stand-in (Mono.Android): Android.Widget.EditText; the stand-in device types into it by setting Text. It has the
+// theme's field background, as on Android.
 using Android.Content;
 using Android.Util;
 
@@ -10,12 +11,14 @@ namespace Android.Widget
             : base(context)
         {
             Focusable = true;
+            Background = new Android.Graphics.Drawables.Drawable("editTextBackground");
         }
 
         public EditText(Context context, IAttributeSet attrs)
             : base(context, attrs)
         {
             Focusable = true;
+            Background = new Android.Graphics.Drawables.Drawable("editTextBackground");
         }
     }
 }
