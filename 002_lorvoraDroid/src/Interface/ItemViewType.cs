@@ -12,9 +12,10 @@ namespace lorvora.Droid.Interface
         public const int PRODUCT_CLICK = 1;
         public const int PRODUCT_DETAILS = 2;
         /// <summary>
-        /// Details of a product given by its id, from a card of another product (its parent).
+        /// Details of a product (or its id) on the tab that the Bundle passed as the view names.
+        /// Not 3: the explore cards send 3 for a category tile.
         /// </summary>
-        public const int PRODUCT_DETAILS_ON_DIFF_TAB = 3;
+        public const int PRODUCT_DETAILS_ON_DIFF_TAB = 4;
         /// <summary>
         /// The training plan of a card; the object is the TrainingPlan.
         /// </summary>
