@@ -125,6 +125,23 @@ namespace ZalnoFen.Tests
             Assert.Equal("COMPLETED", db.GetAssignment(11).ProductStatus);
         }
 
+        [Fact]
+        public void SyncedAssignmentsPointEachProductAtItsRelevantOne()
+        {
+            StoreProduct(7);
+            StoreProduct(8);
+
+            db.InsertorUpdateAssignments(new List<Assignment>
+            {
+                new Assignment { AssignmentNumber = 1, ProductId = 7, StartAt = Day(-9), EndAt = Day(-2) },
+                new Assignment { AssignmentNumber = 2, ProductId = 7, StartAt = Day(-1), EndAt = Day(5) },
+                new Assignment { AssignmentNumber = 3, ProductId = 8, StartAt = Day(2), EndAt = Day(5) }
+            }, true);
+
+            Assert.Equal(new[] { 2, 3 }, new[] { db.GetProduct(7).RelevantAssignmentId, db.GetProduct(8).RelevantAssignmentId });
+            Assert.All(db.GetProduct(7).Assignments, a => Assert.Equal(7, a.ProductId));
+        }
+
         [Theory]
         [InlineData(EnrolmentType.OPEN, false, EnrollmentAssignmentTabs.Open)]
         [InlineData(EnrolmentType.REJECTED, false, EnrollmentAssignmentTabs.Rejected)]
