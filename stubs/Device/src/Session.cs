@@ -179,14 +179,17 @@ namespace Device
             {
                 return null;
             }
-            string error;
+            string error = null;
             try
             {
                 error = OnMain(() => Execute(words, line), words[0] == "wait" ? WaitMillis(words) : -1);
             }
             catch (Exception e)
             {
-                error = "app error: " + Describe(e);
+                lock (errors)
+                {
+                    errors.AppendLine("app error: " + Describe(e));
+                }
             }
             return error != null ? "error: " + error : Screen();
         }
