@@ -65,7 +65,15 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign
             _parentLayout = FindViewById<RelativeLayout>(Resource.Id.parentLayout);
             // PDFNet is initialised here before any certificate work, as CertificateActivity also
             // does.
-            global::pdftron.PDFNet.Initialize(this, Resource.Raw.my_trn_key, "YOUR_PDFTRON_LICENSE_KEY");
+            // A refused licence leaves the list working; the certificate work meets the refusal in
+            // its own error paths.
+            try
+            {
+                global::pdftron.PDFNet.Initialize(this, Resource.Raw.my_trn_key, "YOUR_PDFTRON_LICENSE_KEY");
+            }
+            catch (global::pdftron.Common.PDFNetException)
+            {
+            }
             SetupToolbar();
             getDBdata();
             // Card width must be known before the adapter is built, since it is passed to
