@@ -178,7 +178,7 @@ namespace LmsServer
                 var body = await Wire.Body(context.Request);
                 lock (state.Sync)
                 {
-                    var user = state.User(Wire.Text(body, "userId"));
+                    var user = state.User(ServerState.UserIdOf(Wire.Text(body, "userId")));
                     if (user == null)
                     {
                         return Wire.Error(404, "NOT_FOUND", "The user is not registered.");
@@ -394,7 +394,7 @@ namespace LmsServer
         {
             return new JsonObject
             {
-                ["userId"] = Wire.S(user, "id"),
+                ["userId"] = ServerState.EncodedUserId(Wire.S(user, "id")),
                 ["fullName"] = Wire.S(user, "firstName") + " " + Wire.S(user, "lastName"),
                 ["senderId"] = "LMSOTP",
                 ["phone"] = Wire.S(user, "phone")

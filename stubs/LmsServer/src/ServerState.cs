@@ -159,10 +159,33 @@ namespace LmsServer
         {
             login = (login ?? "").Trim();
             string digits = new string(login.Where(char.IsDigit).ToArray());
+            string userId = UserIdOf(login);
             return Users.OfType<JsonObject>().Where(u =>
                 string.Equals(Wire.S(u, "userName"), login, StringComparison.OrdinalIgnoreCase)
+                || (userId != login && Wire.S(u, "id") == userId)
                 || string.Equals(Wire.S(u, "email"), login, StringComparison.OrdinalIgnoreCase)
                 || (digits.Length >= 10 && digits.Length == login.TrimStart('+').Length && (Wire.S(u, "phone") ?? "").EndsWith(digits.Substring(digits.Length - 10)))).ToList();
+        }
+
+        /// <summary>A user id as the account calls hand it out: Base64 of "userid:" and the id, which the app decodes.</summary>
+        public static string EncodedUserId(string id)
+        {
+            return Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("userid:" + id));
+        }
+
+        /// <summary>The id in an encoded user id (a query may turn its '+' into a space), else the text itself.</summary>
+        public static string UserIdOf(string text)
+        {
+            try
+            {
+                string plain = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String((text ?? "").Replace(' ', '+')));
+                int at = plain.IndexOf("id:", StringComparison.Ordinal);
+                return at < 0 ? text : plain.Substring(at + 3);
+            }
+            catch (FormatException)
+            {
+                return text;
+            }
         }
 
         /// <summary>The caller of a request: a live token in X-Jwt-Token, or null (then the answer is 401).</summary>

@@ -94,10 +94,10 @@ namespace ZalnoFen.Tests.Jobs
                 callbackListener = (s, d) => done(new[] { s.ToString(), d }),
                 callbackListenerverifyOTP = (s, userId, name, sender, phone, tenant) => done(new[] { s.ToString(), userId, tenant })
             }));
-            Assert.Equal(new[] { "SUCCESS", "1003", "t-northwind" }, verified);
+            Assert.Equal(new[] { "SUCCESS", LmsServer.ServerState.EncodedUserId("1003"), "t-northwind" }, verified);
 
             var otp = Call.Wait(done => new GenerateOTPViewModel().Execute(new GenerateOtpCommand { type = "registration", userid = "1003", tenantId = "t-northwind", callbackListener = done }));
-            Assert.Equal((APIResponseStatus.SUCCESS, "1003"), otp);
+            Assert.Equal((APIResponseStatus.SUCCESS, LmsServer.ServerState.EncodedUserId("1003")), otp);
             string code = _backend.State.LastOtp("1003");
 
             var check = Call.Wait(done => new VerifyOTPViewModel().Execute(new OtpVerifyCommand { otp = code, userid = 1003, tenantId = "t-northwind", callbackListener = done }));
