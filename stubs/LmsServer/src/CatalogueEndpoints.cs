@@ -80,9 +80,19 @@ namespace LmsServer
                 {
                     return null;
                 }
+                // The items in the app's ShowcaseProduct shape (an entry id of its own per showcase, the product's id), each
+                // with its product, which the app caches.
+                int showcaseId = Wire.I(showcase, "id");
                 var ids = showcase["productIds"].AsArray().Select(p => (int)p).ToList();
                 var products = state.TenantProducts(caller).Where(p => ids.Contains(Wire.I(p, "id")) && Published(p)).OrderBy(p => ids.IndexOf(Wire.I(p, "id")));
-                return Wire.Page(context.Request, "products", products.Select(p => Views.Product(state, caller, p)));
+                return Wire.Page(context.Request, "products", products.Select(p => (JsonNode)new JsonObject
+                {
+                    ["id"] = showcaseId * 100000 + Wire.I(p, "id"),
+                    ["showcaseId"] = showcaseId,
+                    ["productId"] = Wire.I(p, "id"),
+                    ["isActive"] = Wire.B(p, "isActive"),
+                    ["product"] = Views.Product(state, caller, p)
+                }));
             }));
 
             catalog.MapGet("/v2/products/{id}", (HttpContext context, int id) => Read(state, context, caller =>

@@ -28,6 +28,7 @@ namespace ZalnoFen.Tests.Jobs
         public CatalogueJobsTests(BackendFixture backend)
         {
             _backend = backend;
+            _backend.Quiesce();
         }
 
         [Fact]
@@ -82,7 +83,7 @@ namespace ZalnoFen.Tests.Jobs
 
             var realm = Realm.GetInstance();
             Assert.Equal(TenantProducts("t-northwind"), realm.All<Product>().ToList().Select(p => p.ProductId).OrderBy(i => i));
-            Assert.Equal(new[] { 1, 2, 3, 4, 21, 22, 23, 24 }, realm.All<Category>().ToList().Select(c => c.CategoryId).OrderBy(i => i));
+            Assert.Equal(new[] { 1, 2, 3, 4, 11, 21, 22, 23, 24, 25 }, realm.All<Category>().ToList().Select(c => c.CategoryId).OrderBy(i => i));
             Assert.Subset(realm.All<Assignment>().ToList().Select(a => a.AssignmentNumber).ToHashSet(), new[] { 8001, 8002, 8003, 8005, 8006 }.ToHashSet());
             Assert.NotNull(DBService.GetDB().GetTrainingPlan(4001));
             Assert.NotEmpty(realm.All<ProductCollection>());
