@@ -28,7 +28,6 @@ namespace ZalnoFen.Tests.Jobs
         public CatalogueJobsTests(BackendFixture backend)
         {
             _backend = backend;
-            _backend.Quiesce();
         }
 
         [Fact]
