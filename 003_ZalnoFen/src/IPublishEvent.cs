@@ -23,5 +23,10 @@ namespace ZalnoFen
         void PublishFavouriteChange();
 
         void PublishExceptionEvent(String exceptionName, Exception e);
+
+        /// <summary>
+        /// A forced event: the session can no longer be refreshed, or the app must be updated.
+        /// </summary>
+        void PublishForcedEvent(ForcedEventTypes eventType, bool mandatory);
     }
 }

@@ -38,6 +38,19 @@ namespace lorvora.Droid.Helpers
             AnalyticsManager.GetInstance().LogEvent(exceptionName + "2", 0, e.Message, e.Source + "\n\nstacktrace :" + e.StackTrace);
         }
 
+        /// <summary>
+        /// Opens the forced-event screen over whatever shows, with the event's name and whether it
+        /// may be put off.
+        /// </summary>
+        public void PublishForcedEvent(ForcedEventTypes eventType, bool mandatory)
+        {
+            Intent intent = new Intent(_context, typeof(Portal.Activities.ForcedEventsActivity));
+            intent.PutExtra(Const.FORCED_EVENT, eventType.ToString());
+            intent.PutExtra(Const.MANDATORY_FLAG, mandatory);
+            intent.AddFlags(ActivityFlags.NewTask);
+            _context.StartActivity(intent);
+        }
+
         public void PublishFavouriteChange()
         {
             Intent intent = new Intent();

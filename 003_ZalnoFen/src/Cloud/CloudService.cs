@@ -161,7 +161,7 @@ namespace ZalnoFen.Cloud
 
                 return true;
             }
-           
+            App.PublishEvent?.PublishForcedEvent(Enumerations.ForcedEventTypes.EXPIRED_TOCKEN_EVENT, true);
             return false;
         }
 

@@ -46,6 +46,11 @@ namespace ZalnoFen.Tests.Jobs
             Add("exception " + exceptionName + " " + e.Message);
         }
 
+        public void PublishForcedEvent(ForcedEventTypes eventType, bool mandatory)
+        {
+            Add("forced " + eventType + " " + mandatory);
+        }
+
         public bool Has(string entry)
         {
             lock (Events)
@@ -54,11 +59,15 @@ namespace ZalnoFen.Tests.Jobs
             }
         }
 
+        /// <summary>When the core last logged or published anything.</summary>
+        public DateTime LastEvent { get; private set; } = DateTime.UtcNow;
+
         private void Add(string entry)
         {
             lock (Events)
             {
                 Events.Add(entry);
+                LastEvent = DateTime.UtcNow;
             }
         }
     }

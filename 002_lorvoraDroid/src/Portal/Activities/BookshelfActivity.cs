@@ -113,6 +113,7 @@ namespace lorvora.Droid.Portal.Activities
             Utils.HandleDashboardTabSelection(0);
 
             CommonUtils.GetInstance().InitiateSync();
+            CommonUtils.GetInstance().FetchAppVersionDetails();
         }
         public FirebaseFirestore GetDataBase()
         {

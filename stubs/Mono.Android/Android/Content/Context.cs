@@ -70,9 +70,10 @@ namespace Android.Content
             return Resources.GetString(resId, formatArgs);
         }
 
+        /// <summary>Starts the activity; called from another thread, the start runs on the main queue, as Android hands it to the main thread.</summary>
         public virtual void StartActivity(Intent intent)
         {
-            Host.StartActivity(this, intent);
+            MainQueue.RunOrPost(() => Host.StartActivity(this, intent));
         }
 
         public void StartActivity(Type type)

@@ -1,0 +1,174 @@
+using System.Linq;
+using System.Text.Json.Nodes;
+using System.Threading;
+using Android.StandIn;
+using lorvora.Droid.Portal.Activities;
+using Xunit;
+using ZalnoFen;
+using ZalnoFen.Commands;
+using ZalnoFen.ViewModel;
+
+namespace lorvora.Droid.Tests.Jobs
+{
+    /// <summary>Start, sign-in, forgotten password, forced events and network state, driven on the device as a user would.</summary>
+    [Collection("Device")]
+    public class StartAndSignInTests
+    {
+        readonly DeviceFixture device;
+
+        public StartAndSignInTests(DeviceFixture device)
+        {
+            this.device = device;
+        }
+
+        LmsServer.ServerState Server => device.Session.Server.State;
+
+        /// <summary>Signs out through the core as the settings screen does, and leaves the login screen on top.</summary>
+        void SignOut()
+        {
+            if (App.isLoggedIn)
+            {
+                using (var done = new ManualResetEventSlim())
+                {
+                    device.Session.OnMain(() => new LogOutViewModel().Execute(new NavigationCommand { callbackListener = (status, data) => done.Set() }));
+                    Assert.True(done.Wait(10000));
+                }
+            }
+            if (!(Host.TopActivity is Login))
+            {
+                device.Open<Login>();
+            }
+        }
+
+        [Fact]
+        public void SignInWithSeveralTenantsOpensHomeForTheChosenTenant()
+        {
+            SignOut();
+            device.Run("text edtUserName asha");
+            device.Run("text edtPassword Asha@123");
+            string choice = device.Run("click btnLogin");
+            Assert.Contains("TextView Text1 \"Northwind Health\"", choice);
+            Assert.Contains("TextView Text1 \"Riverside Clinic\"", choice);
+
+            string home = device.Run("item tenantListView 1");
+
+            Assert.IsType<BookshelfActivity>(Host.TopActivity);
+            Assert.Contains("TextView dashboard_username \"Welcome Asha\"", home);
+            Assert.DoesNotContain("== dialog", home);
+            Assert.Equal("t-riverside", App.TenantID);
+            Assert.Contains("login 2001 in t-riverside", Server.LogLines);
+            SignOut();
+        }
+
+        [Fact]
+        public void TheSplashOpensHomeWhenSomeoneIsSignedIn()
+        {
+            device.Home();
+            device.Open<SplashActivity>();
+            Assert.IsType<BookshelfActivity>(Host.TopActivity);
+            Assert.DoesNotContain(Host.Activities, a => a is SplashActivity && !a.IsFinishing);
+        }
+
+        /// <summary>A wrong code is refused with the screen's message; the code the server sent, read from the SMS, leads
+        /// to the new password, which the server then holds.</summary>
+        [Fact]
+        public void ForgotPasswordResetsThePasswordWithTheSentCode()
+        {
+            SignOut();
+            device.Run("click chk_personal_account");
+            device.Run("click txt_forgot_password");
+            device.Run("text edt_mobileNumber 9822222222");
+            string otp = device.Run("click btn_continue");
+            Assert.Contains("TextView profile_title \"Meera Iyer, verify your mobile number\"", otp);
+            string code = Server.LastOtp("3001");
+
+            for (int i = 1; i <= 6; i++)
+            {
+                device.Run("text otpvalue" + i + " " + (code[i - 1] == '0' ? '1' : '0'));
+            }
+            Assert.Contains("TextView response_error \"The OTP is incorrect.\"", device.Run("click btn_continue"));
+            Assert.Contains("OTP check for user 3001: invalid", Server.LogLines);
+
+            device.Run("sms Your code is " + code + ", valid 5 min");
+            device.Run("click btn_continue");
+            device.Run("text new_password Meera@456");
+            device.Run("text confirm_password Meera@456");
+            string done = device.Run("click btn_reset_password");
+
+            Assert.Contains("Your password has been reset.", done);
+            lock (Server.Sync)
+            {
+                Assert.Equal("Meera@456", (string)Server.User("3001")["password"]);
+                Server.User("3001")["password"] = "Meera@123";
+            }
+            device.Run("button positive");
+            Assert.IsType<Login>(Host.TopActivity);
+            device.Run("click chk_personal_account");
+        }
+
+        /// <summary>Once neither the token nor the refresh token is accepted, the next backend call (the sync on coming
+        /// back to the foreground) opens the forced sign-in screen, which leads to Login.</summary>
+        [Fact]
+        public void AnExpiredSessionAsksToSignInAgain()
+        {
+            device.Home();
+            lock (Server.Sync)
+            {
+                Server.Tokens.ExpireAll();
+                Server.RefreshTokens.Clear();
+            }
+            device.Run("background");
+            device.Run("foreground");
+            string screen = device.Run("wait 2000");
+
+            Assert.IsType<ForcedEventsActivity>(Host.TopActivity);
+            Assert.Contains("EXPIRED_TOCKEN_EVENT", Host.TopActivity.Intent.GetStringExtra(Const.FORCED_EVENT));
+            Assert.DoesNotContain("popupLaterButton", screen);
+            device.Run("click logoutButton");
+            Assert.IsType<Login>(Host.TopActivity);
+            SignOut();
+        }
+
+        /// <summary>The home screen asks the backend for the app's versions; an outdated build gets the update screen,
+        /// whose button hands the store link to the Play Store.</summary>
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void AnOutdatedBuildAsksForTheUpdate(bool mandatory)
+        {
+            device.Home();
+            var entry = new JsonObject { ["id"] = 9, ["platform"] = "android", ["versionCode"] = CommonUtils.GetInstance().AppVersionCode.ToString(), ["isOutdated"] = true, ["isMandatoryUpgrade"] = mandatory };
+            lock (Server.Sync)
+            {
+                Server.AppVersions.Add(entry);
+            }
+            try
+            {
+                device.Open<BookshelfActivity>();
+                string screen = device.Run("wait 1000");
+
+                Assert.IsType<ForcedEventsActivity>(Host.TopActivity);
+                Assert.Equal(!mandatory, screen.Contains("popupLaterButton"));
+                device.Run("click logoutButton");
+                var store = Host.OutsideIntents.Last();
+                Assert.Equal("com.android.vending", store.Package);
+                Assert.EndsWith("details?id=" + App.PackageName, store.Data.ToString());
+            }
+            finally
+            {
+                lock (Server.Sync)
+                {
+                    Server.AppVersions.Remove(entry);
+                }
+            }
+        }
+
+        [Fact]
+        public void LosingAndRegainingTheNetworkShowsItsBanner()
+        {
+            device.Home();
+            Assert.Contains("TextView tvMessage \"No internet\"", device.Run("network off"));
+            Assert.Contains("TextView tvMessage \"Back online\"", device.Run("network on"));
+        }
+    }
+}
