@@ -234,6 +234,8 @@ namespace Device
                     return Need(words, 2) ?? (Google.StandIn.GoogleServices.DeliverSms(TextAfter(line, 1)) ? null : "no SMS retriever is waiting for a message");
                 case "push":
                     return Need(words, 3) ?? (Google.StandIn.GoogleServices.Push(words[1], Rest(2)) ? null : "the app has no messaging service for FCM");
+                case "firestore":
+                    return Need(words, 3) ?? (Google.StandIn.GoogleServices.SetDocument(words[1], TextAfter(line, 2)) ? null : "the app does not listen to " + words[1]);
                 default:
                     return "unknown command: " + words[0];
             }

@@ -1,6 +1,7 @@
 // Stand-in for Firebase (Firebase.Firestore.DocumentReference): a document by its path. A snapshot listener is told
-// the document as it stands, on the main queue; the stand-in's documents do not change afterwards.
+// the document as it stands, and again each time it is written, on the main queue.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using Android.StandIn;
 
@@ -17,12 +18,36 @@ namespace Firebase.Firestore
 
         public void AddSnapshotListener(IEventListener listener)
         {
+            if (!FirebaseFirestore.Listeners.TryGetValue(path, out var listeners))
+            {
+                FirebaseFirestore.Listeners[path] = listeners = new List<IEventListener>();
+            }
+            listeners.Add(listener);
             MainQueue.Post(() => listener.OnEvent(Read(), null));
         }
 
-        /// <summary>The document from firestore/&lt;path&gt;.json beside the app; a snapshot with no data when there is no such file.</summary>
+        /// <summary>Writes the document and tells its listeners; false when nobody listens to it.</summary>
+        internal bool Set(string json)
+        {
+            FirebaseFirestore.Written[path] = json;
+            if (!FirebaseFirestore.Listeners.TryGetValue(path, out var listeners))
+            {
+                return false;
+            }
+            foreach (var listener in listeners.ToArray())
+            {
+                MainQueue.Post(() => listener.OnEvent(Read(), null));
+            }
+            return listeners.Count > 0;
+        }
+
+        /// <summary>The document written last, else firestore/&lt;path&gt;.json beside the app; a snapshot with no data when there is neither.</summary>
         DocumentSnapshot Read()
         {
+            if (FirebaseFirestore.Written.TryGetValue(path, out string json))
+            {
+                return new DocumentSnapshot(json);
+            }
             string file = Path.Combine(AppContext.BaseDirectory, "firestore", path.Replace('/', Path.DirectorySeparatorChar) + ".json");
             return new DocumentSnapshot(File.Exists(file) ? File.ReadAllText(file) : null);
         }

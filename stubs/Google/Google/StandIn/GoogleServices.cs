@@ -1,5 +1,7 @@
-// Stand-in: what the stand-in device does through Google's services: an SMS for the SMS retriever, an FCM push.
+// Stand-in: what the stand-in device does through Google's services: an SMS for the SMS retriever, an FCM push, a
+// Firestore document written from the console.
 using Android.Gms.Auth.Api.Phone;
+using Firebase.Firestore;
 using Firebase.Messaging;
 
 namespace Google.StandIn
@@ -25,6 +27,13 @@ namespace Google.StandIn
             intent.PutExtra(RemoteMessage.SentTimeKey, System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds());
             FirebaseMessagingService.Start(intent);
             return true;
+        }
+
+        /// <summary>A Firestore document ("collection/document") is written; true when the app listens to it.</summary>
+        public static bool SetDocument(string path, string json)
+        {
+            int slash = path.IndexOf('/');
+            return slash > 0 && FirebaseFirestore.GetInstance(null).Collection(path.Substring(0, slash)).Document(path.Substring(slash + 1)).Set(json);
         }
     }
 }
