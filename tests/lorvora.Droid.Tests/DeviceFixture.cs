@@ -1,11 +1,14 @@
 using System;
 using System.Linq;
+using System.Threading;
 using Android.App;
 using Android.Content;
 using Android.StandIn;
 using Device;
 using lorvora.Droid.Portal.Activities;
 using Xunit;
+using ZalnoFen.Commands;
+using ZalnoFen.ViewModel;
 
 // The stand-in OS and the app's state are one per process: the tests run one at a time on one device.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -43,15 +46,33 @@ namespace lorvora.Droid.Tests
             return (T)Session.OnMain(() => Host.StartActivity(Host.TopActivity, new Intent(Host.TopActivity, typeof(T))));
         }
 
-        /// <summary>Signed in as ravi (once) with the home screen on top and its Home tab chosen.</summary>
+        /// <summary>Signs out through the core as the settings screen does, if anyone is signed in; Login is on top.</summary>
+        public void SignOut()
+        {
+            if (ZalnoFen.App.isLoggedIn)
+            {
+                using (var done = new ManualResetEventSlim())
+                {
+                    Session.OnMain(() => new LogOutViewModel().Execute(new NavigationCommand { callbackListener = (status, data) => done.Set() }));
+                    Assert.True(done.Wait(10000), "sign-out did not end");
+                }
+            }
+            if (!(Host.TopActivity is Login))
+            {
+                Open<Login>();
+            }
+        }
+
+        /// <summary>Signed in as ravi (signing in only when he is not) with the home screen on top and its Home tab chosen.</summary>
         public BookshelfActivity Home()
         {
+            if (ZalnoFen.App.isLoggedIn && ZalnoFen.App.UserId != "1003")
+            {
+                SignOut();
+            }
             if (!ZalnoFen.App.isLoggedIn)
             {
-                if (!(Host.TopActivity is Login))
-                {
-                    Open<Login>();
-                }
+                Open<Login>();
                 Run("text edtUserName ravi");
                 Run("text edtPassword Ravi@123");
                 Run("click btnLogin");

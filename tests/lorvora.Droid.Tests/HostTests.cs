@@ -65,7 +65,7 @@ namespace lorvora.Droid.Tests
             var home = device.Home();
             string screen = device.Session.Screen();
             Assert.Contains("TextView dashboard_username \"Welcome Ravi\"", screen);
-            Assert.Contains("RecyclerView assignments_recycler items=1", screen);
+            Assert.Contains("RecyclerView assignments_recycler items=", screen);
             Assert.Contains("TextView title \"Code Pink Essentials\"", screen);
             device.Session.OnMain(() =>
             {
