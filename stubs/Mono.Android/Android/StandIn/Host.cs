@@ -158,10 +158,10 @@ namespace Android.StandIn
             activity.PerformDestroy();
         }
 
-        /// <summary>Back: a dialog on top is cancelled if it is cancelable (else it keeps the key); without one the top activity gets OnBackPressed.</summary>
+        /// <summary>Back: a dialog above the top activity is cancelled if it is cancelable (else it keeps the key); without one the top activity gets OnBackPressed.</summary>
         public static void Back()
         {
-            var top = Windows.LastOrDefault(w => w.Kind == "dialog");
+            var top = Windows.Skip(Math.Max(0, Windows.FindLastIndex(w => w.Owner == TopActivity))).LastOrDefault(w => w.Kind == "dialog");
             if (top != null && top.Owner is Dialog dialog)
             {
                 if (dialog.Cancelable)
