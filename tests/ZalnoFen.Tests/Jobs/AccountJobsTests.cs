@@ -22,6 +22,7 @@ namespace ZalnoFen.Tests.Jobs
         public AccountJobsTests(BackendFixture backend)
         {
             _backend = backend;
+            _backend.Quiesce();
         }
 
         private static void SignOutLocally()

@@ -43,6 +43,15 @@ namespace ZalnoFen.Tests.Jobs
         }
 
         /// <summary>
+        /// Waits until the work that a step left running in the background (sync feeds, commits,
+        /// refreshes) has gone quiet, so that it does not run into the next test.
+        /// </summary>
+        public void Quiesce()
+        {
+            Assert.True(Call.Until(() => DateTime.UtcNow - Events.LastEvent > TimeSpan.FromMilliseconds(200)), "background work did not end");
+        }
+
+        /// <summary>
         /// Signs the user in through LoginViewModel on a fresh device store, unless that user is
         /// the one signed in already. The password is the one the server holds now.
         /// </summary>

@@ -28,6 +28,7 @@ namespace ZalnoFen.Tests.Jobs
         public CatalogueJobsTests(BackendFixture backend)
         {
             _backend = backend;
+            _backend.Quiesce();
         }
 
         [Fact]

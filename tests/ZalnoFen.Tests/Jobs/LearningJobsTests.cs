@@ -33,6 +33,7 @@ namespace ZalnoFen.Tests.Jobs
         public LearningJobsTests(BackendFixture backend)
         {
             _backend = backend;
+            _backend.Quiesce();
         }
 
         private static readonly JsonSerializerSettings Lenient = new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore, MissingMemberHandling = MissingMemberHandling.Ignore };

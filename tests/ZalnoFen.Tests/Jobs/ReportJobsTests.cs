@@ -22,6 +22,7 @@ namespace ZalnoFen.Tests.Jobs
         public ReportJobsTests(BackendFixture backend)
         {
             _backend = backend;
+            _backend.Quiesce();
         }
 
         private int TenantAssignments(string tenantId)
@@ -40,7 +41,7 @@ namespace ZalnoFen.Tests.Jobs
 
             Call.Ok(result);
             var summary = JObject.Parse(result.Data)["assignmentStatusSummary"];
-            Assert.Equal(TenantAssignments("t-northwind"), summary["sections"].Sum(s => (int)s["count"]));
+            Assert.Equal(TenantAssignments("t-northwind"), (int)summary["sections"].Single(s => (string)s["name"] == "TOTAL_ASSIGNMENTS")["count"]);
         }
 
         [Fact]
