@@ -1,5 +1,5 @@
 // Stand-in for Firebase (Firebase.Firestore.DocumentReference): a document by its path. A snapshot listener is told
-// the document as it stands, and again each time it is written, on the main queue.
+// the document as it stands, and again each time it is written, on the main queue, while it lives.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -34,6 +34,8 @@ namespace Firebase.Firestore
             {
                 return false;
             }
+            // An activity that has finished listens no more: the stand-in keeps no leaked screens.
+            listeners.RemoveAll(l => l is Android.App.Activity activity && activity.IsFinishing);
             foreach (var listener in listeners.ToArray())
             {
                 MainQueue.Post(() => listener.OnEvent(Read(), null));
