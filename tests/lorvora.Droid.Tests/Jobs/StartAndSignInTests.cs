@@ -60,6 +60,35 @@ namespace lorvora.Droid.Tests.Jobs
             SignOut();
         }
 
+        /// <summary>A further account signed in while one is signed in is linked to it (the login's link hand-off);
+        /// the shelf opens with no progress left on the screen.</summary>
+        [Fact]
+        public void SigningInAFurtherAccountLinksIt()
+        {
+            device.Home();
+            device.Open<Login>();
+            device.Run("text edtUserName asha");
+            device.Run("text edtPassword Asha@123");
+            device.Run("click btnLogin");
+            try
+            {
+                string home = device.Run("item tenantListView 1");
+
+                Assert.IsType<BookshelfActivity>(Host.TopActivity);
+                Assert.DoesNotContain("== dialog", home);
+                Assert.Contains("linked users 1003 and 2001", Server.LogLines);
+            }
+            finally
+            {
+                lock (Server.Sync)
+                {
+                    Server.Links.Remove("1003");
+                    Server.Links.Remove("2001");
+                }
+                SignOut();
+            }
+        }
+
         [Fact]
         public void TheSplashOpensHomeWhenSomeoneIsSignedIn()
         {
@@ -107,7 +136,7 @@ namespace lorvora.Droid.Tests.Jobs
         }
 
         /// <summary>Once neither the token nor the refresh token is accepted, the next backend call (the sync on coming
-        /// back to the foreground) opens the forced sign-in screen, which leads to Login.</summary>
+        /// back to the foreground) opens the forced sign-in screen, which leads to Login, and the user signs in again.</summary>
         [Fact]
         public void AnExpiredSessionAsksToSignInAgain()
         {
@@ -126,7 +155,9 @@ namespace lorvora.Droid.Tests.Jobs
             Assert.DoesNotContain("popupLaterButton", screen);
             device.Run("click logoutButton");
             Assert.IsType<Login>(Host.TopActivity);
-            SignOut();
+            device.Run("text edtUserName ravi");
+            device.Run("text edtPassword Ravi@123");
+            Assert.Contains("TextView dashboard_username \"Welcome Ravi\"", device.Run("click btnLogin"));
         }
 
         /// <summary>The home screen asks the backend for the app's versions; an outdated build gets the update screen,

@@ -69,7 +69,16 @@ namespace lorvora.Droid.Portal.Activities
             command.loginType = GetLoginType();
             command.platformId = App.PlatformId;
             command.callbackListener = (status, data) => RunOnUiThread(() => OnLoginResult(status, data));
+            // A further account signed in here is linked to the signed-in one; its answer ends the sign-in.
+            command.callbackListenerToLinkUser = (status, data, primaryUserId, linkUserId, tocken) => LinkAccount(primaryUserId, linkUserId, tocken);
             new LoginViewModel().Execute(command);
+        }
+
+        private void LinkAccount(string primaryUserId, string linkUserId, Tocken tocken)
+        {
+            LinkUserCommand command = new LinkUserCommand(new LinkUserToken(tocken.JwtTocken)) { primaryUserId = primaryUserId, linkUserId = linkUserId };
+            command.callbackListener = (status, data) => RunOnUiThread(() => OnLoginResult(status, data));
+            new LinkingViewModel().Execute(command);
         }
 
         private void OnLoginResult(APIResponseStatus status, string data)
