@@ -493,7 +493,7 @@ namespace lorvora.Droid.Theme.Two.Fragments
                     {
                         if (leaderboard[i].Name == Resources.GetString(Resource.String.stringDisplayForYou))
                         {
-                            rankText = FormatRankText(leaderboard[i].Rank, CommonUtils.GetOrdinality(leaderboard[i].Rank));
+                            rankText = FormatRankText(leaderboard[i].Rank, CommonUtils.GetInstance().GetSuperscript(leaderboard[i].Rank));
                             break;
                         }
                     }

@@ -41,9 +41,12 @@ namespace lorvora.Droid.Theme.Two.Fragments
 
         protected virtual int EmptyTextId => Resource.String.library_empty;
 
+        /// <summary>
+        /// The personal tenant's library is the products of the learner's subscriptions.
+        /// </summary>
         protected virtual List<Product> FetchProducts()
         {
-            return DBService.GetDB().FetchLibraryProducts();
+            return App.TenantID == App.Personal_TenantId ? DBService.GetDB().FetchB2CLibraryProducts() : DBService.GetDB().FetchLibraryProducts();
         }
 
         /// <summary>
