@@ -28,7 +28,8 @@ namespace ZalnoFen.ViewModel
             else if (string.Equals(response.status, "internalError"))
             {
                 data = response.data;
-                status = APIResponseStatus.INTERNAL_ERROR;
+                // The summary screen tells a failure by ERROR alone.
+                status = APIResponseStatus.ERROR;
             }
             else
             {

@@ -208,7 +208,7 @@ namespace ZalnoFen.ViewModel
 
                     // The flag is checked after each page has been downloaded. An early return
                     // skips SetSyncStatus, so the status stays as CancelSync left it.
-                    if (cancellationToken) return;
+                    if (_cancellationTocken) return;
                     
                     processResult = ProcessResponse(initialPage, response, responseType);
                     initialPage++;
@@ -232,7 +232,7 @@ namespace ZalnoFen.ViewModel
                 {
                     var response = await CloudService.GetCloud().FetchInstitutionCreatedProducts(initialPage, _pageSize, updatedTime);
 
-                    if (cancellationToken) return;
+                    if (_cancellationTocken) return;
 
                     processResult = ProcessResponse(initialPage, response, responseType);
                     initialPage++;
@@ -255,7 +255,7 @@ namespace ZalnoFen.ViewModel
                 {
                     var response = await CloudService.GetCloud().FetchB2CAllProducts(initialPage, _pageSize, updatedTime);
 
-                    if (cancellationToken) return;
+                    if (_cancellationTocken) return;
 
                     // The final true is passed to ProcessResponse as updateRelevantAssignment.
                     // ProcessResponse only reads it in its assignment cases, so it has no effect
@@ -290,7 +290,7 @@ namespace ZalnoFen.ViewModel
                         response = await CloudService.GetCloud().FetchTrainingPlans(initialPage, _pageSize, null);
                     }
 
-                    if (cancellationToken) return;
+                    if (_cancellationTocken) return;
 
                     processResult = ProcessResponse(initialPage, response, responseType);
                     initialPage++;
@@ -320,7 +320,7 @@ namespace ZalnoFen.ViewModel
                         response = await CloudService.GetCloud().FetchProductsCollection(initialPage, _pageSize, null);
                     }
 
-                    if (cancellationToken) return;
+                    if (_cancellationTocken) return;
 
                     processResult = ProcessResponse(initialPage, response, responseType);
                     initialPage++;
@@ -351,7 +351,7 @@ namespace ZalnoFen.ViewModel
                         response = await CloudService.GetCloud().FetchEnrolments(initialPage, _pageSize, null);
                     }
 
-                    if (cancellationToken) return;
+                    if (_cancellationTocken) return;
 
                     processResult = ProcessResponse(initialPage, response, responseType);
                     initialPage++;
@@ -382,7 +382,7 @@ namespace ZalnoFen.ViewModel
                         response = await CloudService.GetCloud().FetchTrainingPlanProducts(initialPage, _pageSize, null);
                     }
 
-                    if (cancellationToken) return;
+                    if (_cancellationTocken) return;
 
                     processResult = ProcessResponse(initialPage, response, responseType);
                     initialPage++;
@@ -405,7 +405,7 @@ namespace ZalnoFen.ViewModel
                 {
                     var response = await CloudService.GetCloud().FetchAllCategories(initialPage, _pageSize, updatedTime);
 
-                    if (cancellationToken) return;
+                    if (_cancellationTocken) return;
 
                     processResult = ProcessResponse(initialPage, response, responseType);
                     initialPage++;
@@ -461,7 +461,7 @@ namespace ZalnoFen.ViewModel
                         // The user assignments endpoint is paged with 200 items, not _pageSize.
                         var response = await CloudService.GetCloud().FetchUserAssignments(initialPage, 200, updatedTime);
 
-                        if (cancellationToken) return;
+                        if (_cancellationTocken) return;
 
                         processResult = ProcessResponse(initialPage, response, responseType, true);
                         initialPage++;
@@ -488,7 +488,7 @@ namespace ZalnoFen.ViewModel
                 {
                     var response = await CloudService.GetCloud().FetchSurveysAssignments(initialPage, _pageSize, updatedTime);
 
-                    if (cancellationToken) return;
+                    if (_cancellationTocken) return;
 
                     processResult = ProcessResponse(initialPage, response, responseType, true);
                     initialPage++;
@@ -514,7 +514,7 @@ namespace ZalnoFen.ViewModel
                 {
                     var response = await CloudService.GetCloud().FetchLibraryAssignments(initialPage, _pageSize, updatedTime);
 
-                    if (cancellationToken) return;
+                    if (_cancellationTocken) return;
 
                     processResult = ProcessResponse(initialPage, response, responseType, true);
                     initialPage++;
@@ -544,7 +544,7 @@ namespace ZalnoFen.ViewModel
                 {
                     var response = await CloudService.GetCloud().FetchB2CLibraryAssignments(initialPage, _pageSize, updatedTime);
 
-                    if (cancellationToken) return;
+                    if (_cancellationTocken) return;
                     processResult = ProcessResponse(initialPage, response, responseType, true);
                     initialPage++;
                 }
@@ -569,7 +569,7 @@ namespace ZalnoFen.ViewModel
                 {
                     var response = await CloudService.GetCloud().FetchB2CLibraryProducts(initialPage, _pageSize, updatedTime);
 
-                    if (cancellationToken) return;
+                    if (_cancellationTocken) return;
                     processResult = ProcessResponse(initialPage, response, responseType, true);
                     initialPage++;
                 }
@@ -595,7 +595,7 @@ namespace ZalnoFen.ViewModel
                 {
                     var response = await CloudService.GetCloud().FetchEnrolledAssignments(initialPage, _pageSize, updatedTime);
 
-                    if (cancellationToken) return;
+                    if (_cancellationTocken) return;
 
                     processResult = ProcessResponse(initialPage, response, responseType, true);
                     initialPage++;

@@ -94,7 +94,9 @@ namespace LmsServer
 
             catalog.MapGet("/v1/assignmentStatusSummary", (HttpContext context) => Staff(state, context, (caller, rows) =>
             {
-                var sections = new[] { "COMPLETED", "IN_PROGRESS", "NOT_STARTED", "OVERDUE" }.Select(name => (JsonNode)new JsonObject { ["name"] = name, ["count"] = rows.Count(a => Status(a) == name) });
+                // The tiles are named as the app's ReportStatusType: total, completed, incomplete.
+                var sections = new[] { ("TOTAL_ASSIGNMENTS", rows.Count), ("COMPLETED", rows.Count(a => Status(a) == "COMPLETE")), ("INCOMPLETE", rows.Count(a => Status(a) != "COMPLETE")) }
+                    .Select(section => (JsonNode)new JsonObject { ["name"] = section.Item1, ["count"] = section.Item2 });
                 return new JsonObject { ["assignmentStatusSummary"] = new JsonObject { ["total"] = rows.Count, ["sections"] = new JsonArray(sections.ToArray()) } };
             }));
 
@@ -148,7 +150,7 @@ namespace LmsServer
             DateTimeOffset end;
             if (ServerState.IsDone(assignment))
             {
-                return "COMPLETED";
+                return "COMPLETE";
             }
             if (DateTimeOffset.TryParse(Wire.S(assignment, "endAt"), CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal, out end) && end < DateTimeOffset.UtcNow)
             {
@@ -163,7 +165,7 @@ namespace LmsServer
             return new JsonObject
             {
                 ["total"] = rows.Count,
-                ["completed"] = rows.Count(a => Status(a) == "COMPLETED"),
+                ["completed"] = rows.Count(a => Status(a) == "COMPLETE"),
                 ["inProgress"] = rows.Count(a => Status(a) == "IN_PROGRESS"),
                 ["notStarted"] = rows.Count(a => Status(a) == "NOT_STARTED"),
                 ["overdue"] = rows.Count(a => Status(a) == "OVERDUE"),

@@ -92,6 +92,8 @@ namespace lorvora.Droid.Portal.Activities
             else if (status == APIResponseStatus.SUCCESS)
             {
                 Utils.HandlePreviousUserData(this);
+                // The messaging token kept before sign-in is registered for the signed-in user.
+                Utils.SynchFCMToken(this);
                 // The signed-in shelf replaces every screen below it, a guest shelf included.
                 Intent intent = new Intent(this, typeof(BookshelfActivity));
                 intent.SetFlags(ActivityFlags.NewTask | ActivityFlags.ClearTask);
