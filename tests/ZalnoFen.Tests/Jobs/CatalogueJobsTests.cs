@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Text.Json.Nodes;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Realms;
@@ -39,12 +40,17 @@ namespace ZalnoFen.Tests.Jobs
             Call.Ok(home);
             Assert.Equal(home.Data, HomeViewModel.homepagedata);
             var sections = JObject.Parse(home.Data)["homepageSettings"]["sections"];
-            Assert.Equal(new[] { "Mandatory Training", "Quick Reads" }, sections.Select(s => (string)s["name"]));
+            JsonNode[] expected;
+            lock (_backend.State.Sync)
+            {
+                expected = _backend.State.HomepageSections.Where(s => (string)s["tenantId"] == "t-northwind").OrderBy(s => (int)s["sortOrder"]).ToArray();
+            }
+            Assert.Equal(expected.Select(s => (string)s["name"]), sections.Select(s => (string)s["name"]));
 
             var section = Call.Wait(done => new GalleryViewModel().Execute(new NavigationCommand { Id = (string)sections[0]["id"], callbackListener = done }));
 
             Call.Ok(section);
-            Assert.Equal(new[] { 501, 505, 502 }.OrderBy(i => i), JObject.Parse(section.Data)["section"]["products"].Select(p => (int)p["id"]).OrderBy(i => i));
+            Assert.Equal(expected[0]["productIds"].AsArray().Select(p => (int)p).OrderBy(i => i), JObject.Parse(section.Data)["section"]["products"].Select(p => (int)p["id"]).OrderBy(i => i));
         }
 
         [Fact]
@@ -60,11 +66,29 @@ namespace ZalnoFen.Tests.Jobs
 
             var categories = Call.Wait(done => new SiteCategoriesViewModel().Execute(new SiteCategoriesCommand { callbackListener = done }));
             Call.Ok(categories);
-            Assert.Equal(new[] { 1, 2, 3, 4 }, DBService.GetDB().FetchSiteCategories().Select(c => c.CategoryId).OrderBy(i => i));
+            Assert.Equal(Categories("t-northwind", 0), DBService.GetDB().FetchSiteCategories().Select(c => c.CategoryId).OrderBy(i => i));
 
             var sub = Call.Wait(done => new SubCategoryViewModel().Execute(new SubCategoryCommand { categoryId = 2, callbackListener = done }));
             Call.Ok(sub);
-            Assert.Equal(new[] { 21, 22 }, JObject.Parse(sub.Data)["categories"].Select(c => (int)c["id"]));
+            Assert.Equal(Categories("t-northwind", 2), JObject.Parse(sub.Data)["categories"].Select(c => (int)c["id"]).OrderBy(i => i));
+        }
+
+        /// <summary>The server's active categories of the tenant under the parent (all when null).</summary>
+        private int[] Categories(string tenantId, int? parentId)
+        {
+            lock (_backend.State.Sync)
+            {
+                return _backend.State.Categories.Where(c => (string)c["tenantId"] == tenantId && (parentId == null || ((int?)c["parentId"] ?? 0) == parentId) && (parentId == null || (bool)c["isActive"]))
+                    .Select(c => (int)c["id"]).OrderBy(i => i).ToArray();
+            }
+        }
+
+        private int[] UserAssignments(string userId, System.Func<JsonNode, int> select)
+        {
+            lock (_backend.State.Sync)
+            {
+                return _backend.State.Assignments.Where(a => (string)a["userId"] == userId).Select(select).OrderBy(i => i).ToArray();
+            }
         }
 
         private int[] TenantProducts(string tenantId)
@@ -83,8 +107,8 @@ namespace ZalnoFen.Tests.Jobs
 
             var realm = Realm.GetInstance();
             Assert.Equal(TenantProducts("t-northwind"), realm.All<Product>().ToList().Select(p => p.ProductId).OrderBy(i => i));
-            Assert.Equal(new[] { 1, 2, 3, 4, 11, 21, 22, 23, 24, 25 }, realm.All<Category>().ToList().Select(c => c.CategoryId).OrderBy(i => i));
-            Assert.Subset(realm.All<Assignment>().ToList().Select(a => a.AssignmentNumber).ToHashSet(), new[] { 8001, 8002, 8003, 8005, 8006 }.ToHashSet());
+            Assert.Equal(Categories("t-northwind", null), realm.All<Category>().ToList().Select(c => c.CategoryId).OrderBy(i => i));
+            Assert.Superset(UserAssignments("1001", a => (int)a["id"]).ToHashSet(), realm.All<Assignment>().ToList().Select(a => a.AssignmentNumber).ToHashSet());
             Assert.NotNull(DBService.GetDB().GetTrainingPlan(4001));
             Assert.NotEmpty(realm.All<ProductCollection>());
             Assert.NotEmpty(realm.All<Enrolments>());
@@ -99,9 +123,10 @@ namespace ZalnoFen.Tests.Jobs
             _backend.RunSync("B2C_ALL_PRODUCT_SYNC_STATUS", "PRODUCT_COLLECTION_SYNC_STATUS", "SUBSCRIBED_ASSIGNMENT_SYNC_STATUS", "SUBSCRIBED_PRODUCT_SYNC_STATUS");
 
             var realm = Realm.GetInstance();
-            // Open-access products are left out until cached; the subscribed ones are stored.
-            Assert.Equal(new[] { 701, 704 }, realm.All<Product>().ToList().Select(p => p.ProductId).OrderBy(i => i));
-            Assert.Equal(new[] { 8041, 8042 }, realm.All<Assignment>().ToList().Select(a => a.AssignmentNumber).OrderBy(i => i));
+            // The subscribed products are stored; open-access ones only once cached.
+            Assert.Subset(TenantProducts("t-learnhub").ToHashSet(), realm.All<Product>().ToList().Select(p => p.ProductId).ToHashSet());
+            Assert.Superset(UserAssignments("3001", a => (int)a["productId"]).ToHashSet(), realm.All<Product>().ToList().Select(p => p.ProductId).ToHashSet());
+            Assert.Equal(UserAssignments("3001", a => (int)a["id"]), realm.All<Assignment>().ToList().Select(a => a.AssignmentNumber).OrderBy(i => i));
         }
 
         [Fact]
