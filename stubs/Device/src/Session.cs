@@ -30,17 +30,20 @@ namespace Device
 
         readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
         readonly StringBuilder errors = new StringBuilder();
+        readonly Thread main;
+        volatile bool blocked;
 
         Session()
         {
-            new Thread(() =>
+            main = new Thread(() =>
             {
                 MainQueue.Attach();
                 foreach (var action in work.GetConsumingEnumerable())
                 {
                     action();
                 }
-            }) { IsBackground = true, Name = "main" }.Start();
+            }) { IsBackground = true, Name = "main" };
+            main.Start();
         }
 
         public ServerHandle Server { get; private set; }
@@ -91,27 +94,46 @@ namespace Device
             }
         }
 
-        /// <summary>Runs the work on the main thread, then the main queue until idle; the app's uncaught errors are kept for the next output.</summary>
+        /// <summary>Runs the work on the main thread (at once when called there), then the main queue until idle; the app's
+        /// uncaught errors are kept for the next output. Throws TimeoutException when the app holds the main thread.</summary>
         public T OnMain<T>(Func<T> call, int quietMillis = -1)
         {
             T result = default;
             Exception failure = null;
-            using (var done = new ManualResetEventSlim())
+            Action run = () =>
             {
+                try
+                {
+                    result = call();
+                }
+                catch (Exception e)
+                {
+                    failure = e;
+                }
+                Drain(quietMillis < 0 ? QuietMillis : quietMillis);
+            };
+            if (Thread.CurrentThread == main)
+            {
+                run();
+            }
+            else
+            {
+                if (blocked)
+                {
+                    throw new TimeoutException("The app blocks the device's main thread.");
+                }
+                var done = new ManualResetEventSlim();
                 work.Add(() =>
                 {
-                    try
-                    {
-                        result = call();
-                    }
-                    catch (Exception e)
-                    {
-                        failure = e;
-                    }
-                    Drain(quietMillis < 0 ? QuietMillis : quietMillis);
+                    run();
                     done.Set();
                 });
-                done.Wait();
+                // Each drain ends within its bounds; a main thread that does not come back is held by the app.
+                if (!done.Wait(TimeSpan.FromMinutes(5)))
+                {
+                    blocked = true;
+                    throw new TimeoutException("The app blocks the device's main thread.");
+                }
             }
             if (failure != null)
             {
@@ -158,7 +180,15 @@ namespace Device
         /// <summary>The screen: the shown windows from the bottom up, with the app's errors since the last output first.</summary>
         public string Screen()
         {
-            string screen = OnMain(() => Device.Screen.Render(), 0);
+            string screen;
+            try
+            {
+                screen = OnMain(() => Device.Screen.Render(), 0);
+            }
+            catch (TimeoutException e)
+            {
+                screen = "error: " + e.Message + Environment.NewLine;
+            }
             lock (errors)
             {
                 screen = errors + screen;
