@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
 using Xunit;
 using ZalnoFen.Cloud;
@@ -84,7 +85,7 @@ namespace ZalnoFen.Tests.Jobs
         }
 
         [Fact]
-        public void ForgotPasswordByOtpSetsANewPassword()
+        public async Task ForgotPasswordByOtpSetsANewPassword()
         {
             SignOutLocally();
             var verified = Call.Wait<string[]>(done => new VerifyUserViewModel().Execute(new VerifyUserCommand
@@ -104,7 +105,7 @@ namespace ZalnoFen.Tests.Jobs
             var check = Call.Wait(done => new VerifyOTPViewModel().Execute(new OtpVerifyCommand { otp = code, userid = 1003, tenantId = "t-northwind", callbackListener = done }));
             Assert.Equal((APIResponseStatus.SUCCESS, "true"), check);
 
-            var reset = CloudService.GetCloud().CreatePasswordAsync(new JObject { ["otp"] = code, ["password"] = "Ravi@456" }.ToString(), "1003").Result;
+            var reset = await CloudService.GetCloud().CreatePasswordAsync(new JObject { ["otp"] = code, ["password"] = "Ravi@456" }.ToString(), "1003");
             Assert.Equal("data", reset.status);
             Assert.Equal(APIResponseStatus.SUCCESS, Login("ravi", "Ravi@456").Status);
         }

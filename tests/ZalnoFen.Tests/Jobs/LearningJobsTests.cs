@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -51,7 +52,7 @@ namespace ZalnoFen.Tests.Jobs
         }
 
         [Fact]
-        public void FeedbackQuestionsAreStoredAndTheAnswersSent()
+        public async Task FeedbackQuestionsAreStoredAndTheAnswersSent()
         {
             _backend.SignInAndSync("asha", "t-northwind");
             var result = Call.Wait(done => new FeedbackQuestionViewmodel().Execute(new FeedbackQuestionsCommand { feedbackId = 7001, assignmentId = 8001, feedbackAssignmentId = 8501, callbackListener = done }));
@@ -61,7 +62,7 @@ namespace ZalnoFen.Tests.Jobs
 
             var answers = new FeedbackResponse { AssignmentId = 8001, AssignmentSurveyId = 8501 };
             answers.questions.AddRange(feedback.Feedback.questions.Select(q => new RespondedQuestion { Id = q.Id, Text = "Fine" }));
-            var sent = CloudService.GetCloud().SubmitFeedbackResponse(feedback, answers).Result;
+            var sent = await CloudService.GetCloud().SubmitFeedbackResponse(feedback, answers);
 
             Assert.Equal("data", sent.status);
             lock (_backend.State.Sync)
@@ -174,11 +175,11 @@ namespace ZalnoFen.Tests.Jobs
         }
 
         [Fact]
-        public void DownloadingACourseUnzipsItAndPreparesItsExam()
+        public async Task DownloadingACourseUnzipsItAndPreparesItsExam()
         {
             _backend.SignInAndSync("ravi", "t-northwind");
             ReadLaunchData(501, 8021);
-            var url = CloudService.GetCloud().GetDownLoadURL("501", true).Result;
+            var url = await CloudService.GetCloud().GetDownLoadURL("501", true);
             Assert.Equal("data", url.status);
             string offline = JsonConvert.DeserializeObject<DownloadPath>(url.data).contentUrl.Offline;
             string folder = Path.Combine(Path.GetTempPath(), "zalnofen-jobs-" + Guid.NewGuid().ToString("N")) + "/";
@@ -220,12 +221,12 @@ namespace ZalnoFen.Tests.Jobs
         }
 
         [Fact]
-        public void AnExamIsCreatedResumedAndSubmitted()
+        public async Task AnExamIsCreatedResumedAndSubmitted()
         {
             _backend.SignIn("asha", "t-northwind");
             var manifest = JsonConvert.DeserializeObject<ICFCourseManifest>(File.ReadAllText(Path.Combine(_backend.State.DataDirectory, "course", "manifest.json")));
             Spine test = manifest.SpineData.Single(s => s.Type == "PostTest");
-            var created = CloudService.GetCloud().GetDynamicTestInstance(ExamService.getDynamicTestPayloadObject(test, manifest.Title)).Result;
+            var created = await CloudService.GetCloud().GetDynamicTestInstance(ExamService.getDynamicTestPayloadObject(test, manifest.Title));
             Assert.Equal("data", created.status);
             int id = JsonConvert.DeserializeObject<TestInstanceExamData>(created.data).testInstance.id;
 
@@ -238,7 +239,7 @@ namespace ZalnoFen.Tests.Jobs
             answered.testInstance.items[0].userAttemptDetails.userAnswer = JsonConvert.SerializeObject(new[] { new UserAttemtedAnswer { id = first.choiceInteraction.simpleChoices[0].id } });
             exam.SetTestInstance(answered, "");
 
-            var submitted = CloudService.GetCloud().BulkSubmitTestInstance(exam.GetExamId(), true, exam.SubmitOrUpdateExamStatus(true)).Result;
+            var submitted = await CloudService.GetCloud().BulkSubmitTestInstance(exam.GetExamId(), true, exam.SubmitOrUpdateExamStatus(true));
 
             Assert.Equal("data", submitted.status);
             lock (_backend.State.Sync)
@@ -269,10 +270,10 @@ namespace ZalnoFen.Tests.Jobs
         }
 
         [Fact]
-        public void AppVersionsOfThePlatform()
+        public async Task AppVersionsOfThePlatform()
         {
             _backend.SignIn("asha", "t-northwind");
-            var versions = CloudService.GetCloud().FetchAppVersionDetails("android").Result;
+            var versions = await CloudService.GetCloud().FetchAppVersionDetails("android");
 
             Assert.Equal("data", versions.status);
             Assert.All(JObject.Parse(versions.data)["appVersions"], v => Assert.Equal("android", ((string)v["platform"]).ToLowerInvariant()));
