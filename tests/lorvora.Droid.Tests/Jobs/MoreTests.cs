@@ -6,7 +6,9 @@ using lorvora.Droid.Portal.Activities;
 using Realms;
 using Xunit;
 using ZalnoFen;
+using ZalnoFen.Enumerations;
 using ZalnoFen.Model;
+using ZalnoFen.offline;
 using ZalnoFen.ViewModel;
 
 namespace lorvora.Droid.Tests.Jobs
@@ -56,36 +58,51 @@ namespace lorvora.Droid.Tests.Jobs
             Assert.Same(home, Host.TopActivity);
         }
 
-        /// <summary>An assignment given while the app was away shows on the dashboard once it is back in front.</summary>
-        [Fact]
-        public void ReturningToTheForegroundSyncsAndRefreshesTheDashboard()
+        /// <summary>
+        /// An assignment given while the app was away shows on the dashboard once it is back in front; the sync asks
+        /// only for what changed since its last run, so one last changed before that is not fetched again.
+        /// </summary>
+        [Theory]
+        [InlineData(0, true)]
+        [InlineData(-1440, false)]
+        public void ReturningToTheForegroundSyncsWhatChangedAndRefreshesTheDashboard(int changedMinutesAgo, bool shown)
         {
             device.Home();
+            string synced = Synced(null);
             device.Run("background");
-            var state = device.Session.Server.State;
-            lock (state.Sync)
-            {
-                Given(state);
-            }
+            Given(DateTimeOffset.UtcNow.AddMinutes(changedMinutesAgo), 8099);
             try
             {
-                string screen = device.Run("foreground");
-                Assert.Contains("TextView title \"Hand Hygiene Basics\"", screen);
-                Assert.Contains("TextView title \"In Progress(2)\"", screen);
-                Assert.NotNull(Realm.GetInstance().All<Assignment>().ToList().SingleOrDefault(a => a.AssignmentNumber == 8099));
+                device.Run("foreground");
+                Synced(synced);
+                string screen = device.Run("wait 300");
+                Assert.Equal(shown, screen.Contains("TextView title \"Hand Hygiene Basics\""));
+                Assert.Equal(shown, Stored().Contains(8099));
             }
             finally
             {
-                lock (state.Sync)
-                {
-                    state.Assignments.Remove(state.Assignments.First(a => (int)a["id"] == 8099));
-                }
-                // The other tests see ravi's dashboard as it was.
-                device.Session.OnMain(() =>
-                {
-                    var realm = Realm.GetInstance();
-                    realm.Write(() => realm.All<Assignment>().ToList().Where(a => a.AssignmentNumber == 8099).ToList().ForEach(a => realm.Remove(a)));
-                });
+                Forget(8099);
+            }
+        }
+
+        /// <summary>The assignments come 200 to a page: the sync reads the pages the first one announces.</summary>
+        [Fact]
+        public void TheSyncReadsEveryPage()
+        {
+            device.Home();
+            string synced = Synced(null);
+            var ids = Enumerable.Range(9000, 210).ToArray();
+            Given(ids);
+            try
+            {
+                device.Run("background");
+                device.Run("foreground");
+                Synced(synced);
+                Assert.Empty(ids.Except(Stored()));
+            }
+            finally
+            {
+                Forget(ids);
             }
         }
 
@@ -94,11 +111,7 @@ namespace lorvora.Droid.Tests.Jobs
         public void ACancelledSyncStoresNothing()
         {
             device.Home();
-            var state = device.Session.Server.State;
-            lock (state.Sync)
-            {
-                Given(state);
-            }
+            Given(8099);
             try
             {
                 device.Session.OnMain(() =>
@@ -107,14 +120,11 @@ namespace lorvora.Droid.Tests.Jobs
                     sync.Execute();
                     sync.CancelSync();
                 }, 1500);
-                Assert.Null(Realm.GetInstance().All<Assignment>().ToList().SingleOrDefault(a => a.AssignmentNumber == 8099));
+                Assert.DoesNotContain(8099, Stored());
             }
             finally
             {
-                lock (state.Sync)
-                {
-                    state.Assignments.Remove(state.Assignments.First(a => (int)a["id"] == 8099));
-                }
+                Forget(8099);
             }
         }
 
@@ -134,17 +144,70 @@ namespace lorvora.Droid.Tests.Jobs
             Assert.StartsWith("== notification \"Reminder\" \"Your course is due tomorrow\"", screen);
         }
 
-        /// <summary>A new assignment for ravi on the server, as an administrator gives one.</summary>
-        static void Given(LmsServer.ServerState state)
+        /// <summary>New assignments of Hand Hygiene Basics for ravi on the server, as an administrator gives them.</summary>
+        void Given(params int[] ids)
         {
-            var given = state.Assignments.OfType<JsonObject>().First(a => (string)a["userId"] == "1003").DeepClone().AsObject();
-            given["id"] = 8099;
-            given["productId"] = 502;
-            given["productName"] = "Hand Hygiene Basics";
-            given["productStatus"] = "NOT_STARTED";
-            given["readPercentage"] = "0";
-            given["updatedTime"] = DateTimeOffset.UtcNow.ToString("o");
-            state.Assignments.Add(given);
+            Given(DateTimeOffset.UtcNow, ids);
+        }
+
+        void Given(DateTimeOffset changed, params int[] ids)
+        {
+            var state = device.Session.Server.State;
+            lock (state.Sync)
+            {
+                var first = state.Assignments.OfType<JsonObject>().First(a => (string)a["userId"] == "1003");
+                foreach (int id in ids)
+                {
+                    var given = first.DeepClone().AsObject();
+                    given["id"] = id;
+                    given["productId"] = 502;
+                    given["productName"] = "Hand Hygiene Basics";
+                    given["productStatus"] = "NOT_STARTED";
+                    given["readPercentage"] = "0";
+                    given["updatedTime"] = changed.ToString("o");
+                    state.Assignments.Add(given);
+                }
+            }
+        }
+
+        /// <summary>Takes the assignments off the server and the device, so the other tests see ravi's dashboard as it was.</summary>
+        void Forget(params int[] ids)
+        {
+            var state = device.Session.Server.State;
+            lock (state.Sync)
+            {
+                state.Assignments.OfType<JsonObject>().Where(a => ids.Contains((int)a["id"])).ToList().ForEach(a => state.Assignments.Remove(a));
+            }
+            device.Session.OnMain(() =>
+            {
+                var realm = Realm.GetInstance();
+                realm.Write(() => realm.All<Assignment>().ToList().Where(a => ids.Contains(a.AssignmentNumber)).ToList().ForEach(a => realm.Remove(a)));
+            });
+        }
+
+        /// <summary>
+        /// Waits for the assignments' sync to have finished its last page at a time other than the one given (null:
+        /// at any time), then a second, so that the next sync's time differs; gives the time.
+        /// </summary>
+        static string Synced(string before)
+        {
+            string time = null;
+            for (int tries = 0; tries < 100; tries++)
+            {
+                time = DBService.GetDB().FetchSyncTime(ResponseType.USER_ASSIGNMENTS);
+                if (time != null && time != before && Sync.USER_ASSIGNMENTS_SYNC_STATUS != SyncStatus.IN_PROGRESS)
+                {
+                    break;
+                }
+                System.Threading.Thread.Sleep(100);
+            }
+            System.Threading.Thread.Sleep(1000);
+            return time;
+        }
+
+        static int[] Stored()
+        {
+            return Realm.GetInstance().All<Assignment>().ToList().Select(a => a.AssignmentNumber).ToArray();
         }
 
         static bool Registered(LmsServer.ServerState state)

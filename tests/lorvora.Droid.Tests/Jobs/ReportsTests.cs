@@ -92,6 +92,9 @@ namespace lorvora.Droid.Tests.Jobs
             screen = device.Run("click students_btn");
             Assert.Contains("TextView studentRowLayout1 \"1001 Asha Rao\"", screen);
             Assert.Equal(2, Regex.Matches(screen, "TextView textViewCount \"1 Assignment\"").Count);
+            // A learner's row opens on the status of each of the courses.
+            screen = device.Run("click studentlayoutheader");
+            Assert.Contains("Button studentinfoButton \"Completed\"", screen);
 
             screen = device.Run("back");
             Assert.Contains("TextView reportHeading \"Analytics\"", screen);
