@@ -135,6 +135,47 @@ namespace lorvora.Droid.Tests.Jobs
             device.Run("click chk_personal_account");
         }
 
+        /// <summary>The number registered for the encrypted user id shows; the code sent for it confirms the number on
+        /// the server, and the screen ends with the Ok result and "msg" true for the screen that started it.</summary>
+        [Fact]
+        public void ConfirmingTheMobileNumberEndsWithOkForTheCaller()
+        {
+            device.Home();
+            var caller = device.Open<ResultCaller>();
+            var intent = new Android.Content.Intent(caller, typeof(MobileNumberVerificationActivity)).PutExtra("encrypteduserid", LmsServer.ServerState.EncodedUserId("1003"));
+            device.Session.OnMain(() => Host.StartActivity(caller, intent, 7));
+            string confirm = device.Session.Screen();
+            Assert.Contains("TextView mobile_number \"919811111111\"", confirm);
+
+            device.Run("click continue_button");
+            string code = Server.LastOtp("1003");
+            for (int i = 1; i <= 6; i++)
+            {
+                device.Run("text OtpValue" + i + " " + code[i - 1]);
+            }
+            device.Run("click continue_button");
+
+            Assert.Same(caller, Host.TopActivity);
+            Assert.Equal((7, Android.App.Result.Ok, "true"), caller.Received);
+            lock (Server.Sync)
+            {
+                Assert.True((bool)Server.User("1003")["phoneVerified"]);
+                Server.User("1003")["phoneVerified"] = false;
+            }
+            device.Run("back");
+        }
+
+        /// <summary>A screen that keeps the result it is given.</summary>
+        public class ResultCaller : Android.App.Activity
+        {
+            public (int, Android.App.Result, string) Received { get; private set; }
+
+            protected override void OnActivityResult(int requestCode, Android.App.Result resultCode, Android.Content.Intent data)
+            {
+                Received = (requestCode, resultCode, data?.GetStringExtra("msg"));
+            }
+        }
+
         /// <summary>Once neither the token nor the refresh token is accepted, the next backend call (the sync on coming
         /// back to the foreground) opens the forced sign-in screen, which leads to Login, and the user signs in again.</summary>
         [Fact]
