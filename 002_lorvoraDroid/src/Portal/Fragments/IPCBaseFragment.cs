@@ -521,6 +521,7 @@ namespace lorvora.Droid.Portal.Fragments
                 syncFilter.AddAction("com.dorvanor.ipchealth.institution_products_sync_broadcast");
                 syncFilter.AddAction("com.dorvanor.ipchealth.category_sync_broadcast");
                 syncFilter.AddAction("com.dorvanor.ipchealth.favourite");
+                syncFilter.AddAction("com.dorvanor.ipchealth.b2c_library_products");
                 LocalBroadcastManager.GetInstance(Context).RegisterReceiver(_syncStatusReceiver, syncFilter);
 
                 //Registering progress broadcast
