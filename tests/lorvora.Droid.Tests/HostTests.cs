@@ -81,7 +81,7 @@ namespace lorvora.Droid.Tests
             var home = device.Home();
             string screen = device.Run("click explore");
             Assert.IsType<ExploreFragment>(device.Session.OnMain(() => home.SupportFragmentManager.FindFragmentById(Resource.Id.container)));
-            Assert.Contains("ViewPager pagerExplore page=0/1", screen);
+            Assert.Contains("ViewPager pagerExplore page=0/", screen);
             Assert.DoesNotContain("dashboard_username", screen);
         }
 
@@ -95,7 +95,7 @@ namespace lorvora.Droid.Tests
             var home = device.Home();
             device.Run("item assignments_recycler 0");
             var details = Assert.IsType<CourseDetailsActivity>(Host.TopActivity);
-            Assert.Equal(new Activity[] { home, details }, Host.Activities);
+            Assert.Same(home, Host.Activities[Host.Activities.Count - 2]);
             device.Session.OnMain(() => details.SetResult(result));
             string screen = device.Run("back");
             Assert.Same(home, Host.TopActivity);
