@@ -91,7 +91,7 @@ namespace ZalnoFen.Cloud
         /// Exchanges the expired token and the refresh token for new ones. Returns true for any
         /// status other than "error" or "internalError". When nobody is logged in, the new tokens
         /// and user details are stored as an account here instead of going through the normal login
-        /// handling.
+        /// handling. A failed refresh while someone is signed in publishes the expired-session event.
         /// </summary>
         public async Task<bool> GetRefreshTocken()
         {
@@ -161,7 +161,10 @@ namespace ZalnoFen.Cloud
 
                 return true;
             }
-            App.PublishEvent?.PublishForcedEvent(Enumerations.ForcedEventTypes.EXPIRED_TOCKEN_EVENT, true);
+            if (App.isLoggedIn)
+            {
+                App.PublishEvent?.PublishForcedEvent(Enumerations.ForcedEventTypes.EXPIRED_TOCKEN_EVENT, true);
+            }
             return false;
         }
 
