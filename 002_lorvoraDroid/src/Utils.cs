@@ -111,13 +111,13 @@ namespace lorvora.Droid
         {
             switch (enrollmentAssignmentTab)
             {
-                case EnrollmentAssignmentTabs.Dashboard:
+                case EnrollmentAssignmentTabs.Open:
                     return _context.GetString(Resource.String.tab_dashboard);
 
-                case EnrollmentAssignmentTabs.Overview:
+                case EnrollmentAssignmentTabs.Enrolled:
                     return _context.GetString(Resource.String.tab_overview);
 
-                case EnrollmentAssignmentTabs.Details:
+                case EnrollmentAssignmentTabs.Waitlisted:
                     return _context.GetString(Resource.String.tab_details);
 
                 default:

@@ -57,6 +57,8 @@ namespace ZalnoFen
             App.Personal_TenantId = (string)tenants.SelectToken(AccountType.Personal + ".tenantId") ?? App.Personal_TenantId;
             App.Personal_SecretKey = (string)tenants.SelectToken(AccountType.Personal + ".secret") ?? App.Personal_SecretKey;
             App.IPCHealthSupportingTenants = (string)tenants["supportingTenants"] ?? App.IPCHealthSupportingTenants;
+            App.APPDomain = (string)tenants.Root.SelectToken("domains.app") ?? App.APPDomain;
+            App.B2CCourseDomain = (string)tenants.Root.SelectToken("domains.b2cCourse") ?? App.B2CCourseDomain;
         }
 
         public void SetVersionCode(int versionCode)

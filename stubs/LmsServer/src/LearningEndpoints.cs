@@ -172,7 +172,7 @@ namespace LmsServer
                 string key = caller.UserId + ":" + id;
                 int status;
                 state.EnrolmentStatus.TryGetValue(key, out status);
-                if (action == "JOIN")
+                if (action == "ENROLL")
                 {
                     if (status == 1 || status == 2)
                     {
@@ -198,7 +198,7 @@ namespace LmsServer
                         });
                     }
                 }
-                else if (action == "LEAVE")
+                else if (action == "UNROLL")
                 {
                     if (status != 1 && status != 2)
                     {
@@ -440,7 +440,7 @@ namespace LmsServer
             state.EnrolmentStatus.TryGetValue(caller.UserId + ":" + Wire.I(session, "id"), out status);
             view["enrollmentId"] = Wire.I(session, "id");
             view["status"] = status;
-            view["availableSeats"] = Math.Max(0, Wire.I(session, "seats") - Wire.I(session, "enrolledUserCount"));
+            view["availableSeats"] = Wire.I(session, "seats");
             view["sessionStartAt"] = Wire.S(session, "startAt");
             view["sessionEndAt"] = Wire.S(session, "endAt");
             view["name"] = Wire.S(session, "sessionName");

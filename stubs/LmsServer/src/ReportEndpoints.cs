@@ -180,6 +180,7 @@ namespace LmsServer
             JsonObject cmi;
             state.ScoData.TryGetValue(Wire.I(a, "id"), out cmi);
             var attempts = new JsonArray();
+            bool program = Wire.S(a, "productType") == "trainingProgram";
             for (int attempt = 1; attempt <= Wire.I(a, "lastAttempt", 1); attempt++)
             {
                 bool last = attempt == Wire.I(a, "lastAttempt", 1);
@@ -187,7 +188,7 @@ namespace LmsServer
                 {
                     ["attempt"] = attempt, ["status"] = last ? Wire.S(a, "lastAttemptStatus") ?? Wire.S(a, "productStatus") : "FAILED",
                     ["totalScore"] = "100", ["actualScore"] = last ? Wire.S(a, "score") : null, ["attemptStartDate"] = Wire.S(a, "actualStartAt"),
-                    ["attemptEndDate"] = last ? Wire.S(a, "actualEndAt") : null, ["attemptLimit"] = Wire.I(a, "attemptLimit", 1), ["isExpired"] = Wire.B(Views.Assignment(a), "isExpired"),
+                    ["attemptEndDate"] = last ? Wire.S(a, "actualEndAt") : null, ["attemptLimit"] = Wire.I(a, "attemptLimit", 1), ["isExpired"] = Wire.B(Views.Assignment(a), "isExpired"), ["PassScore"] = Wire.S(a, "minScore"),
                     ["cmiData"] = last && cmi != null ? new JsonArray(cmi.DeepClone()) : new JsonArray()
                 });
             }
@@ -198,6 +199,7 @@ namespace LmsServer
                 ["attempts"] = attempts, ["certificateId"] = Wire.I(a, "certificateId"), ["isExpired"] = Wire.B(Views.Assignment(a), "isExpired"),
                 ["passScore"] = Wire.S(a, "minScore"), ["bestScore"] = Wire.S(a, "score"), ["type"] = Wire.S(a, "type"), ["productType"] = Wire.S(a, "productType"),
                 ["trainingPlanId"] = Wire.I(a, "trainingPlanId"), ["trainingPlanName"] = Wire.S(a, "trainingPlanName"), ["sessionName"] = Wire.S(a, "sessionName"),
+                ["trainingProgramId"] = program ? Wire.I(a, "productId") : Wire.I(a, "trainingProgramId"), ["trainingProgramName"] = program ? Wire.S(a, "productName") : Wire.S(a, "trainingProgramName"),
                 ["actualCredit"] = Wire.I(a, "actualCredit"), ["maxCredit"] = Wire.I(a, "maxCredit")
             };
         }

@@ -13,6 +13,13 @@ namespace LmsServer
     /// </summary>
     public static class Views
     {
+        /// <summary>The numbers the app's ProductType gives the product kinds the catalogue holds.</summary>
+        private static readonly Dictionary<string, int> ProductTypeIds = new Dictionary<string, int>
+        {
+            ["ebook"] = 1, ["course"] = 2, ["video"] = 5, ["audio"] = 6, ["external"] = 9, ["webinar"] = 12,
+            ["physicalClassroom"] = 13, ["virtualClassroom"] = 14, ["trainingProgram"] = 15, ["survey"] = 16, ["classroom"] = 17
+        };
+
         public static JsonObject Product(ServerState state, Caller caller, JsonNode product)
         {
             var view = product.DeepClone().AsObject();
@@ -56,6 +63,9 @@ namespace LmsServer
                 state.Favourites.TryGetValue(caller.UserId, out favourites);
             }
             view["isFavourite"] = favourites != null && favourites.Contains(id);
+            int typeId;
+            ProductTypeIds.TryGetValue(Wire.S(product, "productType") ?? "", out typeId);
+            view["productTypeId"] = typeId;
             return view;
         }
 

@@ -9,13 +9,13 @@ namespace Android.Content
         public const string ActionView = "android.intent.action.VIEW";
         public const string ActionSend = "android.intent.action.SEND";
         public const string ActionMain = "android.intent.action.MAIN";
-        internal const string ActionChooser = "android.intent.action.CHOOSER";
+        public const string ActionChooser = "android.intent.action.CHOOSER";
         public const string CategoryHome = "android.intent.category.HOME";
         public const string ExtraStream = "android.intent.extra.STREAM";
         public const string ExtraSubject = "android.intent.extra.SUBJECT";
         public const string ExtraText = "android.intent.extra.TEXT";
         public const string ExtraTitle = "android.intent.extra.TITLE";
-        internal const string ExtraIntent = "android.intent.extra.INTENT";
+        public const string ExtraIntent = "android.intent.extra.INTENT";
 
         readonly Bundle extras = new Bundle();
 

@@ -27,6 +27,9 @@ namespace Android.StandIn
 
         public static Dictionary<string, Dictionary<string, object>> Preferences { get; } = new Dictionary<string, Dictionary<string, object>>();
 
+        /// <summary>Intents started for other apps (share, view, a chooser), oldest first: no activity of the app takes them.</summary>
+        public static List<Intent> OutsideIntents { get; } = new List<Intent>();
+
         static string packageName;
         static System.Xml.Linq.XElement manifest;
 
@@ -101,6 +104,7 @@ namespace Android.StandIn
         {
             if (intent.Target == null)
             {
+                OutsideIntents.Add(intent);
                 return null;
             }
             var below = TopActivity;

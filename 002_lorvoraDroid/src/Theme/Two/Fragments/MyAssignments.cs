@@ -119,6 +119,14 @@ namespace lorvora.Droid.Theme.Two.Fragments
                 base.OnShelfItemClicked(obj, viewType, view);
                 return;
             }
+            if (viewType == Interface.ItemViewType.TP_CLICK && DBService.GetDB().GetTrainingPlan(assignment.TrainingPlanId) is TrainingPlan plan)
+            {
+                // The plan screen reads its assignment (and so the session) from the bundle.
+                Bundle planBundle = new Bundle();
+                planBundle.PutInt("assignmentId", assignment.AssignmentNumber);
+                base.OnShelfItemClicked(plan, viewType, planBundle);
+                return;
+            }
             Product product = DBService.GetDB().GetProduct(assignment.ProductId);
             if (product == null)
             {

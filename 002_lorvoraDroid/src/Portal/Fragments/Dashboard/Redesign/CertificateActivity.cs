@@ -36,7 +36,15 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign
         {
             base.OnCreate(savedInstanceState);
             // PDFNet must be initialised before the layout with PDFViewCtrl is inflated.
-            PDFNet.Initialize(this, Resource.Raw.my_trn_key, "YOUR_PDFTRON_LICENSE_KEY");
+            try
+            {
+                PDFNet.Initialize(this, Resource.Raw.my_trn_key, "YOUR_PDFTRON_LICENSE_KEY");
+            }
+            catch (pdftron.Common.PDFNetException e)
+            {
+                ShowPDFError(e.Message);
+                return;
+            }
             SetContentView(Resource.Layout.activity_certificate);
             SetupToolbar();
             _pdfFilePath = Intent.GetStringExtra("Certificate");
