@@ -255,7 +255,12 @@ namespace Device
                     Host.SetBackground(words[0] == "background");
                     return null;
                 case "network":
-                    return words.Length == 2 && (words[1] == "on" || words[1] == "off") ? Do(() => Host.SetNetworkConnected(words[1] == "on")) : "usage: network off|on";
+                    return words.Length == 2 && (words[1] == "on" || words[1] == "off") ? Do(() =>
+                    {
+                        // The LMS stand-in is reachable only while the device has a network.
+                        Server.State.Unreachable = words[1] == "off";
+                        Host.SetNetworkConnected(words[1] == "on");
+                    }) : "usage: network off|on";
                 case "bandwidth":
                     return words.Length == 3 && long.TryParse(words[1], out long bytes) && long.TryParse(words[2], out long ms)
                         ? Do(() => Com.Facebook.Network.Connectionclass.ConnectionClassManager.Instance.AddBandwidth(bytes, ms))

@@ -25,6 +25,16 @@ namespace LmsServer
             var app = builder.Build();
             var state = new ServerState(dataDirectory ?? Path.Combine(AppContext.BaseDirectory, "data"));
 
+            app.Use(async (context, next) =>
+            {
+                if (state.Unreachable)
+                {
+                    context.Abort();
+                    return;
+                }
+                await next();
+            });
+
             // Unknown routes answer in the envelope too.
             app.Use(async (context, next) =>
             {

@@ -56,6 +56,9 @@ namespace LmsServer
 
         public Tokens Tokens { get; } = new Tokens();
 
+        /// <summary>While set, the server drops every connection, as a device without a network reaches nothing.</summary>
+        public bool Unreachable { get; set; }
+
         public JsonArray Tenants { get; }
         public JsonArray Users { get; }
         public JsonArray Institutions { get; }

@@ -15,8 +15,8 @@ namespace lorvora.Droid.Theme.Two.Fragments
 {
     /// <summary>
     /// Downloads tab: the downloaded products and those in the download queue. The card's
-    /// download button pauses a running download and restarts a paused one; removing a download
-    /// asks first. The list is read again whenever a download changes.
+    /// download button pauses a running download and starts a paused one afresh, as the details
+    /// screen does; removing a download asks first. The list is read again whenever a download changes.
     /// </summary>
     public class Downloads : IPCBaseFragment
     {
@@ -83,10 +83,6 @@ namespace lorvora.Droid.Theme.Two.Fragments
                 if (product.DownloadStatus == CommonUtils.DOWNLOAD_STATUS_DOWNLOADING || product.DownloadStatus == CommonUtils.DOWNLOAD_STATUS_QUEUED)
                 {
                     viewType = ItemViewType.DOWNLOAD_PAUSE_CLICKED;
-                }
-                else if (product.DownloadStatus == CommonUtils.DOWNLOAD_STATUS_PAUSED)
-                {
-                    viewType = ItemViewType.DOWNLOAD_RESTART_CLICKED;
                 }
             }
             else if (viewType == ItemViewType.DOWNLOAD_CANCEL_CLICKED)

@@ -94,22 +94,36 @@ namespace Java.Util.Concurrent
 
             public bool IsCancelled { get; private set; }
 
+            /// <summary>The worker thread while the task runs, which a cancel may interrupt.</summary>
+            Thread running;
+
             public bool Cancel(bool mayInterruptIfRunning)
             {
-                if (IsDone)
+                lock (this)
                 {
-                    return false;
+                    if (IsDone)
+                    {
+                        return false;
+                    }
+                    IsCancelled = true;
+                    IsDone = true;
+                    if (mayInterruptIfRunning)
+                    {
+                        running?.Interrupt();
+                    }
+                    return true;
                 }
-                IsCancelled = true;
-                IsDone = true;
-                return true;
             }
 
             public void Execute()
             {
-                if (IsCancelled)
+                lock (this)
                 {
-                    return;
+                    if (IsCancelled)
+                    {
+                        return;
+                    }
+                    running = Thread.CurrentThread;
                 }
                 try
                 {
@@ -120,7 +134,19 @@ namespace Java.Util.Concurrent
                 }
                 finally
                 {
-                    IsDone = true;
+                    lock (this)
+                    {
+                        running = null;
+                        IsDone = true;
+                    }
+                    try
+                    {
+                        // An interrupt that came as the task ended is not carried over to the worker's next wait.
+                        Thread.Sleep(0);
+                    }
+                    catch (ThreadInterruptedException)
+                    {
+                    }
                 }
             }
         }
