@@ -13,6 +13,8 @@ namespace Device
     /// <summary>The windows of the top activity and those above it, each view a line indented by its depth.</summary>
     public static class Screen
     {
+        static int outsideShown;
+
         /// <summary>The shown windows from the bottom up: the top activity's and those opened after it.</summary>
         public static List<ScreenWindow> Shown()
         {
@@ -96,6 +98,16 @@ namespace Device
                     Print(text, content.GetChildAt(i), 1);
                 }
             }
+            // An intent for another app (a share, a link, the store) shows once, as that app opening.
+            foreach (var sent in Host.OutsideIntents.Skip(outsideShown))
+            {
+                var intent = sent.Action == "android.intent.action.CHOOSER" && sent.Extras?.Get("android.intent.extra.INTENT") is Android.Content.Intent chosen ? chosen : sent;
+                text.Append("== outside");
+                Append(text, intent.Action, intent.Data == null ? null : "data=" + intent.Data, intent.Package == null ? null : "package=" + intent.Package,
+                    intent.GetStringExtra(Android.Content.Intent.ExtraText) is string shared ? "text=\"" + shared.Replace("\n", "\\n") + "\"" : null);
+                text.AppendLine();
+            }
+            outsideShown = Host.OutsideIntents.Count;
             Host.Windows.RemoveAll(w => w.Kind == "toast");
             return text.ToString();
         }
