@@ -238,7 +238,8 @@ namespace lorvora.Droid.Tests.Jobs
         }
 
         /// <summary>Job 11: a card's training plan opens the plan with its assignments and progress and its info tab;
-        /// a course of a program opens the program with its mandatory and optional courses and their status.</summary>
+        /// a course of a program opens the program with its mandatory and optional courses, their status and
+        /// prerequisites.</summary>
         [Fact]
         public void TheTrainingPlanAndItsProgram()
         {
@@ -258,6 +259,8 @@ namespace lorvora.Droid.Tests.Jobs
             Assert.Contains("RecyclerView rv_training_program_collection items=3", program);
             Assert.Contains("TextView descriptiveCourseTitle \"Leadership at Work\"", program);
             Assert.Contains("TextView mandatory_label \" No\"", program);
+            // Code Pink Essentials, first in the program and not yet done, is the prerequisite of the courses after it.
+            Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(program, "TextView prerequisite_label \"Code Pink Essentials\"").Count);
             Assert.Contains("TextView txtMandatoryStatus \"0/2 courses Enrollment completed\"", program);
             device.SignOut();
         }
