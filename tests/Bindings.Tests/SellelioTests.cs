@@ -23,6 +23,7 @@ namespace Bindings.Tests
             SellelioUser sellelioUser = Sellelio.GetInstance(context).User;
             sellelioUser.SetFirstName("Asha");
             Sellelio.ShowConversations(context);
+            MainQueue.RunUntilIdle();
 
             var javaSide = com.sellelio.consumer.sdk.Sellelio.GetInstance(context);
             Assert.Equal("app-id", javaSide.Config.AppId);
