@@ -86,6 +86,12 @@ namespace lorvora.Droid.Tests.Jobs
                     Server.Links.Remove("2001");
                 }
                 SignOut();
+                // The linked account stays signed in after the logout; it is signed out too, so the next sign-in is a first one.
+                device.Session.OnMain(() => ZalnoFen.offline.DBService.GetDB().GetLoggedInAccounts().ForEach(account =>
+                {
+                    ZalnoFen.offline.DBService.GetDB().SetActiveAccount(account);
+                    ZalnoFen.offline.DBService.GetDB().AddAccount(null);
+                }));
             }
         }
 
