@@ -104,11 +104,13 @@ namespace lorvora.Droid.Tests.Jobs
         }
 
         /// <summary>Job 13: the Theme Two dashboard of a Northwind learner: rank and credit cards, the status tabs with
-        /// their counts, a status tab's cards, the library tab; a new assignment on the stand-in shows after a sync.</summary>
+        /// their counts, a course tab's cards, the library tab; a new assignment and an enrolment on the stand-in show
+        /// after a sync, the enrolment under the enrollments tab that then appears.</summary>
         [Fact]
         public void DashboardShowsTheAssignmentTabsLibraryAndCardsAndFollowsASync()
         {
             JsonObject added = null;
+            JsonObject enrolled = null;
             try
             {
                 string home = SignIn();
@@ -127,14 +129,24 @@ namespace lorvora.Droid.Tests.Jobs
                 Assert.Contains("TextView v2_tvTitle \"Medication Safety Handbook\"", library);
 
                 added = AddAssignment(507, DateTime.UtcNow.AddDays(-1), DateTime.UtcNow.AddDays(60));
-                device.Run("click tab_assignments");
+                enrolled = AddAssignment(509, DateTime.UtcNow.AddDays(-1), DateTime.UtcNow.AddDays(30));
+                lock (Server.Sync)
+                {
+                    enrolled["type"] = "ENROLLMENT_ASSIGNMENT";
+                }
+                Assert.DoesNotContain("LinearLayout tab_enrollments", device.Run("click tab_assignments"));
                 Assert.Contains("TextView title \"In Progress(5)\"", Sync());
+
+                string enrolments = device.Run("click tab_enrollments");
+                Assert.Contains("RecyclerView assignments_recycler items=1", enrolments);
+                Assert.Contains("TextView title \"BLS Workshop\"", enrolments);
             }
             finally
             {
                 if (added != null)
                 {
                     Remove(added);
+                    Remove(enrolled);
                 }
                 SignOut();
             }
