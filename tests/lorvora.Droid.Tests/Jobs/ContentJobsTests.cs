@@ -193,7 +193,7 @@ namespace lorvora.Droid.Tests.Jobs
             });
         }
 
-        /// <summary>Job 22: an e-book card opens the PDF viewer, whose PDFNet licence check refuses.</summary>
+        /// <summary>Job 22: an e-book card opens the PDF viewer, whose PDFNet licence check refuses: its error dialog shows.</summary>
         [Fact]
         public void AnEbookOpensThePdfViewerWhoseLicenceIsRefused()
         {
@@ -202,8 +202,9 @@ namespace lorvora.Droid.Tests.Jobs
                 SignIn();
                 device.Run("click explore");
                 string screen = device.Session.Run("click cardview_second");
-                Assert.Contains("PDFNetException: PDFNet.Initialize: the license key is not valid", screen);
                 Assert.Contains("== activity PdfViewerActivity", screen);
+                Assert.Contains("Unable to open the PDF file.", screen);
+                Assert.DoesNotContain("PDFNetException", screen);
             });
         }
 

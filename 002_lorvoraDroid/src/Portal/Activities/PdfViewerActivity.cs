@@ -72,7 +72,15 @@ namespace lorvora.Droid.Portal.Activities
             base.OnCreate(savedInstanceState);
 
             // PDFNet must be initialised before the layout that contains PDFViewCtrl is inflated.
-            pdftron.PDFNet.Initialize(this,Resource.Raw.pdftron,"YOUR_PDFTRON_LICENSE_KEY");
+            try
+            {
+                pdftron.PDFNet.Initialize(this,Resource.Raw.pdftron,"YOUR_PDFTRON_LICENSE_KEY");
+            }
+            catch (pdftron.Common.PDFNetException)
+            {
+                ShowPDFError(Resources.GetString(Resource.String.unable_to_open_PDFfile));
+                return;
+            }
             SetContentView(Resource.Layout.activity_pdfviewer);
 
             AndroidX.AppCompat.Widget.Toolbar toolbar = FindViewById<AndroidX.AppCompat.Widget.Toolbar>(Resource.Id.toolbar);
