@@ -68,7 +68,11 @@ namespace lorvora.Droid.Tests.Jobs
         public void ReturningToTheForegroundSyncsWhatChangedAndRefreshesTheDashboard(int changedMinutesAgo, bool shown)
         {
             device.Home();
-            string synced = Synced(null);
+            // A sign-in starts several syncs at once; one more round lets any that began before the first time was
+            // stored finish, so none of them asks for everything after the assignment is given.
+            device.Run("background");
+            device.Run("foreground");
+            string synced = Synced(Synced(null));
             device.Run("background");
             Given(DateTimeOffset.UtcNow.AddMinutes(changedMinutesAgo), 8099);
             try
