@@ -248,5 +248,36 @@ namespace lorvora.Droid.Tests.Jobs
             Assert.Contains("TextView tvMessage \"No internet\"", device.Run("network off"));
             Assert.Contains("TextView tvMessage \"Back online\"", device.Run("network on"));
         }
+
+        /// <summary>A course launch measures the bandwidth; the check image cannot be fetched here, and with no class change
+        /// reported (a fast sample just before keeps the class) the fifth failed try shows the slow-network banner.</summary>
+        [Fact]
+        public void AFailedBandwidthMeasurementShowsTheSlowNetworkBanner()
+        {
+            JsonObject kept;
+            lock (Server.Sync)
+            {
+                kept = Server.Assignments.First(a => (int)a["id"] == 8001).DeepClone().AsObject();
+            }
+            try
+            {
+                SignOut();
+                device.Run("text edtUserName asha");
+                device.Run("text edtPassword Asha@123");
+                device.Run("click btnLogin");
+                device.Run("item tenantListView 0");
+                device.Run("item assignments_recycler 0");
+                device.Run("bandwidth 100000000 1000");
+                Assert.Contains("TextView tvMessage \"You seems to be having a slow network connection.\"", device.Run("click StatusButton"));
+            }
+            finally
+            {
+                lock (Server.Sync)
+                {
+                    Server.Assignments[Server.Assignments.ToList().FindIndex(a => (int)a["id"] == 8001)] = kept;
+                    Server.ScoData.Remove(8001);
+                }
+            }
+        }
     }
 }
