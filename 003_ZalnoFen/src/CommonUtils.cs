@@ -264,7 +264,8 @@ namespace ZalnoFen
 
         /// <summary>
         /// Looks the user's tenants up again and stores the current tenant's details (institution,
-        /// platform, contact) on its account. Runs on its own thread; failures are only logged.
+        /// platform, contact) on its account when they are the signed-in user's (a further account
+        /// being linked has the same name elsewhere). Runs on its own thread; failures are only logged.
         /// </summary>
         public void FetchLinkedUserAccountDetails(string userName, string requestType)
         {
@@ -277,7 +278,7 @@ namespace ZalnoFen
                 }
                 var settings = new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore, MissingMemberHandling = MissingMemberHandling.Ignore };
                 List<Tenant> tenants = JsonConvert.DeserializeObject<List<Tenant>>(JObject.Parse(response.data)["tenants"].ToString(), settings);
-                foreach (Tenant tenant in tenants.Where(item => item.TenantId == App.TenantID))
+                foreach (Tenant tenant in tenants.Where(item => item.TenantId == App.TenantID && item.UserId == App.UserId))
                 {
                     DBService.GetDB().UpdateAccountTenant(tenant);
                 }

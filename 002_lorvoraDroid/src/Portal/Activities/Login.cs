@@ -5,6 +5,7 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using AndroidX.AppCompat.App;
+using Newtonsoft.Json;
 using ZalnoFen;
 using ZalnoFen.Commands;
 using ZalnoFen.Enumerations;
@@ -38,7 +39,8 @@ namespace lorvora.Droid.Portal.Activities
             _loginButton = FindViewById<Button>(Resource.Id.btnLogin);
             _errorMessage = FindViewById<TextView>(Resource.Id.login_error);
             _personalAccount = FindViewById<CheckBox>(Resource.Id.chk_personal_account);
-            _loginButton.Click += (sender, e) => DoLogin(_personalAccount.Checked ? App.Personal_TenantId : null);
+            // The accounts screen names the tenant to sign in to (and link).
+            _loginButton.Click += (sender, e) => DoLogin(_personalAccount.Checked ? App.Personal_TenantId : Intent.GetStringExtra("tenantId"));
             FindViewById<TextView>(Resource.Id.txt_forgot_password).Click += (sender, e) =>
             {
                 Intent intent = new Intent(this, typeof(ForgotPasswordActivity));
@@ -77,7 +79,16 @@ namespace lorvora.Droid.Portal.Activities
         private void LinkAccount(string primaryUserId, string linkUserId, Tocken tocken)
         {
             LinkUserCommand command = new LinkUserCommand(new LinkUserToken(tocken.JwtTocken)) { primaryUserId = primaryUserId, linkUserId = linkUserId };
-            command.callbackListener = (status, data) => RunOnUiThread(() => OnLoginResult(status, data));
+            command.callbackListener = (status, data) => RunOnUiThread(() =>
+            {
+                if (status == APIResponseStatus.SUCCESS)
+                {
+                    // The linked account keeps its token on the device beside the signed-in one, which stays active.
+                    DBService.GetDB().UpdateAccount(JsonConvert.DeserializeObject<UserInfo>(CommonUtils.GetInstance().GetUserInfo(tocken.JwtTocken)).Iss, tocken, (int)AccountLinkStatus.Linked);
+                    DBService.GetDB().SetActiveAccount(DBService.GetDB().GetAccount(App.TenantID));
+                }
+                OnLoginResult(status, data);
+            });
             new LinkingViewModel().Execute(command);
         }
 

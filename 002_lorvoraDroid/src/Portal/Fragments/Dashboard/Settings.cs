@@ -16,7 +16,7 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard
 {
     /// <summary>
     /// The "More" tab: the profile card (or a log in row when nobody is signed in), the reports and
-    /// notifications screens, the support chat and the app version. Reports and notifications
+    /// notifications screens, the support chat, the linked accounts and the app version. Reports and notifications
     /// open in the shelf's container under their own back stack tag.
     /// </summary>
     public class Settings : Fragment, IProfileItemClick
@@ -25,6 +25,7 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard
         private const int ROW_REPORTS = 1;
         private const int ROW_NOTIFICATIONS = 2;
         private const int ROW_CHAT = 3;
+        private const int ROW_ACCOUNTS = 4;
 
         private RecyclerView _recyclerView;
 
@@ -52,6 +53,7 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard
                 Resources.GetString(Resource.String.settings_reports),
                 Resources.GetString(Resource.String.settings_notifications),
                 Resources.GetString(Resource.String.settings_chat),
+                Resources.GetString(Resource.String.settings_accounts),
                 Resources.GetString(Resource.String.settings_version) + " " + CommonUtils.GetInstance().AppVersionCode
             };
             _recyclerView.SetAdapter(new MySettingsAdapter(options, Activity, this));
@@ -80,6 +82,9 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard
                     break;
                 case ROW_CHAT:
                     Utils.ShowChat(Activity);
+                    break;
+                case ROW_ACCOUNTS:
+                    OpenInShelf(new AccountsFragment(), "Accounts");
                     break;
             }
         }
