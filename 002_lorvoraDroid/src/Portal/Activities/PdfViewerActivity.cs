@@ -193,6 +193,7 @@ namespace lorvora.Droid.Portal.Activities
 
             {
                 mPdfViewCtrl.OpenPDFUri(uri, password);
+                Reader.ReaderApplication.SetInstance(new Controllers.PdfReaderViewController(mPdfViewCtrl));
                 // Progress is committed right after opening, so it records the current page at
                 // that moment.
                 CommonUtils.GetInstance().commitStatus(_productId, launcherData, mPdfViewCtrl.CurrentPage);
@@ -364,6 +365,7 @@ namespace lorvora.Droid.Portal.Activities
                 // Opening is asynchronous, so the page committed next may be read before the
                 // document has loaded.
                 mPdfViewCtrl.OpenUrlAsync(readerContentList.contentUrl.Offline, null, CommonUtils.getEncryptionPassword(readerContentList), null);
+                Reader.ReaderApplication.SetInstance(new Controllers.PdfReaderViewController(mPdfViewCtrl));
                 CommonUtils.GetInstance().commitStatus(_productId, launcherData, mPdfViewCtrl.CurrentPage);
 
                 

@@ -123,6 +123,41 @@ namespace ixratra.PDF {
 			}
 		}
 
+		public virtual unsafe int PageCount {
+			[Register ("getPageCount", "()I", "")]
+			get {
+				const string __id = "getPageCount.()I";
+				return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
+			}
+		}
+
+		[Register ("setCurrentPage", "(I)Z", "")]
+		public virtual unsafe bool SetCurrentPage (int p0)
+		{
+			const string __id = "setCurrentPage.(I)Z";
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue (p0);
+			return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
+		}
+
+		[Register ("getPageText", "(I)Ljava/lang/String;", "")]
+		public virtual unsafe string GetPageText (int p0)
+		{
+			const string __id = "getPageText.(I)Ljava/lang/String;";
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue (p0);
+			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+			return JNIEnv.GetString (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+		}
+
+		[Register ("getBookmarks", "()Ljava/util/ArrayList;", "")]
+		public virtual unsafe global::System.Collections.Generic.IList<global::ixratra.PDF.Bookmark> GetBookmarks ()
+		{
+			const string __id = "getBookmarks.()Ljava/util/ArrayList;";
+			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
+			return global::Android.Runtime.JavaList<global::ixratra.PDF.Bookmark>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+		}
+
 		[Register ("openPDFUri", "(Landroid/net/Uri;Ljava/lang/String;)V", "")]
 		public virtual unsafe void OpenPDFUri (global::Android.Net.Uri p0, string p1)
 		{
@@ -238,6 +273,15 @@ namespace ixratra.PDF {
 			public static global::ixratra.PDF.PDFViewCtrl.PageViewModes FitWidth {
 				get {
 					const string __id = "FIT_WIDTH.Lcom/pdftron/pdf/PDFViewCtrl$PageViewMode;";
+					var __v = _members.StaticFields.GetObjectValue (__id);
+					return global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl.PageViewModes> (__v.Handle, JniHandleOwnership.TransferLocalRef);
+				}
+			}
+
+			[Register ("FIT_HEIGHT")]
+			public static global::ixratra.PDF.PDFViewCtrl.PageViewModes FitHeight {
+				get {
+					const string __id = "FIT_HEIGHT.Lcom/pdftron/pdf/PDFViewCtrl$PageViewMode;";
 					var __v = _members.StaticFields.GetObjectValue (__id);
 					return global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl.PageViewModes> (__v.Handle, JniHandleOwnership.TransferLocalRef);
 				}

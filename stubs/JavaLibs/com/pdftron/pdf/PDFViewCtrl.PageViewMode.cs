@@ -10,6 +10,8 @@ namespace com.pdftron.pdf
         {
             public static readonly PageViewMode FIT_WIDTH = new PageViewMode("FIT_WIDTH");
 
+            public static readonly PageViewMode FIT_HEIGHT = new PageViewMode("FIT_HEIGHT");
+
             readonly string name;
 
             PageViewMode(string name)
