@@ -34,15 +34,42 @@ namespace LmsServer
                 return Results.File(File.ReadAllBytes(file), type);
             });
 
-            app.MapGet("/files/{productId:int}/course.zip", (int productId) =>
+            app.MapGet("/files/{productId:int}/course.zip", async (int productId, HttpContext context) =>
             {
+                byte[] package;
                 lock (state.Sync)
                 {
                     var product = state.Product(productId);
-                    return product == null || !Packaged(product)
-                        ? Wire.Error(404, "NOT_FOUND", "No package for product " + productId + ".")
-                        : Results.File(state.CoursePackage(), "application/zip", "course.zip");
+                    if (product == null || !Packaged(product))
+                    {
+                        return Wire.Error(404, "NOT_FOUND", "No package for product " + productId + ".");
+                    }
+                    package = state.CoursePackage();
                 }
+                if (!state.HoldPackages)
+                {
+                    return Results.File(package, "application/zip", "course.zip");
+                }
+                context.Response.ContentType = "application/zip";
+                context.Response.ContentLength = package.Length;
+                // The first half goes in two quarters, a moment apart, so that the client reads a share of it before the hold.
+                int quarter = package.Length / 4;
+                for (int part = 0; part < 2; part++)
+                {
+                    await context.Response.Body.WriteAsync(package, part * quarter, quarter);
+                    await context.Response.Body.FlushAsync();
+                    await System.Threading.Tasks.Task.Delay(100);
+                }
+                while (state.HoldPackages && !context.RequestAborted.IsCancellationRequested)
+                {
+                    await System.Threading.Tasks.Task.Delay(50);
+                }
+                if (context.RequestAborted.IsCancellationRequested)
+                {
+                    return Results.Empty;
+                }
+                await context.Response.Body.WriteAsync(package, 2 * quarter, package.Length - 2 * quarter);
+                return Results.Empty;
             });
 
             app.MapGet("/files/{productId:int}/book.pdf", (int productId) =>

@@ -59,6 +59,10 @@ namespace LmsServer
         /// <summary>While set, the server drops every connection, as a device without a network reaches nothing.</summary>
         public bool Unreachable { get; set; }
 
+        /// <summary>While set (by a test), a course package is sent in part and held there until it is cleared or the
+        /// client leaves: a download that stays running.</summary>
+        public bool HoldPackages { get; set; }
+
         public JsonArray Tenants { get; }
         public JsonArray Users { get; }
         public JsonArray Institutions { get; }

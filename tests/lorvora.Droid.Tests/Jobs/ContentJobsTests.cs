@@ -8,6 +8,7 @@ using lorvora.Droid.Portal.Activities;
 using Xunit;
 using ZalnoFen;
 using ZalnoFen.Commands;
+using ZalnoFen.offline;
 using ZalnoFen.ViewModel;
 
 namespace lorvora.Droid.Tests.Jobs
@@ -245,6 +246,38 @@ namespace lorvora.Droid.Tests.Jobs
                 Assert.Contains("message=\"Do you want to delete this download?\"", device.Run("click cancelLayout"));
                 Assert.Contains("TextView downloads_empty_text \"No course in download.\"", device.Run("button positive"));
                 Assert.False(Directory.Exists(package));
+            });
+        }
+
+        /// <summary>Job 24 on a running download (the stand-in holds the package half sent): the details screen shows
+        /// its progress; Pause stops it and offers the download again, which starts it afresh; a lost network pauses
+        /// it and its return resumes it (ConnectivityChangeReceiver); Cancel stops it, and nothing is unpacked when
+        /// the package comes.</summary>
+        [Fact]
+        public void ARunningDownloadIsPausedResumedOnReconnectAndCancelled()
+        {
+            Keeping(new[] { 8007 }, () =>
+            {
+                try
+                {
+                    SignIn();
+                    device.Run("item assignments_recycler 3");
+                    Server.HoldPackages = true;
+                    Assert.Matches("TextView textProgress \"(4\\d|50)%\"", device.Run("click downloadStartLayout"));
+                    Assert.Contains("LinearLayout downloadStartLayout", device.Run("click btn_download_pause"));
+                    Assert.Contains("LinearLayout downloadPauseResumeLayout", device.Run("click downloadStartLayout"));
+                    Assert.Contains("LinearLayout downloadStartLayout", device.Run("network off"));
+                    Assert.Contains("LinearLayout downloadPauseResumeLayout", device.Run("network on"));
+                    Assert.Contains("LinearLayout downloadStartLayout", device.Run("click btn_download_cancel"));
+                    Server.HoldPackages = false;
+                    device.Run("wait 500");
+                    Assert.False(Directory.Exists(Utils.StoragePath(Host.Application) + "511/"));
+                }
+                finally
+                {
+                    Server.HoldPackages = false;
+                    device.Session.OnMain(() => CommonUtils.GetInstance().DeleteContent(Utils.StoragePath(Host.Application), DBService.GetDB().GetProduct(511)));
+                }
             });
         }
     }

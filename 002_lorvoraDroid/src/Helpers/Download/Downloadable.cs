@@ -8,13 +8,15 @@ using ZalnoFen.Cloud.Model;
 using ZalnoFen.Enumerations;
 using ZalnoFen.Helper;
 using ZalnoFen.Model;
+using ZalnoFen.offline;
 
 namespace lorvora.Droid.Helpers.Download
 {
     /// <summary>
     /// One product download, run on the download service's thread pool: asks the backend for the
     /// product's offline address, downloads and unpacks it into app storage (FileDownloader) and
-    /// tells the callbacks how it ended. An interrupt (a pause or cancel of the task) stops it.
+    /// tells the callbacks how far it got and how it ended. An interrupt (a pause or cancel of the
+    /// task) stops it.
     /// </summary>
     public class Downloadable : Java.Lang.Object, IRunnable
     {
@@ -34,6 +36,7 @@ namespace lorvora.Droid.Helpers.Download
             var finished = new ManualResetEventSlim(false);
             int result = (int)DownloadCode.ERROR;
             var downloader = new FileDownloader();
+            long totalSize = 0;
             // FileDownloader ends with 100 on success, or a negative code: -1 failed, -2 the
             // exams could not be read, -4 cancelled (the DownloadCode values of the same meaning).
             downloader.progressListener = (productId, value) =>
@@ -42,6 +45,12 @@ namespace lorvora.Droid.Helpers.Download
                 {
                     result = value;
                     finished.Set();
+                }
+                else if (value > 0)
+                {
+                    // A share of the product's size, kept on its queue row, where the screens read the progress.
+                    DBService.GetDB().UpdateDownloadItemDownloadedSize(value * totalSize / 100, _productId);
+                    _callbacks.DownloadInProgress(_productId);
                 }
             };
             try
@@ -58,6 +67,9 @@ namespace lorvora.Droid.Helpers.Download
                     _callbacks.DownloadCancelled(_productId, DownloadCode.URL_ERROR);
                     return;
                 }
+                // Knowing its size makes the item resume on its own again after a pause.
+                totalSize = DBService.GetDB().GetProduct(_productId).DownloadSize;
+                DBService.GetDB().UpdateDownloadItemTotalSize((int)totalSize, _productId);
                 _callbacks.DownloadInProgress(_productId);
                 downloader.Download(path, Utils.StoragePath(_context), _productId);
                 finished.Wait();

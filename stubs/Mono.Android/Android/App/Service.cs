@@ -34,18 +34,32 @@ namespace Android.App
         {
         }
 
+        /// <summary>The id of the notification that StartForeground posted, while it shows.</summary>
+        int? foregroundId;
+
         public void StartForeground(int id, Notification notification)
         {
+            foregroundId = id;
             NotificationManager.Instance.Notify(id, notification);
         }
 
         public void StopForeground(bool removeNotification)
         {
+            if (removeNotification && foregroundId.HasValue)
+            {
+                NotificationManager.Instance.Cancel(foregroundId.Value);
+                foregroundId = null;
+            }
         }
 
+        /// <summary>A stopped service takes its foreground notification with it.</summary>
         public void StopSelf()
         {
-            MainQueue.Post(() => Host.StopService(this));
+            MainQueue.Post(() =>
+            {
+                StopForeground(true);
+                Host.StopService(this);
+            });
         }
     }
 }

@@ -69,7 +69,14 @@ namespace Java.Util.Concurrent
                 {
                     while (queue.Count == 0 && !IsShutdown)
                     {
-                        Monitor.Wait(queue);
+                        try
+                        {
+                            Monitor.Wait(queue);
+                        }
+                        catch (ThreadInterruptedException)
+                        {
+                            // ShutdownNow interrupts an idle worker too; it then finds the executor shut down.
+                        }
                     }
                     if (queue.Count == 0)
                     {
