@@ -51,9 +51,9 @@ namespace lorvora.Droid.Tests.Jobs
         }
 
         /// <summary>Opens a product as IPCBaseFragment.OpenReader does; the screen keeps the app's errors.</summary>
-        string Open(int productId)
+        string Open(int productId, System.Type launcher = null)
         {
-            device.Session.OnMain(() => Host.StartActivity(Host.TopActivity, new Intent(Host.TopActivity, typeof(IntermediateLauncherActivity)).PutExtra(FragmentArgumentKeys.PRODUCT_ID, productId)));
+            device.Session.OnMain(() => Host.StartActivity(Host.TopActivity, new Intent(Host.TopActivity, launcher ?? typeof(IntermediateLauncherActivity)).PutExtra(FragmentArgumentKeys.PRODUCT_ID, productId)));
             return device.Session.Run("wait 500");
         }
 
@@ -97,6 +97,20 @@ namespace lorvora.Droid.Tests.Jobs
                 Assert.Contains("== activity NativeReaderAcitivity", screen);
                 Assert.Contains("/content/501/html/welcome.html", screen);
                 Assert.Contains("TextView next_btn_text \"Start\"", screen);
+            });
+        }
+
+        /// <summary>Job 20: ContentProcessor, the older launcher that no screen starts, opens a course in the native
+        /// reader from the reader data of the stand-in.</summary>
+        [Fact]
+        public void TheContentProcessorOpensACourseInTheNativeReader()
+        {
+            Keeping(new[] { 8001 }, () =>
+            {
+                SignIn();
+                string screen = Open(501, typeof(lorvora.Droid.Activities.ContentProcessor));
+                Assert.Contains("== activity NativeReaderAcitivity", screen);
+                Assert.Contains("/content/501/html/welcome.html", screen);
             });
         }
 
