@@ -25,8 +25,9 @@ namespace Java.Net
                 {
                     response = Client.GetAsync(url, HttpCompletionOption.ResponseHeadersRead).GetAwaiter().GetResult();
                 }
-                catch (HttpRequestException e)
+                catch (System.Exception e) when (e is HttpRequestException || e is System.Threading.Tasks.TaskCanceledException)
                 {
+                    // A failed or timed-out request is an IOException in Java (SocketTimeoutException is one).
                     throw new Java.IO.IOException(e.Message);
                 }
             }
