@@ -1,15 +1,12 @@
 using System.IO;
 using System.Linq;
 using System.Text.Json.Nodes;
-using System.Threading;
 using Android.Content;
 using Android.StandIn;
 using lorvora.Droid.Portal.Activities;
 using Xunit;
 using ZalnoFen;
-using ZalnoFen.Commands;
 using ZalnoFen.offline;
-using ZalnoFen.ViewModel;
 
 namespace lorvora.Droid.Tests.Jobs
 {
@@ -30,18 +27,7 @@ namespace lorvora.Droid.Tests.Jobs
         /// <summary>Signed in afresh as asha in Northwind; the home screen on top.</summary>
         string SignIn()
         {
-            if (App.isLoggedIn)
-            {
-                using (var done = new ManualResetEventSlim())
-                {
-                    device.Session.OnMain(() => new LogOutViewModel().Execute(new NavigationCommand { callbackListener = (status, data) => done.Set() }));
-                    Assert.True(done.Wait(10000));
-                }
-            }
-            if (!(Host.TopActivity is Login))
-            {
-                device.Open<Login>();
-            }
+            device.SignOut();
             device.Run("text edtUserName asha");
             device.Run("text edtPassword Asha@123");
             device.Run("click btnLogin");

@@ -1,14 +1,11 @@
 using System;
 using System.Linq;
 using System.Text.Json.Nodes;
-using System.Threading;
 using Android.StandIn;
 using lorvora.Droid.Portal.Activities;
 using Xunit;
 using ZalnoFen;
-using ZalnoFen.Commands;
 using ZalnoFen.offline;
-using ZalnoFen.ViewModel;
 
 namespace lorvora.Droid.Tests.Jobs
 {
@@ -26,27 +23,10 @@ namespace lorvora.Droid.Tests.Jobs
 
         LmsServer.ServerState Server => device.Session.Server.State;
 
-        /// <summary>Signs out through the core as the settings screen does, and leaves the login screen on top.</summary>
-        void SignOut()
-        {
-            if (App.isLoggedIn)
-            {
-                using (var done = new ManualResetEventSlim())
-                {
-                    device.Session.OnMain(() => new LogOutViewModel().Execute(new NavigationCommand { callbackListener = (status, data) => done.Set() }));
-                    Assert.True(done.Wait(10000));
-                }
-            }
-            if (!(Host.TopActivity is Login))
-            {
-                device.Open<Login>();
-            }
-        }
-
         /// <summary>Signed in afresh as asha in Northwind, or meera with the personal account; the home screen on top.</summary>
         string SignIn(string user = "asha")
         {
-            SignOut();
+            device.SignOut();
             if (user == "meera")
             {
                 device.Run("click chk_personal_account");
@@ -148,7 +128,7 @@ namespace lorvora.Droid.Tests.Jobs
                     Remove(added);
                     Remove(enrolled);
                 }
-                SignOut();
+                device.SignOut();
             }
         }
 
@@ -191,7 +171,7 @@ namespace lorvora.Droid.Tests.Jobs
                 {
                     Remove(dueSoon);
                 }
-                SignOut();
+                device.SignOut();
             }
         }
 
@@ -213,7 +193,7 @@ namespace lorvora.Droid.Tests.Jobs
             }
             finally
             {
-                SignOut();
+                device.SignOut();
             }
         }
 
@@ -240,7 +220,7 @@ namespace lorvora.Droid.Tests.Jobs
             }
             finally
             {
-                SignOut();
+                device.SignOut();
             }
         }
 
@@ -259,7 +239,7 @@ namespace lorvora.Droid.Tests.Jobs
             }
             finally
             {
-                SignOut();
+                device.SignOut();
             }
         }
 
@@ -305,7 +285,7 @@ namespace lorvora.Droid.Tests.Jobs
                     assignments[index] = original;
                     Server.SurveyAnswers.Clear();
                 }
-                SignOut();
+                device.SignOut();
             }
         }
 
@@ -334,7 +314,7 @@ namespace lorvora.Droid.Tests.Jobs
             finally
             {
                 Remove(added);
-                SignOut();
+                device.SignOut();
             }
         }
 
@@ -343,7 +323,7 @@ namespace lorvora.Droid.Tests.Jobs
         [Fact]
         public void AGuestOpensTheInterestFormAndThePageAnswersThroughTheBridge()
         {
-            SignOut();
+            device.SignOut();
             device.Open<BookshelfActivity>();
             Assert.Contains("TextView title_view \"No notifications\"", device.Run("click dashboard"));
             string form = device.Run("click coursesFahint");
@@ -357,7 +337,7 @@ namespace lorvora.Droid.Tests.Jobs
             System.Threading.Tasks.Task.Run(() => bridge.GetInfo("2")).Wait();
             Assert.DoesNotContain("InterstedFormActivity", device.Run("wait"));
             Assert.IsType<BookshelfActivity>(Host.TopActivity);
-            SignOut();
+            device.SignOut();
         }
     }
 }

@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Text.RegularExpressions;
-using System.Threading;
 using Android.Content;
 using Android.StandIn;
 using lorvora.Droid.Portal.Activities;
@@ -8,8 +7,6 @@ using lorvora.Droid.Theme.One.Activity;
 using lorvora.Droid.Theme.One.Fragments;
 using Xunit;
 using ZalnoFen;
-using ZalnoFen.Commands;
-using ZalnoFen.ViewModel;
 
 namespace lorvora.Droid.Tests.Jobs
 {
@@ -27,26 +24,10 @@ namespace lorvora.Droid.Tests.Jobs
             this.device = device;
         }
 
-        void SignOut()
-        {
-            if (App.isLoggedIn)
-            {
-                using (var done = new ManualResetEventSlim())
-                {
-                    device.Session.OnMain(() => new LogOutViewModel().Execute(new NavigationCommand { callbackListener = (status, data) => done.Set() }));
-                    Assert.True(done.Wait(10000));
-                }
-            }
-            if (!(Host.TopActivity is Login))
-            {
-                device.Open<Login>();
-            }
-        }
-
         /// <summary>Signed in afresh as asha (Northwind) or meera (personal account), the home screen on top, the sync done.</summary>
         string SignIn(string user)
         {
-            SignOut();
+            device.SignOut();
             if (user == "meera")
             {
                 device.Run("click chk_personal_account");
@@ -88,7 +69,7 @@ namespace lorvora.Droid.Tests.Jobs
             string search = device.Run("click imgSearchIcon");
             Assert.IsType<SearchActivity>(Host.TopActivity);
             Assert.Contains("EditText search_src_text \"\" hint=\"Search\"", search);
-            SignOut();
+            device.SignOut();
         }
 
         /// <summary>Nobody signed in: a link whose address holds "/dashboard" opens the Dashboard tab, any other the
@@ -98,14 +79,14 @@ namespace lorvora.Droid.Tests.Jobs
         [InlineData("https://lorvora.test/app/courses", "explore \"Explore\" [x]", false)]
         public void ADeepLinkChoosesTheTab(string link, string chosen, bool downloads)
         {
-            SignOut();
+            device.SignOut();
             device.Session.OnMain(() => Host.StartActivity(Host.TopActivity, new Intent(Host.TopActivity, typeof(BookshelfActivity)).SetData(Android.Net.Uri.Parse(link))));
             string screen = device.Session.Screen();
             Assert.Contains("BottomNavigationItemView " + chosen, screen);
             Assert.Equal(downloads, screen.Contains("BottomNavigationItemView downloads"));
             Assert.Contains("Button btnLogin", screen);
             device.Run("back");
-            SignOut();
+            device.SignOut();
         }
 
         /// <summary>The exclude-list document asks for the announcement: it shows once in the session, and the
@@ -128,7 +109,7 @@ namespace lorvora.Droid.Tests.Jobs
             finally
             {
                 device.Run("firestore excludelist/android " + DefaultExcludeList);
-                SignOut();
+                device.SignOut();
             }
         }
 
@@ -173,7 +154,7 @@ namespace lorvora.Droid.Tests.Jobs
             device.Run("click cardview_first");
             Assert.IsType<lorvora.Droid.native_reader.NativeReaderAcitivity>(Host.TopActivity);
             device.Run("back");
-            SignOut();
+            device.SignOut();
         }
 
         [Fact]
@@ -200,7 +181,7 @@ namespace lorvora.Droid.Tests.Jobs
             Assert.Equal(new[] { 2, 2 }, Items(sub, "row"));
             Assert.Contains("TextView title \"Meal Planning Guide\"", sub);
             device.Run("back");
-            SignOut();
+            device.SignOut();
         }
 
         /// <summary>Search finds the synced products by name; a word that matches nothing hides the results and shows
@@ -225,7 +206,7 @@ namespace lorvora.Droid.Tests.Jobs
                 Assert.DoesNotContain("TextView Result", screen);
             }
             device.Run("back");
-            SignOut();
+            device.SignOut();
         }
 
         /// <summary>Offline, explore and search still show the products the sync stored and the banners stored when
@@ -249,7 +230,7 @@ namespace lorvora.Droid.Tests.Jobs
             finally
             {
                 device.Run("network on");
-                SignOut();
+                device.SignOut();
             }
         }
     }

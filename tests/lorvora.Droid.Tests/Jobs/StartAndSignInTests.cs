@@ -1,12 +1,9 @@
 using System.Linq;
 using System.Text.Json.Nodes;
-using System.Threading;
 using Android.StandIn;
 using lorvora.Droid.Portal.Activities;
 using Xunit;
 using ZalnoFen;
-using ZalnoFen.Commands;
-using ZalnoFen.ViewModel;
 
 namespace lorvora.Droid.Tests.Jobs
 {
@@ -23,27 +20,10 @@ namespace lorvora.Droid.Tests.Jobs
 
         LmsServer.ServerState Server => device.Session.Server.State;
 
-        /// <summary>Signs out through the core as the settings screen does, and leaves the login screen on top.</summary>
-        void SignOut()
-        {
-            if (App.isLoggedIn)
-            {
-                using (var done = new ManualResetEventSlim())
-                {
-                    device.Session.OnMain(() => new LogOutViewModel().Execute(new NavigationCommand { callbackListener = (status, data) => done.Set() }));
-                    Assert.True(done.Wait(10000));
-                }
-            }
-            if (!(Host.TopActivity is Login))
-            {
-                device.Open<Login>();
-            }
-        }
-
         [Fact]
         public void SignInWithSeveralTenantsOpensHomeForTheChosenTenant()
         {
-            SignOut();
+            device.SignOut();
             device.Run("text edtUserName asha");
             device.Run("text edtPassword Asha@123");
             string choice = device.Run("click btnLogin");
@@ -57,7 +37,7 @@ namespace lorvora.Droid.Tests.Jobs
             Assert.DoesNotContain("== dialog", home);
             Assert.Equal("t-riverside", App.TenantID);
             Assert.Contains("login 2001 in t-riverside", Server.LogLines);
-            SignOut();
+            device.SignOut();
         }
 
         /// <summary>A further account signed in while one is signed in is linked to it (the login's link hand-off);
@@ -85,7 +65,7 @@ namespace lorvora.Droid.Tests.Jobs
                     Server.Links.Remove("1003");
                     Server.Links.Remove("2001");
                 }
-                SignOut();
+                device.SignOut();
                 // The linked account stays signed in after the logout; it is signed out too, so the next sign-in is a first one.
                 device.Session.OnMain(() => ZalnoFen.offline.DBService.GetDB().GetLoggedInAccounts().ForEach(account =>
                 {
@@ -109,7 +89,7 @@ namespace lorvora.Droid.Tests.Jobs
         [Fact]
         public void ForgotPasswordResetsThePasswordWithTheSentCode()
         {
-            SignOut();
+            device.SignOut();
             device.Run("click chk_personal_account");
             device.Run("click txt_forgot_password");
             device.Run("text edt_mobileNumber 9822222222");
@@ -261,7 +241,7 @@ namespace lorvora.Droid.Tests.Jobs
             }
             try
             {
-                SignOut();
+                device.SignOut();
                 device.Run("text edtUserName asha");
                 device.Run("text edtPassword Asha@123");
                 device.Run("click btnLogin");
