@@ -63,6 +63,28 @@ namespace lorvora.Droid.Tests
             }
         }
 
+        /// <summary>
+        /// Signed in afresh as asha in Northwind, or meera with the personal account; home on top, and the screen after
+        /// the device command that lets it settle.
+        /// </summary>
+        public string SignIn(string user = "asha", string settle = "wait")
+        {
+            SignOut();
+            if (user == "meera")
+            {
+                Run("click chk_personal_account");
+            }
+            Run("text edtUserName " + user);
+            Run("text edtPassword " + char.ToUpper(user[0]) + user.Substring(1) + "@123");
+            Run("click btnLogin");
+            if (user == "asha")
+            {
+                Run("item tenantListView 0");
+            }
+            Assert.IsType<BookshelfActivity>(Host.TopActivity);
+            return Run(settle);
+        }
+
         /// <summary>Signed in as ravi (signing in only when he is not) with the home screen on top and its Home tab chosen.</summary>
         public BookshelfActivity Home()
         {

@@ -24,18 +24,6 @@ namespace lorvora.Droid.Tests.Jobs
 
         LmsServer.ServerState Server => device.Session.Server.State;
 
-        /// <summary>Signed in afresh as asha in Northwind; the home screen on top.</summary>
-        string SignIn()
-        {
-            device.SignOut();
-            device.Run("text edtUserName asha");
-            device.Run("text edtPassword Asha@123");
-            device.Run("click btnLogin");
-            device.Run("item tenantListView 0");
-            Assert.IsType<BookshelfActivity>(Host.TopActivity);
-            return device.Run("wait 500");
-        }
-
         /// <summary>Opens a product as IPCBaseFragment.OpenReader does; the screen keeps the app's errors.</summary>
         string Open(int productId, System.Type launcher = null)
         {
@@ -77,7 +65,7 @@ namespace lorvora.Droid.Tests.Jobs
         {
             Keeping(new[] { 8001 }, () =>
             {
-                SignIn();
+                device.SignIn(settle: "wait 500");
                 Assert.Contains("TextView CourseName \"Code Pink Essentials\"", device.Run("item assignments_recycler 0"));
                 string screen = device.Run("click StatusButton");
                 Assert.Contains("== activity NativeReaderAcitivity", screen);
@@ -93,7 +81,7 @@ namespace lorvora.Droid.Tests.Jobs
         {
             Keeping(new[] { 8001 }, () =>
             {
-                SignIn();
+                device.SignIn(settle: "wait 500");
                 string screen = Open(501, typeof(lorvora.Droid.Activities.ContentProcessor));
                 Assert.Contains("== activity NativeReaderAcitivity", screen);
                 Assert.Contains("/content/501/html/welcome.html", screen);
@@ -110,7 +98,7 @@ namespace lorvora.Droid.Tests.Jobs
         {
             Keeping(new[] { 8007 }, () =>
             {
-                SignIn();
+                device.SignIn(settle: "wait 500");
                 string screen = Open(productId);
                 Assert.Contains(activity, screen);
                 Assert.Contains(shown, screen);
@@ -123,7 +111,7 @@ namespace lorvora.Droid.Tests.Jobs
         {
             Keeping(new int[0], () =>
             {
-                SignIn();
+                device.SignIn(settle: "wait 500");
                 device.Run("network off");
                 Assert.Contains("message=\"Chat with us\"", Open(503));
                 device.Run("network on");
@@ -140,7 +128,7 @@ namespace lorvora.Droid.Tests.Jobs
         {
             Keeping(new[] { 8003 }, () =>
             {
-                SignIn();
+                device.SignIn(settle: "wait 500");
                 int submitted = Submitted();
                 Assert.Contains("/content/505/html/welcome.html", Open(505));
                 device.Run("click next_section");
@@ -178,7 +166,7 @@ namespace lorvora.Droid.Tests.Jobs
         {
             Keeping(new[] { 8003 }, () =>
             {
-                SignIn();
+                device.SignIn(settle: "wait 500");
                 Open(505);
                 int commits = Server.Commits.Count;
                 device.Run("network off");
@@ -200,7 +188,7 @@ namespace lorvora.Droid.Tests.Jobs
         {
             Keeping(new int[0], () =>
             {
-                SignIn();
+                device.SignIn(settle: "wait 500");
                 device.Run("click explore");
                 string screen = device.Session.Run("click cardview_second");
                 Assert.Contains("== activity PdfViewerActivity", screen);
@@ -215,7 +203,7 @@ namespace lorvora.Droid.Tests.Jobs
         {
             Keeping(new[] { 8007 }, () =>
             {
-                SignIn();
+                device.SignIn(settle: "wait 500");
                 device.Run("item assignments_recycler 3");
                 string screen = device.Run("click StatusButton");
                 Assert.Contains("== activity ScormActivity", screen);
@@ -230,7 +218,7 @@ namespace lorvora.Droid.Tests.Jobs
         {
             Keeping(new[] { 8007 }, () =>
             {
-                SignIn();
+                device.SignIn(settle: "wait 500");
                 device.Run("item assignments_recycler 3");
                 device.Run("click StatusButton");
                 device.Run("click close_button");
@@ -260,7 +248,7 @@ namespace lorvora.Droid.Tests.Jobs
             {
                 try
                 {
-                    SignIn();
+                    device.SignIn(settle: "wait 500");
                     device.Run("item assignments_recycler 3");
                     Server.HoldPackages = true;
                     Assert.Matches("TextView textProgress \"(4\\d|50)%\"", device.Run("click downloadStartLayout"));

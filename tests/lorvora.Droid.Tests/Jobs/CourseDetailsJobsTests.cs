@@ -23,25 +23,6 @@ namespace lorvora.Droid.Tests.Jobs
 
         LmsServer.ServerState Server => device.Session.Server.State;
 
-        /// <summary>Signed in afresh as asha in Northwind (or meera with the personal account); home on top.</summary>
-        string SignIn(string user = "asha")
-        {
-            device.SignOut();
-            if (user == "meera")
-            {
-                device.Run("click chk_personal_account");
-            }
-            device.Run("text edtUserName " + user);
-            device.Run("text edtPassword " + char.ToUpper(user[0]) + user.Substring(1) + "@123");
-            device.Run("click btnLogin");
-            if (user == "asha")
-            {
-                device.Run("item tenantListView 0");
-            }
-            Assert.IsType<BookshelfActivity>(Host.TopActivity);
-            return device.Run("wait");
-        }
-
         /// <summary>Runs the work, then puts the stand-in's sessions, asha's places in them and her assignments back
         /// as they were, so that later tests see the seeded data.</summary>
         void KeepingTheSessions(System.Action work)
@@ -91,7 +72,7 @@ namespace lorvora.Droid.Tests.Jobs
         [Fact]
         public void ACardOpensTheCourseDetailsWithItsTabsAndShare()
         {
-            SignIn();
+            device.SignIn();
             string details = device.Run("item assignments_recycler 1");
             Assert.IsType<CourseDetailsActivity>(Host.TopActivity);
             Assert.Contains("TextView CourseName \"Hand Hygiene Basics\"", details);
@@ -112,7 +93,7 @@ namespace lorvora.Droid.Tests.Jobs
         [Fact]
         public void TheInstructorsPopupOpensTheChosenInstructorsFeedback()
         {
-            SignIn();
+            device.SignIn();
             string activities = device.Run("item assignments_recycler 1");
             Assert.Contains("TextView tv_details_title \"Course feedback 1\"", activities);
             string popup = device.Run("item listView_Timeline 0");
@@ -132,7 +113,7 @@ namespace lorvora.Droid.Tests.Jobs
         [Fact]
         public void TheFavouriteToggleChangesTheStandInAndTheIcon()
         {
-            SignIn("meera");
+            device.SignIn("meera");
             device.Run("item library_recycler 0");
             Assert.IsType<CourseDetailsActivity>(Host.TopActivity);
             try
@@ -164,7 +145,7 @@ namespace lorvora.Droid.Tests.Jobs
         {
             KeepingTheSessions(() =>
             {
-                SignIn();
+                device.SignIn();
                 string trainings = device.Run("click trainingEnrollmentsButton");
                 Assert.IsType<TrainingEnrollmentsActivity>(Host.TopActivity);
                 Assert.Contains("RecyclerView list_recycler items=3", trainings);
@@ -200,7 +181,7 @@ namespace lorvora.Droid.Tests.Jobs
         {
             KeepingTheSessions(() =>
             {
-                SignIn();
+                device.SignIn();
                 device.Run("click trainingEnrollmentsButton");
                 string details = device.Run("item list_recycler " + position);
                 Assert.Contains("Button StatusButton \"" + button + "\"", details);
@@ -216,7 +197,7 @@ namespace lorvora.Droid.Tests.Jobs
         [Fact]
         public void ResultsShowTheAttemptsAndTheCertificateEndsInTheLicenceError()
         {
-            SignIn();
+            device.SignIn();
             device.Run("item assignments_recycler 1");
             string results = device.Run("item tabs 2");
             Assert.Contains("TextView attempt \"Attempt 1\"", results);
@@ -243,7 +224,7 @@ namespace lorvora.Droid.Tests.Jobs
         [Fact]
         public void TheTrainingPlanAndItsProgram()
         {
-            SignIn();
+            device.SignIn();
             string plan = device.Run("click training_plan");
             Assert.IsType<TrainingPlanDetailsActivity>(Host.TopActivity);
             Assert.Contains("TextView txtTitleToolbar \"Onboarding 2026\"", plan);

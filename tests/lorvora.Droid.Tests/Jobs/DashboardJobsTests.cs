@@ -23,25 +23,6 @@ namespace lorvora.Droid.Tests.Jobs
 
         LmsServer.ServerState Server => device.Session.Server.State;
 
-        /// <summary>Signed in afresh as asha in Northwind, or meera with the personal account; the home screen on top.</summary>
-        string SignIn(string user = "asha")
-        {
-            device.SignOut();
-            if (user == "meera")
-            {
-                device.Run("click chk_personal_account");
-            }
-            device.Run("text edtUserName " + user);
-            device.Run("text edtPassword " + char.ToUpper(user[0]) + user.Substring(1) + "@123");
-            device.Run("click btnLogin");
-            if (user == "asha")
-            {
-                device.Run("item tenantListView 0");
-            }
-            Assert.IsType<BookshelfActivity>(Host.TopActivity);
-            return device.Run("wait");
-        }
-
         /// <summary>Adds an assignment for asha to the stand-in, shaped like her first one, for the next sync to bring.</summary>
         JsonObject AddAssignment(int productId, DateTime startAt, DateTime endAt)
         {
@@ -93,7 +74,7 @@ namespace lorvora.Droid.Tests.Jobs
             JsonObject enrolled = null;
             try
             {
-                string home = SignIn();
+                string home = device.SignIn();
                 Assert.Contains("TextView dashboard_rank \"Rank : 2nd\"", home);
                 Assert.Contains("TextView dashboard_scores \"Credits : 3 / 8\"", home);
                 Assert.Contains("TextView title \"In Progress(4)\"", home);
@@ -140,7 +121,7 @@ namespace lorvora.Droid.Tests.Jobs
             JsonObject dueSoon = null;
             try
             {
-                SignIn();
+                device.SignIn();
                 dueSoon = AddAssignment(507, DateTime.UtcNow.AddDays(-1), DateTime.UtcNow.AddDays(5));
                 Sync();
                 var home = (BookshelfActivity)Host.TopActivity;
@@ -182,7 +163,7 @@ namespace lorvora.Droid.Tests.Jobs
         {
             try
             {
-                string home = SignIn("meera");
+                string home = device.SignIn("meera");
                 Assert.Contains("TextView tab_library_text \"My favourites\"", home);
                 Assert.Contains("RecyclerView library_recycler items=2", home);
                 Assert.Contains("TextView v2_tvTitle \"Healthy Eating 101\"", home);
@@ -204,7 +185,7 @@ namespace lorvora.Droid.Tests.Jobs
         {
             try
             {
-                SignIn();
+                device.SignIn();
                 string credits = device.Run("click credits_view");
                 Assert.Contains("== activity CreditViewAll", credits);
                 Assert.Contains("TextView credit_scored \"3\"", credits);
@@ -230,7 +211,7 @@ namespace lorvora.Droid.Tests.Jobs
         {
             try
             {
-                SignIn();
+                device.SignIn();
                 string board = device.Run("click rank_view");
                 Assert.Contains("== activity LeaderBoard", board);
                 Assert.Contains("RecyclerView recyclerView items=5", board);
@@ -255,7 +236,7 @@ namespace lorvora.Droid.Tests.Jobs
             }
             try
             {
-                SignIn();
+                device.SignIn();
                 Assert.Contains("TextView assignmentTitle \"Staff Wellbeing Survey\"", device.Run("click mySurveysButton"));
                 string form = device.Run("click v2_btnRead");
                 Assert.Contains("== activity FeedbackActivity", form);
@@ -303,7 +284,7 @@ namespace lorvora.Droid.Tests.Jobs
             JsonObject added = AddAssignment(507, today.AddHours(9), today.AddDays(90));
             try
             {
-                SignIn();
+                device.SignIn();
                 string calendar = device.Run("click dashboardTrainingCalendarButton");
                 Assert.Contains("== activity TrainingCalendarActivity", calendar);
                 Assert.Matches("TextView datelabel \"" + today.Day + "\"\\s+View mark", calendar);

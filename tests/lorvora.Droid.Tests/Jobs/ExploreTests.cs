@@ -24,25 +24,6 @@ namespace lorvora.Droid.Tests.Jobs
             this.device = device;
         }
 
-        /// <summary>Signed in afresh as asha (Northwind) or meera (personal account), the home screen on top, the sync done.</summary>
-        string SignIn(string user)
-        {
-            device.SignOut();
-            if (user == "meera")
-            {
-                device.Run("click chk_personal_account");
-            }
-            device.Run("text edtUserName " + user);
-            device.Run("text edtPassword " + char.ToUpper(user[0]) + user.Substring(1) + "@123");
-            device.Run("click btnLogin");
-            if (user == "asha")
-            {
-                device.Run("item tenantListView 0");
-            }
-            Assert.IsType<BookshelfActivity>(Host.TopActivity);
-            return device.Run("wait 1000");
-        }
-
         static int Count(string screen, string text)
         {
             return Regex.Matches(screen, Regex.Escape(text)).Count;
@@ -57,7 +38,7 @@ namespace lorvora.Droid.Tests.Jobs
         [Fact]
         public void HomeOpensOnTheDashboardTabAndItsTabsAndSearchOpenTheirScreens()
         {
-            string home = SignIn("asha");
+            string home = device.SignIn("asha", "wait 1000");
             Assert.Contains("BottomNavigationItemView dashboard \"Home\" [x]", home);
             Assert.Contains("BottomNavigationItemView explore \"Explore\"", home);
             Assert.Contains("BottomNavigationItemView downloads \"Downloads\"", home);
@@ -94,7 +75,7 @@ namespace lorvora.Droid.Tests.Jobs
         [Fact]
         public void TheExcludeListDocumentShowsTheAnnouncementOnce()
         {
-            SignIn("asha");
+            device.SignIn("asha", "wait 1000");
             App.CalraBexPopupShown = false;
             try
             {
@@ -116,7 +97,7 @@ namespace lorvora.Droid.Tests.Jobs
         [Fact]
         public void ExploreShowsBannersCategoriesAndRowsAndOpensTheirPages()
         {
-            SignIn("asha");
+            device.SignIn("asha", "wait 1000");
             string explore = device.Run("click explore");
             device.Session.OnMain(() => Assert.IsType<ExploreFragment>(((BookshelfActivity)Host.TopActivity).SupportFragmentManager.FindFragmentById(Resource.Id.container)));
             Assert.Contains("ViewPager pager page=0/3", explore);
@@ -160,7 +141,7 @@ namespace lorvora.Droid.Tests.Jobs
         [Fact]
         public void B2CExploreShowsShowcasesCategoriesAndBannersAndOpensASubCategory()
         {
-            SignIn("meera");
+            device.SignIn("meera", "wait 1000");
             string explore = device.Run("click explore");
             device.Session.OnMain(() => Assert.IsType<B2CExploreFragment>(((BookshelfActivity)Host.TopActivity).SupportFragmentManager.FindFragmentById(Resource.Id.container)));
             Assert.Contains("ViewPager pager_home_banner page=0/2", explore);
@@ -192,7 +173,7 @@ namespace lorvora.Droid.Tests.Jobs
         [InlineData("zzqx", "RelativeLayout error_progress_container", null)]
         public void SearchFindsProductsByName(string word, string shown, string product)
         {
-            SignIn("asha");
+            device.SignIn("asha", "wait 1000");
             device.Run("click imgSearchIcon");
             string screen = device.Run("text search_src_text " + word);
             Assert.Contains(shown, screen);
@@ -214,7 +195,7 @@ namespace lorvora.Droid.Tests.Jobs
         [Fact]
         public void OfflineExploreAndSearchShowTheSyncedProducts()
         {
-            SignIn("asha");
+            device.SignIn("asha", "wait 1000");
             try
             {
                 device.Run("click explore");
