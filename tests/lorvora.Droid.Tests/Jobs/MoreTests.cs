@@ -68,19 +68,16 @@ namespace lorvora.Droid.Tests.Jobs
         public void ReturningToTheForegroundSyncsWhatChangedAndRefreshesTheDashboard(int changedMinutesAgo, bool shown)
         {
             device.Home();
-            // A sign-in starts several syncs at once; one more round lets any that began before the first time was
-            // stored finish, so none of them asks for everything after the assignment is given.
+            string synced = Settled();
             device.Run("background");
-            device.Run("foreground");
-            string synced = Synced(Synced(null));
-            device.Run("background");
-            Given(DateTimeOffset.UtcNow.AddMinutes(changedMinutesAgo), 8099);
+            // A name no other assignment has, so an earlier test's leftovers can't stand for it on the dashboard.
+            Given(DateTimeOffset.UtcNow.AddMinutes(changedMinutesAgo), "Hand Hygiene Refresher", 8099);
             try
             {
                 device.Run("foreground");
                 Synced(synced);
                 string screen = device.Run("wait 300");
-                Assert.Equal(shown, screen.Contains("TextView title \"Hand Hygiene Basics\""));
+                Assert.Equal(shown, screen.Contains("TextView title \"Hand Hygiene Refresher\""));
                 Assert.Equal(shown, Stored().Contains(8099));
             }
             finally
@@ -94,7 +91,7 @@ namespace lorvora.Droid.Tests.Jobs
         public void TheSyncReadsEveryPage()
         {
             device.Home();
-            string synced = Synced(null);
+            string synced = Settled();
             var ids = Enumerable.Range(9000, 210).ToArray();
             Given(ids);
             try
@@ -151,10 +148,10 @@ namespace lorvora.Droid.Tests.Jobs
         /// <summary>New assignments of Hand Hygiene Basics for ravi on the server, as an administrator gives them.</summary>
         void Given(params int[] ids)
         {
-            Given(DateTimeOffset.UtcNow, ids);
+            Given(DateTimeOffset.UtcNow, "Hand Hygiene Basics", ids);
         }
 
-        void Given(DateTimeOffset changed, params int[] ids)
+        void Given(DateTimeOffset changed, string name, params int[] ids)
         {
             var state = device.Session.Server.State;
             lock (state.Sync)
@@ -165,7 +162,7 @@ namespace lorvora.Droid.Tests.Jobs
                     var given = first.DeepClone().AsObject();
                     given["id"] = id;
                     given["productId"] = 502;
-                    given["productName"] = "Hand Hygiene Basics";
+                    given["productName"] = name;
                     given["productStatus"] = "NOT_STARTED";
                     given["readPercentage"] = "0";
                     given["updatedTime"] = changed.ToString("o");
@@ -207,6 +204,18 @@ namespace lorvora.Droid.Tests.Jobs
             }
             System.Threading.Thread.Sleep(1000);
             return time;
+        }
+
+        /// <summary>
+        /// A sign-in starts several syncs at once; one more round lets any that began before the first time was stored
+        /// finish, so none of them asks for everything after a test gives its assignments (or stores them after it
+        /// took them away). Gives the sync time after that round.
+        /// </summary>
+        string Settled()
+        {
+            device.Run("background");
+            device.Run("foreground");
+            return Synced(Synced(null));
         }
 
         static int[] Stored()
