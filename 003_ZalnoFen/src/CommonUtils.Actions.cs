@@ -26,7 +26,7 @@ namespace ZalnoFen
 
         /// <summary>
         /// Sets the state that depends on App.Environment: the backend root (the cloud client is
-        /// pointed at it, so this runs before the first request), the web debugging setting, and
+        /// pointed at it; the start and the environment choice in Settings run this), the web debugging setting, and
         /// the app's own tenants with their secrets, from the "tenants" section of the settings
         /// file (keyed by AccountType name) when it has one.
         /// </summary>

@@ -49,12 +49,17 @@ namespace ZalnoFen.Cloud
         }
 
         /// <summary>
-        /// HttpClient rejects changes to BaseAddress once it has sent its first request. Call this
-        /// only before the shared client is used.
+        /// HttpClient rejects changes to BaseAddress once it has sent its first request, so the
+        /// shared client is replaced by one for the new root that keeps the token headers.
         /// </summary>
         public void UpdateBase()
         {
-            client.BaseAddress = new Uri(App.BackendUrl + "/");
+            var headers = client.DefaultRequestHeaders;
+            client = new HttpClient { Timeout = TimeSpan.FromSeconds(TIME_OUT), BaseAddress = new Uri(App.BackendUrl + "/") };
+            foreach (var header in headers)
+            {
+                client.DefaultRequestHeaders.TryAddWithoutValidation(header.Key, header.Value);
+            }
         }
 
         public void UpdateTocken(string key, string tenantId = null)

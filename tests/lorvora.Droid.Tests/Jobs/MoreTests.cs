@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Text.Json.Nodes;
+using System.Threading.Tasks;
 using Android.StandIn;
 using lorvora.Droid.Portal.Activities;
 using Realms;
@@ -228,6 +229,58 @@ namespace lorvora.Droid.Tests.Jobs
             lock (state.Sync)
             {
                 return state.DeviceInstances.Values.Any(i => (string)i["userId"] == "1003");
+            }
+        }
+
+        [Fact]
+        public void EditingTheProfileRenamesTheUserOnTheServerAndTheCard()
+        {
+            device.Home();
+            ReportsTests.More(device);
+            var state = device.Session.Server.State;
+            try
+            {
+                Assert.Contains("EditText edit_first_name \"Ravi\"", device.Run("item settings_recycler 5"));
+                device.Run("text edit_first_name Ravindra");
+                string screen = device.Run("button positive");
+                Assert.Contains("TextView tv_user_name \"Ravindra\"", screen);
+                lock (state.Sync)
+                {
+                    Assert.Equal("Ravindra", (string)state.User("1003")["firstName"]);
+                }
+            }
+            finally
+            {
+                lock (state.Sync)
+                {
+                    state.User("1003")["firstName"] = "Ravi";
+                }
+                device.SignOut();
+            }
+        }
+
+        /// <summary>A client that has sent requests is pointed at the chosen environment's root and keeps the session's token.</summary>
+        [Fact]
+        public async Task ChoosingAnEnvironmentKeepsTheSessionTalkingToTheBackend()
+        {
+            device.Home();
+            ReportsTests.More(device);
+            var state = device.Session.Server.State;
+            try
+            {
+                device.Run("item settings_recycler 6");
+                string screen = device.Run("item tenantListView 1");
+                Assert.Contains("TextView title \"Environment QA\"", screen);
+                Assert.Equal((AppEnvironment.QA, WebkitConfig.development), (App.Environment, App.WebkitDebugConfig));
+                int refreshed = state.LogLines.Count(l => l.StartsWith("token refreshed"));
+                var response = await ZalnoFen.Cloud.CloudService.GetCloud().GetHomePageAsync();
+                Assert.Equal("data", response.status);
+                Assert.Equal(refreshed, state.LogLines.Count(l => l.StartsWith("token refreshed")));
+            }
+            finally
+            {
+                App.Environment = AppEnvironment.PRODUCTION;
+                CommonUtils.GetInstance().setEnviromentValues();
             }
         }
 
