@@ -272,15 +272,24 @@ namespace lorvora.Droid.Tests.Jobs
                 string screen = device.Run("item tenantListView 1");
                 Assert.Contains("TextView title \"Environment QA\"", screen);
                 Assert.Equal((AppEnvironment.QA, WebkitConfig.development), (App.Environment, App.WebkitDebugConfig));
-                int refreshed = state.LogLines.Count(l => l.StartsWith("token refreshed"));
+                int refreshed = Refreshes();
                 var response = await ZalnoFen.Cloud.CloudService.GetCloud().GetHomePageAsync();
                 Assert.Equal("data", response.status);
-                Assert.Equal(refreshed, state.LogLines.Count(l => l.StartsWith("token refreshed")));
+                Assert.Equal(refreshed, Refreshes());
             }
             finally
             {
                 App.Environment = AppEnvironment.PRODUCTION;
                 CommonUtils.GetInstance().setEnviromentValues();
+            }
+
+            // The server adds log lines from its own threads under this lock.
+            int Refreshes()
+            {
+                lock (state.LogLines)
+                {
+                    return state.LogLines.Count(l => l.StartsWith("token refreshed"));
+                }
             }
         }
 

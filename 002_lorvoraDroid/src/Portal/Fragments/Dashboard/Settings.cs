@@ -134,8 +134,9 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard
             View view = Activity.LayoutInflater.Inflate(Resource.Layout.dialog_update_profile, null);
             var firstName = view.FindViewById<EditText>(Resource.Id.edit_first_name);
             var lastName = view.FindViewById<EditText>(Resource.Id.edit_last_name);
-            firstName.Text = DBService.GetDB().GetActiveAccount().Tocken.FirstName;
-            lastName.Text = DBService.GetDB().GetActiveAccount().Tocken.LastName;
+            var tocken = DBService.GetDB().GetActiveAccount().Tocken;
+            firstName.Text = tocken.FirstName;
+            lastName.Text = tocken.LastName;
             new AlertDialog.Builder(Activity)
                 .SetTitle(Resources.GetString(Resource.String.settings_update_profile))
                 .SetView(view)
