@@ -59,6 +59,7 @@ namespace ZalnoFen
             App.IPCHealthSupportingTenants = (string)tenants["supportingTenants"] ?? App.IPCHealthSupportingTenants;
             App.APPDomain = (string)tenants.Root.SelectToken("domains.app") ?? App.APPDomain;
             App.B2CCourseDomain = (string)tenants.Root.SelectToken("domains.b2cCourse") ?? App.B2CCourseDomain;
+            App.FreeCourseDomain = (string)tenants.Root.SelectToken("domains.freeCourse") ?? App.FreeCourseDomain;
         }
 
         public void SetVersionCode(int versionCode)

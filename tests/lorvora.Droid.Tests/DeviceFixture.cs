@@ -97,7 +97,12 @@ namespace lorvora.Droid.Tests
                 Open<Login>();
                 Run("text edtUserName ravi");
                 Run("text edtPassword Ravi@123");
-                Run("click btnLogin");
+                if (Run("click btnLogin").Contains("MobileNumberVerificationActivity"))
+                {
+                    // ravi's number is not confirmed: the code sent by SMS confirms it (job 4).
+                    Run("click continue_button");
+                    Run("click continue_button");
+                }
             }
             Session.OnMain(() => Host.Activities.SkipWhile(a => !(a is BookshelfActivity)).Skip(1).ToList().ForEach(a => a.Finish()));
             Run("click dashboard");

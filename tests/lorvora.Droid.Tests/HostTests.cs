@@ -30,14 +30,18 @@ namespace lorvora.Droid.Tests
             this.device = device;
         }
 
+        /// <summary>Job 1: the splash waits for the guest token (for the free-course domain of the settings) and opens the
+        /// shelf for a guest: Explore with the catalogue that token reads, the login button, no Downloads tab.</summary>
         [Fact]
-        public void TheAppBootsThroughTheSplashToLogin()
+        public void TheAppBootsThroughTheSplashToTheGuestShelf()
         {
             Assert.IsType<IPCApplication>(Host.Application);
             // The splash (NoHistory) is gone once it has sent the user on.
-            Assert.Equal(new[] { "Login" }, device.BootActivities);
-            Assert.Contains("EditText edtUserName \"\" hint=\"Username\"", device.BootScreen);
-            Assert.Contains("Button btnLogin", device.BootScreen);
+            Assert.Equal(new[] { "BookshelfActivity" }, device.BootActivities);
+            Assert.Contains("Button btnLogin \"Login\"", device.BootScreen);
+            Assert.Contains("BottomNavigationItemView explore \"Explore\" [x]", device.BootScreen);
+            Assert.Contains("TextView txt_introduction_title \"Health and Wellness\"", device.BootScreen);
+            Assert.DoesNotContain("BottomNavigationItemView downloads", device.BootScreen);
         }
 
         /// <summary>The empty fields are refused on the device; the wrong password is the server's answer, which
@@ -113,23 +117,6 @@ namespace lorvora.Droid.Tests
             Assert.Empty(heard.Events);
             device.Session.OnMain(() => broadcasts.UnregisterReceiver(receiver));
             Assert.Equal(("com.dorvanor.ipchealth.category_sync_broadcast", APIResponseStatus.SUCCESS, 7, "main"), heard.Events.Single());
-        }
-
-        /// <summary>The SMS retriever's broadcast reaches the receiver the manifest declares, which passes the code on by
-        /// a local broadcast to the OTP fragment that replaced the number step in its container.</summary>
-        [Fact]
-        public void AnSmsFillsTheOtpFieldsThroughTheReceivers()
-        {
-            var login = device.Open<Login>();
-            device.Run("click chk_personal_account");
-            device.Run("click txt_forgot_password");
-            device.Run("text edt_mobileNumber 9822222222");
-            device.Run("click btn_continue");
-            string screen = device.Run("sms Your code is 482913, valid 5 min");
-            Assert.Matches("otpvalue1 \"4\"\\s+EditText otpvalue2 \"8\"(\\s+EditText otpvalue\\d \"\\d\"){4}", screen);
-            device.Run("click btn_close");
-            device.Run("back");
-            Assert.NotSame(login, Host.TopActivity);
         }
 
         sealed class Heard : ISyncBroadcastReceived

@@ -7,6 +7,9 @@ namespace ZalnoFen.Model
     /// </summary>
     public class UserData
     {
+        /// <summary>
+        /// The user id as the account calls hand it out (encoded), as the mobile-number confirmation takes it.
+        /// </summary>
         [JsonProperty(PropertyName = "id")]
         public string Id { get; set; }
         [JsonProperty(PropertyName = "firstName")]
@@ -23,5 +26,10 @@ namespace ZalnoFen.Model
         public string Designation { get; set; }
         [JsonProperty(PropertyName = "userTypeName")]
         public string UserTypeName { get; set; }
+        /// <summary>
+        /// Whether the user's mobile number is confirmed; a login with an unconfirmed one confirms it first.
+        /// </summary>
+        [JsonProperty(PropertyName = "phoneVerified")]
+        public bool PhoneVerified { get; set; }
     }
 }

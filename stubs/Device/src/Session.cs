@@ -73,6 +73,10 @@ namespace Device
             var session = new Session();
             session.Server = LmsServer.Server.Start("http://127.0.0.1:0");
             Environment.SetEnvironmentVariable(ZalnoFen.CommonUtils.BACKEND_URL_VARIABLE, session.Server.BaseUrl);
+            // The device runs the app's test build: the QA environment, which fetches the start-up (guest) token.
+            ZalnoFen.App.Environment = ZalnoFen.Enumerations.AppEnvironment.QA;
+            // The phone receives the SMS that the server sends with each one-time password.
+            session.Server.State.OtpIssued += (userId, code) => MainQueue.Post(() => ReceiveSms("Your code is " + code, 50));
             session.OnMain(() =>
             {
                 Context context = application != null ? Host.StartApplication(application) : Android.App.Application.Context;
@@ -80,6 +84,16 @@ namespace Device
             });
             current = session;
             return session;
+        }
+
+        /// <summary>An SMS reaches the phone: the app's SMS retriever, which the code screen starts once the code is sent,
+        /// takes it; it is offered every 100 ms, as many times as given.</summary>
+        static void ReceiveSms(string message, int tries)
+        {
+            if (!Google.StandIn.GoogleServices.DeliverSms(message) && tries > 0)
+            {
+                MainQueue.Post(() => ReceiveSms(message, tries - 1), 100);
+            }
         }
 
         static Type[] AppTypes(Assembly app)

@@ -124,11 +124,15 @@ namespace LmsServer
             }
         }
 
+        /// <summary>A code is issued for a user (user id, code): the SMS the server sends to the user's phone.</summary>
+        public event Action<string, string> OtpIssued;
+
         public string IssueOtp(string userId)
         {
             string code = _random.Next(100000, 1000000).ToString();
             Otps[userId] = code;
             Log("OTP for user " + userId + ": " + code);
+            OtpIssued?.Invoke(userId, code);
             return code;
         }
 
@@ -238,14 +242,15 @@ namespace LmsServer
         {
             return new JsonObject
             {
-                ["id"] = Wire.S(user, "id"),
+                ["id"] = EncodedUserId(Wire.S(user, "id")),
                 ["firstName"] = Wire.S(user, "firstName"),
                 ["lastName"] = Wire.S(user, "lastName"),
                 ["email"] = Wire.S(user, "email"),
                 ["department"] = Wire.S(user, "department"),
                 ["employeeCode"] = Wire.S(user, "employeeCode"),
                 ["designation"] = Wire.S(user, "designation"),
-                ["userTypeName"] = Wire.S(user, "userTypeName")
+                ["userTypeName"] = Wire.S(user, "userTypeName"),
+                ["phoneVerified"] = Wire.B(user, "phoneVerified")
             };
         }
 

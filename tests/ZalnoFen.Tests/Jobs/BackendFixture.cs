@@ -26,7 +26,6 @@ namespace ZalnoFen.Tests.Jobs
             CommonUtils.GetInstance().setEnviromentValues();
             Assert.Equal(Server.BaseUrl, App.BackendUrl);
             App.DomainName = "northwind.lms.test";
-            App.FreeCourseDomain = "learnhub.lms.test";
             App.PublishEvent = Events;
             App.Logger = Events;
             App.LoggerEnabled = true;

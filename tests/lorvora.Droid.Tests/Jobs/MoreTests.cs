@@ -269,9 +269,9 @@ namespace lorvora.Droid.Tests.Jobs
             try
             {
                 device.Run("item settings_recycler 6");
-                string screen = device.Run("item tenantListView 1");
-                Assert.Contains("TextView title \"Environment QA\"", screen);
-                Assert.Equal((AppEnvironment.QA, WebkitConfig.development), (App.Environment, App.WebkitDebugConfig));
+                string screen = device.Run("item tenantListView 2");
+                Assert.Contains("TextView title \"Environment BETA\"", screen);
+                Assert.Equal((AppEnvironment.BETA, WebkitConfig.development), (App.Environment, App.WebkitDebugConfig));
                 int refreshed = Refreshes();
                 var response = await ZalnoFen.Cloud.CloudService.GetCloud().GetHomePageAsync();
                 Assert.Equal("data", response.status);
@@ -279,7 +279,8 @@ namespace lorvora.Droid.Tests.Jobs
             }
             finally
             {
-                App.Environment = AppEnvironment.PRODUCTION;
+                // The device's own environment.
+                App.Environment = AppEnvironment.QA;
                 CommonUtils.GetInstance().setEnviromentValues();
             }
 

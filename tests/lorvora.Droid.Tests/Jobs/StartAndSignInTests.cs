@@ -84,8 +84,28 @@ namespace lorvora.Droid.Tests.Jobs
             Assert.DoesNotContain(Host.Activities, a => a is SplashActivity && !a.IsFinishing);
         }
 
-        /// <summary>A wrong code is refused with the screen's message; the code the server sent, read from the SMS, leads
-        /// to the new password, which the server then holds.</summary>
+        /// <summary>The guest shelf's login button opens Login; signing in replaces the guest shelf with the signed-in one on
+        /// the Dashboard tab.</summary>
+        [Fact]
+        public void AGuestSignsInFromTheShelf()
+        {
+            device.SignOut();
+            var guest = device.Open<BookshelfActivity>();
+            device.Run("click btnLogin");
+            Assert.IsType<Login>(Host.TopActivity);
+            device.Run("text edtUserName meera");
+            device.Run("text edtPassword Meera@123");
+            device.Run("click chk_personal_account");
+            string home = device.Run("click btnLogin");
+
+            Assert.Matches("BottomNavigationItemView dashboard \"[^\"]*\" \\[x\\]", home);
+            Assert.Single(Host.Activities, a => !a.IsFinishing);
+            Assert.NotSame(guest, Host.TopActivity);
+            device.SignOut();
+        }
+
+        /// <summary>The code the server sends reaches the phone by SMS and fills the boxes; a wrong code typed over it is
+        /// refused with the screen's message; the right one leads to the new password, which the server then holds.</summary>
         [Fact]
         public void ForgotPasswordResetsThePasswordWithTheSentCode()
         {
@@ -96,15 +116,14 @@ namespace lorvora.Droid.Tests.Jobs
             string otp = device.Run("click btn_continue");
             Assert.Contains("TextView profile_title \"Meera Iyer, verify your mobile number\"", otp);
             string code = Server.LastOtp("3001");
+            Assert.Contains("EditText otpvalue1 \"" + code[0] + "\"", otp);
+            Assert.Contains("EditText otpvalue6 \"" + code[5] + "\"", otp);
 
-            for (int i = 1; i <= 6; i++)
-            {
-                device.Run("text otpvalue" + i + " " + (code[i - 1] == '0' ? '1' : '0'));
-            }
+            device.Run("text otpvalue6 " + (code[5] == '0' ? '1' : '0'));
             Assert.Contains("TextView response_error \"The OTP is incorrect.\"", device.Run("click btn_continue"));
             Assert.Contains("OTP check for user 3001: invalid", Server.LogLines);
 
-            device.Run("sms Your code is " + code + ", valid 5 min");
+            device.Run("text otpvalue6 " + code[5]);
             device.Run("click btn_continue");
             device.Run("text new_password Meera@456");
             device.Run("text confirm_password Meera@456");
@@ -121,45 +140,36 @@ namespace lorvora.Droid.Tests.Jobs
             device.Run("click chk_personal_account");
         }
 
-        /// <summary>The number registered for the encrypted user id shows; the code sent for it confirms the number on
-        /// the server, and the screen ends with the Ok result and "msg" true for the screen that started it.</summary>
+        /// <summary>Job 4: signing in with a number that is not confirmed opens the confirmation on the registered number;
+        /// the code sent by SMS confirms it on the server and the shelf opens. Opened again for the confirmed number, the
+        /// screen says so.</summary>
         [Fact]
-        public void ConfirmingTheMobileNumberEndsWithOkForTheCaller()
+        public void SigningInWithAnUnconfirmedNumberConfirmsItFirst()
         {
-            device.Home();
-            var caller = device.Open<ResultCaller>();
-            var intent = new Android.Content.Intent(caller, typeof(MobileNumberVerificationActivity)).PutExtra("encrypteduserid", LmsServer.ServerState.EncodedUserId("1003"));
-            device.Session.OnMain(() => Host.StartActivity(caller, intent, 7));
-            string confirm = device.Session.Screen();
-            Assert.Contains("TextView mobile_number \"919811111111\"", confirm);
-
-            device.Run("click continue_button");
-            string code = Server.LastOtp("1003");
-            for (int i = 1; i <= 6; i++)
+            device.SignOut();
+            lock (Server.Sync)
             {
-                device.Run("text OtpValue" + i + " " + code[i - 1]);
+                Server.User("1003")["phoneVerified"] = false;
             }
-            device.Run("click continue_button");
+            device.Run("text edtUserName ravi");
+            device.Run("text edtPassword Ravi@123");
+            Assert.Contains("TextView mobile_number \"919811111111\"", device.Run("click btnLogin"));
+            Assert.IsType<MobileNumberVerificationActivity>(Host.TopActivity);
+            string sent = device.Run("click continue_button");
+            Assert.Contains("EditText OtpValue6 \"" + Server.LastOtp("1003")[5] + "\"", sent);
 
-            Assert.Same(caller, Host.TopActivity);
-            Assert.Equal((7, Android.App.Result.Ok, "true"), caller.Received);
+            Assert.Contains("TextView dashboard_username \"Welcome Ravi\"", device.Run("click continue_button"));
             lock (Server.Sync)
             {
                 Assert.True((bool)Server.User("1003")["phoneVerified"]);
-                Server.User("1003")["phoneVerified"] = false;
             }
+
+            var intent = new Android.Content.Intent(Host.TopActivity, typeof(MobileNumberVerificationActivity)).PutExtra("encrypteduserid", LmsServer.ServerState.EncodedUserId("1003"));
+            device.Session.OnMain(() => Host.StartActivity(Host.TopActivity, intent, 1));
+            string again = device.Session.Screen();
+            Assert.DoesNotContain("app error", again);
+            Assert.Contains("is already verified", again);
             device.Run("back");
-        }
-
-        /// <summary>A screen that keeps the result it is given.</summary>
-        public class ResultCaller : Android.App.Activity
-        {
-            public (int, Android.App.Result, string) Received { get; private set; }
-
-            protected override void OnActivityResult(int requestCode, Android.App.Result resultCode, Android.Content.Intent data)
-            {
-                Received = (requestCode, resultCode, data?.GetStringExtra("msg"));
-            }
         }
 
         /// <summary>Once neither the token nor the refresh token is accepted, the next backend call (the sync on coming

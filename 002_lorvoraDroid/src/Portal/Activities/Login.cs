@@ -18,12 +18,14 @@ namespace lorvora.Droid.Portal.Activities
     /// <summary>
     /// Sign-in with user name (or mobile number) and password through LoginViewModel. When the
     /// name belongs to several tenants, the tenant is picked from a list and the login runs again
-    /// with it; a successful login opens the bookshelf. A personal account signs in to the
+    /// with it; a successful login opens the bookshelf, once the user's mobile number is confirmed
+    /// (MobileNumberVerificationActivity, for a result). A personal account signs in to the
     /// personal tenant directly. "Forgot password" opens its own steps for the chosen kind.
     /// </summary>
     [Activity(Label = "Login", Theme = "@style/Theme.AppCompat.Light.NoActionBar", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait, WindowSoftInputMode = SoftInput.AdjustResize)]
     public class Login : AppCompatActivity
     {
+        private const int ConfirmMobileNumberRequest = 1;
         private EditText _userName;
         private EditText _password;
         private Button _loginButton;
@@ -105,16 +107,39 @@ namespace lorvora.Droid.Portal.Activities
                 Utils.HandlePreviousUserData(this);
                 // The messaging token kept before sign-in is registered for the signed-in user.
                 Utils.SynchFCMToken(this);
-                // The signed-in shelf replaces every screen below it, a guest shelf included.
-                Intent intent = new Intent(this, typeof(BookshelfActivity));
-                intent.SetFlags(ActivityFlags.NewTask | ActivityFlags.ClearTask);
-                StartActivity(intent);
+                // The login answer's userData tells whether the number is confirmed (a link's answer has none).
+                UserData user = JsonConvert.DeserializeObject<LoginResponse>(data)?.UserData;
+                if (user != null && !user.PhoneVerified)
+                {
+                    Intent confirm = new Intent(this, typeof(MobileNumberVerificationActivity));
+                    confirm.PutExtra("encrypteduserid", user.Id);
+                    StartActivityForResult(confirm, ConfirmMobileNumberRequest);
+                    return;
+                }
+                OpenShelf();
             }
             else
             {
                 _errorMessage.Text = string.IsNullOrEmpty(data) ? GetString(Resource.String.login_error) : data;
                 _errorMessage.Visibility = ViewStates.Visible;
             }
+        }
+
+        protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+            base.OnActivityResult(requestCode, resultCode, data);
+            if (requestCode == ConfirmMobileNumberRequest && resultCode == Result.Ok)
+            {
+                OpenShelf();
+            }
+        }
+
+        private void OpenShelf()
+        {
+            // The signed-in shelf replaces every screen below it, a guest shelf included.
+            Intent intent = new Intent(this, typeof(BookshelfActivity));
+            intent.SetFlags(ActivityFlags.NewTask | ActivityFlags.ClearTask);
+            StartActivity(intent);
         }
     }
 }

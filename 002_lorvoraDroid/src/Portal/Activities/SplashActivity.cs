@@ -12,7 +12,7 @@ namespace lorvora.Droid.Portal.Activities
 {
     /// <summary>
     /// Launcher. Waits for the start-up token that IPCApplication fetches (the fetch runs outside
-    /// production only), then opens Login when nobody is signed in, else the bookshelf.
+    /// production only), then opens the bookshelf, which a guest browses and signs in from.
     /// </summary>
     [Activity(Label = "@string/app_name", MainLauncher = true, NoHistory = true,
         Theme = "@style/Theme.AppCompat.Light.NoActionBar", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
@@ -48,7 +48,7 @@ namespace lorvora.Droid.Portal.Activities
             }
             _navigated = true;
             LocalBroadcastManager.GetInstance(this).UnregisterReceiver(_tokenReceiver);
-            StartActivity(App.isLoggedIn ? typeof(BookshelfActivity) : typeof(Login));
+            StartActivity(typeof(BookshelfActivity));
             Finish();
         }
     }

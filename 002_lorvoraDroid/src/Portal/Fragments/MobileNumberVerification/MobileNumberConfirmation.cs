@@ -65,6 +65,8 @@ namespace lorvora.Droid.Portal.Fragments.MobileNumberVerification
             _verifyUserCommand.type = "userId";
             _verifyUserCommand.forgotPassword = false;
             _verifyUserCommand.callbackListenerverifyOTP = callbackUserVerify;
+            // The core answers a number that is already confirmed (no tenant left to confirm it in) with a message.
+            _verifyUserCommand.callbackListener = (status, data) => Toast.MakeText(Context, data, ToastLength.Short).Show();
             verifyUserViewModel.Execute(_verifyUserCommand);
         }
 
