@@ -114,6 +114,7 @@ namespace lorvora.Droid
             NetworkStatusMonitor.GetNetworkStatus().AddNetworkEventListner(ch);
             RegisterReceiver(ch, ifilter);
             App.PackageName = ApplicationContext.PackageName;
+            App.StoragePath = Utils.StoragePath(this);
             App.Logger = new lorvora.Droid.Helpers.Logger();
 
             if (ZalnoFen.offline.DBService.GetDB().GetLogStatus())

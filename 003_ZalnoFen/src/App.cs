@@ -60,6 +60,10 @@ namespace ZalnoFen
         public static String ANALYTICS_KEY_IOS = "YOUR_IOS_ANALYTICS_KEY";
         public static bool LoggerEnabled = true;
         public static string PackageName = "";
+        /// <summary>
+        /// The app's offline storage root (its Utils.StoragePath), set at start; GetStoragePath answers it.
+        /// </summary>
+        public static string StoragePath = null;
         public static string SelleLioAppID = "YOUR_SELLELIO_APP_ID";
         public static string SelleLioAppKey = "YOUR_SELLELIO_APP_KEY";
         /// <summary>

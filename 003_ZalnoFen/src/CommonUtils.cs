@@ -217,11 +217,12 @@ namespace ZalnoFen
         }
 
         /// <summary>
-        /// The folder, ending in "/", under which downloaded content is unzipped per product id.
+        /// The folder, ending in "/", under which downloaded content is unzipped per product id:
+        /// the root the app set in App.StoragePath, else "ipchealth" under My Documents.
         /// </summary>
         public string GetStoragePath()
         {
-            return System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments) + "/ipchealth/";
+            return App.StoragePath ?? System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments) + "/ipchealth/";
         }
 
         /// <summary>

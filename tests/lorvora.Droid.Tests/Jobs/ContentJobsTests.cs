@@ -211,23 +211,25 @@ namespace lorvora.Droid.Tests.Jobs
             });
         }
 
-        /// <summary>Job 24: a course downloaded from its details is listed in the Downloads tab, opens offline from the
-        /// unpacked package, and is deleted there.</summary>
-        [Fact]
-        public void ADownloadedCourseIsListedOpensOfflineAndIsDeleted()
+        /// <summary>Job 24: a course downloaded from its details, an ICF course and a SCORM one, opens from the unpacked
+        /// package, is listed in the Downloads tab, opens offline there, and is deleted there.</summary>
+        [Theory]
+        [InlineData(0, 8001, "Code Pink Essentials", "501/", "manifest.json")]
+        [InlineData(3, 8007, "Patient Handover", "511/", "imsmanifest.xml")]
+        public void ADownloadedCourseIsListedOpensOfflineAndIsDeleted(int card, int assignment, string title, string folder, string manifest)
         {
-            Keeping(new[] { 8007 }, () =>
+            Keeping(new[] { assignment }, () =>
             {
                 device.SignIn(settle: "wait 500");
-                device.Run("item assignments_recycler 3");
-                device.Run("click StatusButton");
-                device.Run("click close_button");
+                device.Run("item assignments_recycler " + card);
                 device.Run("click downloadStartLayout");
-                Assert.Contains("== notification \"Patient Handover\" \"Download complete: Course.\"", device.Run("wait 1500"));
+                Assert.Contains("== notification \"" + title + "\" \"Download complete: Course.\"", device.Run("wait 1500"));
+                string package = Utils.StoragePath(Host.Application) + folder;
+                Assert.True(File.Exists(package + manifest));
+                Assert.Contains("CustomWebview scorm_webview url=file://" + package + "html/welcome.html", device.Run("click StatusButton"));
+                device.Run("click close_button");
                 device.Run("back");
-                Assert.Contains("TextView v2_tvTitle \"Patient Handover\"", device.Run("click downloads"));
-                string package = Utils.StoragePath(Host.Application) + "511/";
-                Assert.True(File.Exists(package + "imsmanifest.xml"));
+                Assert.Contains("TextView v2_tvTitle \"" + title + "\"", device.Run("click downloads"));
                 device.Run("network off");
                 Assert.Contains("CustomWebview scorm_webview url=file://" + package + "html/welcome.html", device.Run("click v2_btnRead"));
                 device.Run("back");
