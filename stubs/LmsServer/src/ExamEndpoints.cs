@@ -144,7 +144,7 @@ namespace LmsServer
             {
                 ["revisionId"] = revision, ["itemTypeId"] = 1, ["itemTypeName"] = "Multiple Choice", ["itemTypeShortForm"] = Wire.S(bank, "type") ?? "MC",
                 ["promptText"] = Wire.S(bank, "prompt"), ["statusId"] = 1, ["isChild"] = false, ["sequence"] = index + 1, ["selectedId"] = 0,
-                ["textEntryInteraction"] = new JsonArray(), ["modelFeedback"] = new JsonArray(), ["remediationLink"] = new JsonArray(), ["assets"] = new JsonArray(),
+                ["textEntryInteraction"] = new JsonArray(), ["remediationLink"] = new JsonArray(), ["assets"] = new JsonArray(),
                 ["choiceInteraction"] = new JsonObject
                 {
                     ["id"] = revision, ["isShuffle"] = false,
@@ -154,6 +154,8 @@ namespace LmsServer
                         ["assetNames"] = new JsonArray(), ["assets"] = new JsonArray()
                     }).ToArray())
                 },
+                ["modelFeedback"] = Wire.S(bank, "feedback") == null ? new JsonArray()
+                    : new JsonArray(new JsonObject { ["id"] = revision.ToString(), ["feedbackText"] = Wire.S(bank, "feedback"), ["isShowHide"] = true, ["outcomeTypeId"] = 1 }),
                 ["userAttemptDetails"] = new JsonObject { ["timeSpent"] = 0, ["correct"] = false, ["submit"] = false, ["userAnswer"] = "" },
                 ["rules"] = new JsonObject
                 {
@@ -163,7 +165,7 @@ namespace LmsServer
             };
         }
 
-        /// <summary>The instance as sent: right answers and per-item results hidden until completion.</summary>
+        /// <summary>The instance as sent: right answers, per-item results and feedback hidden until completion.</summary>
         private static JsonObject View(JsonObject instance)
         {
             var view = instance.DeepClone().AsObject();
@@ -172,6 +174,7 @@ namespace LmsServer
                 foreach (var item in view["items"].AsArray())
                 {
                     item["userAttemptDetails"]["correct"] = false;
+                    item["modelFeedback"] = new JsonArray();
                     foreach (var choice in item["choiceInteraction"]["simpleChoices"].AsArray())
                     {
                         choice["correct"] = false;

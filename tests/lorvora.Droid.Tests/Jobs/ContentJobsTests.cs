@@ -120,7 +120,8 @@ namespace lorvora.Droid.Tests.Jobs
         }
 
         /// <summary>Job 21: pages forward and back, the table of contents, a locked question, the exam answered,
-        /// submitted and reviewed; the progress and the submitted test reach the stand-in.</summary>
+        /// submitted and reviewed with each question's answer and feedback; the progress and the submitted test reach
+        /// the stand-in.</summary>
         [Theory]
         [InlineData(new[] { 1, 2, 1, 3 }, "4/4", "Congratulations, you passed")]
         [InlineData(new[] { 1, 1, 1, 1 }, "2/4", "You did not pass")]
@@ -148,6 +149,8 @@ namespace lorvora.Droid.Tests.Jobs
                 Assert.Contains("TextView score_title \"" + title + "\"", device.Session.Screen());
                 string review = device.Run("click ScoreReviewButton");
                 Assert.Contains("TextView scoredMark \"" + score.Replace("/", " / ") + "\"", review);
+                Assert.Contains("TextView correct_answer \"Answer : Rescue\"", review);
+                Assert.Contains("TextView answer_des \"RACE: Rescue anyone in danger, Alarm, Contain the fire, Extinguish or evacuate.\"", review);
                 Assert.Equal(submitted + 1, Submitted());
             });
         }
