@@ -1,4 +1,4 @@
-// A stand-in for the LMS backend: the content server for launcher and download URLs (ICF package, PDF).
+// A stand-in for the LMS backend: the content server for launcher and download URLs (ICF package, PDF, video).
 using System;
 using System.IO;
 using Microsoft.AspNetCore.Builder;
@@ -8,7 +8,8 @@ namespace LmsServer
 {
     /// <summary>
     /// Every ICF and SCORM product is served from data/course (unpacked under /content/{id}/, zipped at
-    /// /files/{id}/course.zip); every other product and every certificate is data/sample.pdf.
+    /// /files/{id}/course.zip); a video product is data/sample.mp4 (a blank video, at /files/{id}/video.mp4); every other
+    /// product and every certificate is data/sample.pdf.
     /// </summary>
     public static class FileEndpoints
     {
@@ -72,11 +73,16 @@ namespace LmsServer
                 return Results.Empty;
             });
 
-            app.MapGet("/files/{productId:int}/book.pdf", (int productId) =>
+            app.MapGet("/files/{productId:int}/{name}", (int productId, string name) =>
             {
                 lock (state.Sync)
                 {
-                    return state.Product(productId) == null ? Wire.Error(404, "NOT_FOUND", "No file for product " + productId + ".") : Pdf(state);
+                    var product = state.Product(productId);
+                    if (product == null || name != FileName(product))
+                    {
+                        return Wire.Error(404, "NOT_FOUND", "No file " + name + " for product " + productId + ".");
+                    }
+                    return name == "video.mp4" ? Results.File(File.ReadAllBytes(Path.Combine(state.DataDirectory, "sample.mp4")), "video/mp4", name) : Pdf(state);
                 }
             });
 
@@ -86,7 +92,13 @@ namespace LmsServer
         public static string FileUrl(ServerState state, System.Text.Json.Nodes.JsonNode product)
         {
             int id = Wire.I(product, "id");
-            return Packaged(product) ? state.BaseUrl + "/files/" + id + "/course.zip" : state.BaseUrl + "/files/" + id + "/book.pdf";
+            return Packaged(product) ? state.BaseUrl + "/files/" + id + "/course.zip" : state.BaseUrl + "/files/" + id + "/" + FileName(product);
+        }
+
+        /// <summary>The file of a product that is not packaged: a video product's is a video, any other's a PDF.</summary>
+        private static string FileName(System.Text.Json.Nodes.JsonNode product)
+        {
+            return Wire.S(product, "contentType") == "mp4" ? "video.mp4" : "book.pdf";
         }
 
         /// <summary>ICF and SCORM ("zip") products are served from the course package.</summary>

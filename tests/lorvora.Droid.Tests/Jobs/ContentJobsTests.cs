@@ -92,7 +92,7 @@ namespace lorvora.Droid.Tests.Jobs
         /// URL the stand-in gives, a type it cannot open to its own error.</summary>
         [Theory]
         [InlineData(511, "== activity ScormActivity", "/content/511/html/welcome.html")]
-        [InlineData(512, "== activity MediaPlayerActivity", "/files/512/book.pdf")]
+        [InlineData(512, "== activity MediaPlayerActivity", "/files/512/video.mp4")]
         [InlineData(510, "== activity IntermediateLauncherActivity", "message=\"Unable to get the product information.\"")]
         public void TheLauncherRoutesByProductType(int productId, string activity, string shown)
         {
