@@ -92,7 +92,7 @@ namespace lorvora.Droid.Tests.Jobs
         /// URL the stand-in gives, a type it cannot open to its own error.</summary>
         [Theory]
         [InlineData(511, "== activity ScormActivity", "/content/511/html/welcome.html")]
-        [InlineData(512, "== activity MediaPlayerActivity", "/files/512/book.pdf")]
+        [InlineData(512, "== activity MediaPlayerActivity", "/files/512/video.mp4")]
         [InlineData(510, "== activity IntermediateLauncherActivity", "message=\"Unable to get the product information.\"")]
         public void TheLauncherRoutesByProductType(int productId, string activity, string shown)
         {
@@ -120,7 +120,8 @@ namespace lorvora.Droid.Tests.Jobs
         }
 
         /// <summary>Job 21: pages forward and back, the table of contents, a locked question, the exam answered,
-        /// submitted and reviewed; the progress and the submitted test reach the stand-in.</summary>
+        /// submitted and reviewed with each question's answer and feedback; the progress and the submitted test reach
+        /// the stand-in.</summary>
         [Theory]
         [InlineData(new[] { 1, 2, 1, 3 }, "4/4", "Congratulations, you passed")]
         [InlineData(new[] { 1, 1, 1, 1 }, "2/4", "You did not pass")]
@@ -148,6 +149,8 @@ namespace lorvora.Droid.Tests.Jobs
                 Assert.Contains("TextView score_title \"" + title + "\"", device.Session.Screen());
                 string review = device.Run("click ScoreReviewButton");
                 Assert.Contains("TextView scoredMark \"" + score.Replace("/", " / ") + "\"", review);
+                Assert.Contains("TextView correct_answer \"Answer : Rescue\"", review);
+                Assert.Contains("TextView answer_des \"RACE: Rescue anyone in danger, Alarm, Contain the fire, Extinguish or evacuate.\"", review);
                 Assert.Equal(submitted + 1, Submitted());
             });
         }
@@ -211,23 +214,25 @@ namespace lorvora.Droid.Tests.Jobs
             });
         }
 
-        /// <summary>Job 24: a course downloaded from its details is listed in the Downloads tab, opens offline from the
-        /// unpacked package, and is deleted there.</summary>
-        [Fact]
-        public void ADownloadedCourseIsListedOpensOfflineAndIsDeleted()
+        /// <summary>Job 24: a course downloaded from its details, an ICF course and a SCORM one, opens from the unpacked
+        /// package, is listed in the Downloads tab, opens offline there, and is deleted there.</summary>
+        [Theory]
+        [InlineData(0, 8001, "Code Pink Essentials", "501/", "manifest.json")]
+        [InlineData(3, 8007, "Patient Handover", "511/", "imsmanifest.xml")]
+        public void ADownloadedCourseIsListedOpensOfflineAndIsDeleted(int card, int assignment, string title, string folder, string manifest)
         {
-            Keeping(new[] { 8007 }, () =>
+            Keeping(new[] { assignment }, () =>
             {
                 device.SignIn(settle: "wait 500");
-                device.Run("item assignments_recycler 3");
-                device.Run("click StatusButton");
-                device.Run("click close_button");
+                device.Run("item assignments_recycler " + card);
                 device.Run("click downloadStartLayout");
-                Assert.Contains("== notification \"Patient Handover\" \"Download complete: Course.\"", device.Run("wait 1500"));
+                Assert.Contains("== notification \"" + title + "\" \"Download complete: Course.\"", device.Run("wait 1500"));
+                string package = Utils.StoragePath(Host.Application) + folder;
+                Assert.True(File.Exists(package + manifest));
+                Assert.Contains("CustomWebview scorm_webview url=file://" + package + "html/welcome.html", device.Run("click StatusButton"));
+                device.Run("click close_button");
                 device.Run("back");
-                Assert.Contains("TextView v2_tvTitle \"Patient Handover\"", device.Run("click downloads"));
-                string package = Utils.StoragePath(Host.Application) + "511/";
-                Assert.True(File.Exists(package + "imsmanifest.xml"));
+                Assert.Contains("TextView v2_tvTitle \"" + title + "\"", device.Run("click downloads"));
                 device.Run("network off");
                 Assert.Contains("CustomWebview scorm_webview url=file://" + package + "html/welcome.html", device.Run("click v2_btnRead"));
                 device.Run("back");
