@@ -164,7 +164,7 @@ namespace lorvora.Droid.Tests.Jobs
         [Fact]
         public void ALearnerIsRefusedTheReports()
         {
-            SignIn(device, "ravi", "Ravi@123", "1003");
+            device.Home();
             More(device);
             string screen = device.Run("item settings_recycler 1");
             Assert.Contains("LinearLayout NoSearchresult", screen);

@@ -83,6 +83,9 @@ namespace lorvora.Droid.Portal.Fragments
                 showDialogFragment();
             };
             _NoSearchresult.Visibility = ViewStates.Gone;
+            // The views the count's answer fills are found before the fetch, which may answer at once.
+            statusRecyclerView = view.FindViewById<RecyclerView>(Resource.Id.recyclerview_assignment_status);
+            frameLayout = view.FindViewById<FrameLayout>(Resource.Id.fragmentContainer);
             // Counts are fetched only for a logged-in user with a connection; when offline a toast
             // is shown and the grid stays empty.
             if (App.isLoggedIn)
@@ -103,8 +106,6 @@ namespace lorvora.Droid.Portal.Fragments
                 NullValueHandling = NullValueHandling.Ignore,
                 MissingMemberHandling = MissingMemberHandling.Ignore
             };
-            statusRecyclerView = view.FindViewById<RecyclerView>(Resource.Id.recyclerview_assignment_status);
-            frameLayout = view.FindViewById<FrameLayout>(Resource.Id.fragmentContainer);
             // Nested scrolling is off so the grid scrolls with the outer ScrollView rather than on
             // its own.
             statusRecyclerView.NestedScrollingEnabled = false;
