@@ -10,7 +10,8 @@ namespace ZalnoFen
     public partial class CommonUtils
     {
         /// <summary>
-        /// The answers given so far, per survey id.
+        /// The answers given so far, per feedback assignment id: the instructors' forms and the course
+        /// feedback of an assignment share one survey id.
         /// </summary>
         readonly Dictionary<int, FeedbackResponse> _feedbackResponses = new Dictionary<int, FeedbackResponse>();
 
@@ -58,10 +59,10 @@ namespace ZalnoFen
         {
             Question question = feedbackAssignment.Feedback.questions[isFeedback ? position - 1 : position];
             FeedbackResponse response;
-            if (!_feedbackResponses.TryGetValue(feedbackAssignment.Feedback.Id, out response))
+            if (!_feedbackResponses.TryGetValue(feedbackAssignment.Id, out response))
             {
                 response = new FeedbackResponse();
-                _feedbackResponses[feedbackAssignment.Feedback.Id] = response;
+                _feedbackResponses[feedbackAssignment.Id] = response;
             }
             response.AssignmentId = assignment.AssignmentNumber;
             response.AssignmentSurveyId = feedbackAssignment.Id;
@@ -103,22 +104,31 @@ namespace ZalnoFen
         }
 
         /// <summary>
-        /// The answers recorded so far for the survey; null when none.
+        /// The answers recorded so far for the feedback assignment; null when none.
         /// </summary>
-        public FeedbackResponse GetFeedbackResponse(int feedbackId)
+        public FeedbackResponse GetFeedbackResponse(int feedbackAssignmentId)
         {
             FeedbackResponse response;
-            return _feedbackResponses.TryGetValue(feedbackId, out response) ? response : null;
+            return _feedbackResponses.TryGetValue(feedbackAssignmentId, out response) ? response : null;
         }
 
         /// <summary>
-        /// True when the question at the index of the survey has a valid recorded answer.
+        /// Forgets the answers of the feedback assignment, once the server took them.
         /// </summary>
-        public bool IsValidResponse(Feedback feedback, int index)
+        public void ClearFeedbackResponse(int feedbackAssignmentId)
         {
+            _feedbackResponses.Remove(feedbackAssignmentId);
+        }
+
+        /// <summary>
+        /// True when the question at the index of the feedback assignment's survey has a valid recorded answer.
+        /// </summary>
+        public bool IsValidResponse(FeedbackAssignment feedbackAssignment, int index)
+        {
+            Feedback feedback = feedbackAssignment.Feedback;
             FeedbackResponse response;
             if (feedback == null || feedback.questions == null || index < 0 || index >= feedback.questions.Count
-                || !_feedbackResponses.TryGetValue(feedback.Id, out response))
+                || !_feedbackResponses.TryGetValue(feedbackAssignment.Id, out response))
             {
                 return false;
             }

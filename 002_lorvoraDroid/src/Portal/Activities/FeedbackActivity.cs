@@ -98,7 +98,7 @@ namespace lorvora.Droid.Portal.Activities
 
         /// <summary>
         /// Marks the questions whose answer is missing or not valid; once every one is answered the
-        /// answers go to the server, and the survey is marked completed here.
+        /// answers go to the server, and the survey (and a survey assignment) is marked completed here.
         /// </summary>
         public void OnSubmit()
         {
@@ -107,7 +107,7 @@ namespace lorvora.Droid.Portal.Activities
             Feedback feedback = _feedbackAssignment.Feedback;
             for (int i = 0; i < feedback.questions.Count; i++)
             {
-                if (!CommonUtils.GetInstance().IsValidResponse(feedback, i))
+                if (!CommonUtils.GetInstance().IsValidResponse(_feedbackAssignment, i))
                 {
                     return;
                 }
@@ -118,13 +118,19 @@ namespace lorvora.Droid.Portal.Activities
         private async void SubmitAnswers()
         {
             Utils.ShowProgressDialog(this, GetString(Resource.String.please_wait));
-            Response response = await CloudService.GetCloud().SubmitFeedbackResponse(_feedbackAssignment, CommonUtils.GetInstance().GetFeedbackResponse(_feedbackAssignment.Feedback.Id));
+            Response response = await CloudService.GetCloud().SubmitFeedbackResponse(_feedbackAssignment, CommonUtils.GetInstance().GetFeedbackResponse(_feedbackAssignment.Id));
             RunOnUiThread(() =>
             {
                 Utils.CancelProgressDialog();
                 if (response.status == "data")
                 {
+                    CommonUtils.GetInstance().ClearFeedbackResponse(_feedbackAssignment.Id);
                     DBService.GetDB().UpdateAssignmentFeedbackStatus(_feedbackAssignment, CourseStatus.COMPLETED);
+                    // The survey's card reads the assignment's status.
+                    if (_assignment.Type == (int)AssignmentType.SURVEY_ASSIGNMENT)
+                    {
+                        DBService.GetDB().UpdateAssignmentProductStatus(_assignmentId, CourseStatus.COMPLETED);
+                    }
                     Finish();
                     return;
                 }

@@ -187,7 +187,7 @@ namespace lorvora.Droid.Portal.Adapters
             // for questions whose stored response IsValidResponse rejects. When Validate is off, a
             // recycled holder always has its message hidden.
             if (Validate)
-                viewHolder.ValidationMsgField.Visibility = CommonUtils.GetInstance().IsValidResponse(feedbackAssignment.Feedback, position) ? ViewStates.Gone : ViewStates.Visible;
+                viewHolder.ValidationMsgField.Visibility = CommonUtils.GetInstance().IsValidResponse(feedbackAssignment, position) ? ViewStates.Gone : ViewStates.Visible;
             else
                 viewHolder.ValidationMsgField.Visibility = ViewStates.Gone;
 
