@@ -19,7 +19,7 @@ namespace ZalnoFen.ViewModel
         /// <summary>
         /// Callback text when no first name is given or the server reply replaces nothing.
         /// </summary>
-        string data = "Incorrect OTP";
+        string data = "Please Enter First Name";
 
         public override async void Execute(ICommands commands)
         {
