@@ -371,6 +371,7 @@ namespace LmsServer
                     var instance = (Wire.Find(body, "userDeviceInstance") ?? body).DeepClone().AsObject();
                     instance["userId"] = caller.UserId;
                     state.DeviceInstances[instanceId] = instance;
+                    state.Log("messaging token " + instanceId + " registered for user " + caller.UserId);
                     return Wire.Data(new JsonObject { ["userDeviceInstance"] = instance.DeepClone() });
                 }
             });
