@@ -252,6 +252,9 @@ namespace lorvora.Droid.Tests.Jobs
                 string back = device.Run("click btn_feedbacksubmit");
                 Assert.Contains("== activity SurveyActivity", back);
                 Assert.DoesNotContain("FeedbackActivity", back);
+                // The card reads the assignment's status, so it offers no second start.
+                Assert.Contains("TextView assignment_status \"Completed\"", back);
+                Assert.DoesNotContain("v2_btnRead", back);
                 JsonObject answer = Assert.Single(Server.SurveyAnswers);
                 Assert.Equal(8005, (int)answer["assignmentId"]);
                 Assert.Equal(2, answer["questions"].AsArray().Count);
@@ -264,6 +267,43 @@ namespace lorvora.Droid.Tests.Jobs
                     var assignments = Server.Assignments;
                     int index = assignments.IndexOf(assignments.First(a => (int)a["id"] == 8005));
                     assignments[index] = original;
+                    Server.SurveyAnswers.Clear();
+                }
+                device.SignOut();
+            }
+        }
+
+        /// <summary>Job 17: the instructors of a course share one survey, yet each one's feedback keeps its own answers: after
+        /// Tom's is sent, Priya's opens blank, a blank Submit is refused, and hers is sent naming her.</summary>
+        [Fact]
+        public void EachInstructorsFeedbackKeepsItsOwnAnswers()
+        {
+            try
+            {
+                device.SignIn();
+                device.Run("item assignments_recycler 1");
+                device.Run("item listView_Timeline 0");
+                device.Run("item instructorRecyclerView 1");
+                device.Run("click option1");
+                device.Run("click optionYes");
+                device.Run("text option Shorter videos");
+                device.Run("click btn_feedbacksubmit");
+                device.Run("item listView_Timeline 0");
+                Assert.Contains("This feedback is for Dr Priya Nair", device.Run("item instructorRecyclerView 0"));
+                Assert.Equal(3, CountOf(device.Run("click btn_feedbacksubmit"), "TextView validationMsgField"));
+                device.Run("click option2");
+                device.Run("click optionNo");
+                device.Run("text option More practice");
+                Assert.Contains("== activity CourseDetailsActivity", device.Run("click btn_feedbacksubmit"));
+                lock (Server.Sync)
+                {
+                    Assert.Equal(new[] { "2102", "2101" }, Server.SurveyAnswers.Select(a => (string)a["instructorId"]));
+                }
+            }
+            finally
+            {
+                lock (Server.Sync)
+                {
                     Server.SurveyAnswers.Clear();
                 }
                 device.SignOut();
@@ -288,6 +328,7 @@ namespace lorvora.Droid.Tests.Jobs
                 string calendar = device.Run("click dashboardTrainingCalendarButton");
                 Assert.Contains("== activity TrainingCalendarActivity", calendar);
                 Assert.Matches("TextView datelabel \"" + today.Day + "\"\\s+View mark", calendar);
+                Assert.DoesNotMatch("TextView datelabel \"\"\\s+View mark", calendar);
                 Assert.Contains("RecyclerView calendar_assignments items=1", calendar);
                 Assert.Contains("\"" + (string)added["productName"] + "\"", calendar);
                 Assert.Contains("RecyclerView calendar_assignments items=0", device.Run("item calendar_tabs 1"));

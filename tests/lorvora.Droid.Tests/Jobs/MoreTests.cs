@@ -240,6 +240,9 @@ namespace lorvora.Droid.Tests.Jobs
             var state = device.Session.Server.State;
             try
             {
+                device.Run("item settings_recycler 5");
+                device.Run("text edit_first_name");
+                Assert.Contains("\"Please Enter First Name\"", device.Run("button positive"));
                 Assert.Contains("EditText edit_first_name \"Ravi\"", device.Run("item settings_recycler 5"));
                 device.Run("text edit_first_name Ravindra");
                 string screen = device.Run("button positive");
