@@ -271,6 +271,8 @@ namespace Device
                     return Need(words, 3) ?? (Google.StandIn.GoogleServices.Push(words[1], Rest(2)) ? null : "the app has no messaging service for FCM");
                 case "firestore":
                     return Need(words, 3) ?? (Google.StandIn.GoogleServices.SetDocument(words[1], TextAfter(line, 2)) ? null : "the app does not listen to " + words[1]);
+                case "lms":
+                    return Operator.Run(Server.State, words);
                 default:
                     return "unknown command: " + words[0];
             }

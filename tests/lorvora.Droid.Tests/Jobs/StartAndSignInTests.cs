@@ -195,11 +195,7 @@ namespace lorvora.Droid.Tests.Jobs
         public void AnOutdatedBuildAsksForTheUpdate(bool mandatory)
         {
             device.Home();
-            var entry = new JsonObject { ["id"] = 9, ["platform"] = "android", ["versionCode"] = CommonUtils.GetInstance().AppVersionCode.ToString(), ["isOutdated"] = true, ["isMandatoryUpgrade"] = mandatory };
-            lock (Server.Sync)
-            {
-                Server.AppVersions.Add(entry);
-            }
+            device.Run("lms update " + (mandatory ? "mandatory" : "optional"));
             try
             {
                 device.Open<BookshelfActivity>();
@@ -216,7 +212,7 @@ namespace lorvora.Droid.Tests.Jobs
             {
                 lock (Server.Sync)
                 {
-                    Server.AppVersions.Remove(entry);
+                    Server.AppVersions.Remove(Server.AppVersions.Last());
                 }
             }
         }
