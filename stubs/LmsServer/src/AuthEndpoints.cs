@@ -58,7 +58,7 @@ namespace LmsServer
                     {
                         return Wire.Error(401, "INVALID_REFRESH_TOKEN", "The session has ended. Please sign in again.");
                     }
-                    state.RefreshTokens.Remove(refresh);
+                    // A refresh token stays good until it is revoked, so the parallel calls that each met 401 all renew.
                     state.Log("token refreshed for user " + userId);
                     return Wire.Data(state.LoginResponse(state.User(userId)));
                 }

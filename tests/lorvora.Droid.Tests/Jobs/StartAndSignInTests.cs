@@ -162,17 +162,30 @@ namespace lorvora.Droid.Tests.Jobs
             }
         }
 
-        /// <summary>Once neither the token nor the refresh token is accepted, the next backend call (the sync on coming
-        /// back to the foreground) opens the forced sign-in screen, which leads to Login, and the user signs in again.</summary>
+        /// <summary>With only the token expired, each of the sync's calls that meets it renews it with the refresh token
+        /// and the user stays signed in. Once the server revokes the refresh token too, the next backend call (the sync
+        /// on coming back to the foreground) opens the forced sign-in screen, which leads to Login, and the user signs in
+        /// again.</summary>
         [Fact]
-        public void AnExpiredSessionAsksToSignInAgain()
+        public void AnExpiredTokenIsRenewedAndARevokedSessionAsksToSignInAgain()
         {
             device.Home();
-            lock (Server.Sync)
+            int Refreshes()
             {
-                Server.Tokens.ExpireAll();
-                Server.RefreshTokens.Clear();
+                lock (Server.LogLines)
+                {
+                    return Server.LogLines.Count(l => l.StartsWith("token refreshed"));
+                }
             }
+            int refreshed = Refreshes();
+            device.Run("lms expire");
+            device.Run("background");
+            device.Run("foreground");
+            device.Run("wait 2000");
+            Assert.IsType<BookshelfActivity>(Host.TopActivity);
+            Assert.True(Refreshes() > refreshed);
+
+            device.Run("lms revoke");
             device.Run("background");
             device.Run("foreground");
             string screen = device.Run("wait 2000");
