@@ -1,5 +1,4 @@
-using System.Net;
-using System.Net.Sockets;
+using System.Threading;
 using Com.Facebook.Network.Connectionclass;
 using Xunit;
 
@@ -38,31 +37,15 @@ namespace Bindings.Tests
         {
             ConnectionClassManager.Instance.Reset();
             DeviceBandwidthSampler sampler = DeviceBandwidthSampler.Instance;
+            Android.StandIn.Host.SetLinkSpeed(125000, 1000);
 
             sampler.StartSampling();
             Assert.True(sampler.IsSampling);
-            ReceiveOverLoopback(1 << 20);
+            Thread.Sleep(300);
             sampler.StopSampling();
 
             Assert.False(sampler.IsSampling);
-            Assert.True(ConnectionClassManager.Instance.DownloadKBitsPerSecond > 0);
-        }
-
-        static void ReceiveOverLoopback(int count)
-        {
-            var server = new TcpListener(IPAddress.Loopback, 0);
-            server.Start();
-            using var client = new TcpClient();
-            client.Connect(IPAddress.Loopback, ((IPEndPoint)server.LocalEndpoint).Port);
-            using (Socket sender = server.AcceptSocket())
-            {
-                sender.Send(new byte[count]);
-            }
-            var buffer = new byte[65536];
-            while (client.GetStream().Read(buffer, 0, buffer.Length) > 0)
-            {
-            }
-            server.Stop();
+            Assert.InRange(ConnectionClassManager.Instance.DownloadKBitsPerSecond, 950, 1050);
         }
     }
 }

@@ -262,8 +262,8 @@ namespace Device
                         Host.SetNetworkConnected(words[1] == "on");
                     }) : "usage: network off|on";
                 case "bandwidth":
-                    return words.Length == 3 && long.TryParse(words[1], out long bytes) && long.TryParse(words[2], out long ms)
-                        ? Do(() => Com.Facebook.Network.Connectionclass.ConnectionClassManager.Instance.AddBandwidth(bytes, ms))
+                    return words.Length == 3 && long.TryParse(words[1], out long bytes) && bytes >= 0 && long.TryParse(words[2], out long ms) && ms > 0
+                        ? Do(() => Host.SetLinkSpeed(bytes, ms))
                         : "usage: bandwidth <bytes> <ms>";
                 case "sms":
                     return Need(words, 2) ?? (Google.StandIn.GoogleServices.DeliverSms(TextAfter(line, 1)) ? null : "no SMS retriever is waiting for a message");

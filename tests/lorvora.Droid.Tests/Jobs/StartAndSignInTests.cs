@@ -238,8 +238,28 @@ namespace lorvora.Droid.Tests.Jobs
             Assert.Contains("TextView tvMessage \"Back online\"", device.Run("network on"));
         }
 
-        /// <summary>A course launch measures the bandwidth; the check image cannot be fetched here, and with no class change
-        /// reported (a fast sample just before keeps the class) the fifth failed try shows the slow-network banner.</summary>
+        /// <summary>A download measures the device's link: on a Poor one (8 kbit/s) the class change shows the
+        /// slow-network banner on the details screen.</summary>
+        [Fact]
+        public void APoorLinkShowsTheSlowNetworkBanner()
+        {
+            try
+            {
+                device.SignIn(settle: "wait 500");
+                device.Run("item assignments_recycler 3");
+                device.Run("bandwidth 1000 1000");
+                Assert.Contains("TextView tvMessage \"You seems to be having a slow network connection.\"", device.Run("click downloadStartLayout"));
+                Assert.True(lorvora.Droid.BandwidthConnectivity.NetworkStatusMonitor.mConnectionClass == Com.Facebook.Network.Connectionclass.ConnectionQuality.Poor);
+            }
+            finally
+            {
+                device.Run("bandwidth 0 1000");
+                device.Session.OnMain(() => CommonUtils.GetInstance().DeleteContent(Utils.StoragePath(Host.Application), ZalnoFen.offline.DBService.GetDB().GetProduct(511)));
+            }
+        }
+
+        /// <summary>A course launch measures the bandwidth; the check image cannot be fetched here and nothing comes over
+        /// the link, so with no class change reported the fifth failed try shows the slow-network banner.</summary>
         [Fact]
         public void AFailedBandwidthMeasurementShowsTheSlowNetworkBanner()
         {
@@ -256,7 +276,7 @@ namespace lorvora.Droid.Tests.Jobs
                 device.Run("click btnLogin");
                 device.Run("item tenantListView 0");
                 device.Run("item assignments_recycler 0");
-                device.Run("bandwidth 100000000 1000");
+                device.Run("bandwidth 0 1000");
                 Assert.Contains("TextView tvMessage \"You seems to be having a slow network connection.\"", device.Run("click StatusButton"));
             }
             finally

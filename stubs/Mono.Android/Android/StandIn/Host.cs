@@ -58,6 +58,36 @@ namespace Android.StandIn
         /// <summary>Whether the network is connected (on Wi-Fi); the device may turn it off.</summary>
         public static bool NetworkConnected { get; set; } = true;
 
+        static readonly object link = new object();
+        static readonly System.Diagnostics.Stopwatch linkClock = System.Diagnostics.Stopwatch.StartNew();
+        static double linkBytes, linkBytesPerMs;
+        static long linkSince;
+
+        /// <summary>The bytes received over the device's link since it started (what Android's TrafficStats counts): the
+        /// link carries them at the speed the device last set, none before.</summary>
+        public static long LinkBytesReceived
+        {
+            get
+            {
+                lock (link)
+                {
+                    return (long)(linkBytes + linkBytesPerMs * (linkClock.ElapsedMilliseconds - linkSince));
+                }
+            }
+        }
+
+        /// <summary>From now on the device's link carries <paramref name="bytes"/> in each <paramref name="ms"/> milliseconds.</summary>
+        public static void SetLinkSpeed(long bytes, long ms)
+        {
+            lock (link)
+            {
+                long now = linkClock.ElapsedMilliseconds;
+                linkBytes += linkBytesPerMs * (now - linkSince);
+                linkSince = now;
+                linkBytesPerMs = (double)bytes / ms;
+            }
+        }
+
         /// <summary>The folder under which FilesDir, CacheDir and the external files lie.</summary>
         public static string DataDir
         {

@@ -1,11 +1,10 @@
 // Stand-in for the Java side of com.facebook.network.connectionclass.DeviceBandwidthSampler: while sampling is
 // on, each second (and at the stop) the bytes received since the last look go to ConnectionClassManager as a
-// sample. The count read is the one .NET gives: bytes received by this machine's network interfaces, loopback
-// (where the app's backend stand-in answers) included.
+// sample. The count read is the bytes received over the device's link (TrafficStats on Android), whose speed the
+// stand-in device sets.
 using System.Diagnostics;
-using System.Linq;
-using System.Net.NetworkInformation;
 using System.Threading;
+using Android.StandIn;
 using Java.Interop;
 
 namespace com.facebook.network.connectionclass
@@ -79,9 +78,7 @@ namespace com.facebook.network.connectionclass
 
         static long BytesReceived()
         {
-            return NetworkInterface.GetAllNetworkInterfaces()
-                .Where(n => n.OperationalStatus == OperationalStatus.Up || n.NetworkInterfaceType == NetworkInterfaceType.Loopback)
-                .Sum(n => n.GetIPStatistics().BytesReceived);
+            return Host.LinkBytesReceived;
         }
     }
 }
