@@ -23,18 +23,22 @@ namespace Device
             return windows.Skip(System.Math.Max(0, top)).ToList();
         }
 
-        /// <summary>The visible view with the id, in the topmost window that has one.</summary>
-        public static View Find(int id)
+        /// <summary>The visible view with the id, in the topmost window that has one. An open dialog takes the taps: a view
+        /// below it is not given, and <paramref name="underDialog"/> tells so.</summary>
+        public static View Find(int id, out bool underDialog)
         {
             var windows = Shown();
+            int dialog = windows.FindLastIndex(w => w.Kind == "dialog");
             for (int i = windows.Count - 1; i >= 0; i--)
             {
                 var found = Find(windows[i].Content, id);
                 if (found != null)
                 {
-                    return found;
+                    underDialog = i < dialog;
+                    return underDialog ? null : found;
                 }
             }
+            underDialog = false;
             return null;
         }
 

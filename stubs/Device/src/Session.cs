@@ -314,8 +314,8 @@ namespace Device
             {
                 return "unknown id: " + idName;
             }
-            var view = Device.Screen.Find(id);
-            return view == null ? "no view " + idName + " on the screen" : action(view);
+            var view = Device.Screen.Find(id, out bool underDialog);
+            return view != null ? action(view) : underDialog ? idName + " is under the open dialog" : "no view " + idName + " on the screen";
         }
 
         static string Click(View view)

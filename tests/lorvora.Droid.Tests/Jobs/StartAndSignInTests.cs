@@ -29,6 +29,8 @@ namespace lorvora.Droid.Tests.Jobs
             string choice = device.Run("click btnLogin");
             Assert.Contains("TextView Text1 \"Northwind Health\"", choice);
             Assert.Contains("TextView Text1 \"Riverside Clinic\"", choice);
+            // The open tenant list takes the taps: the Login button below it is not reached.
+            Assert.StartsWith("error: btnLogin is under the open dialog", device.Session.Run("click btnLogin"));
 
             string home = device.Run("item tenantListView 1");
 
