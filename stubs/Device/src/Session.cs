@@ -276,8 +276,8 @@ namespace Device
                         Host.SetNetworkConnected(words[1] == "on");
                     }) : "usage: network off|on";
                 case "bandwidth":
-                    return words.Length == 3 && long.TryParse(words[1], out long bytes) && long.TryParse(words[2], out long ms)
-                        ? Do(() => Com.Facebook.Network.Connectionclass.ConnectionClassManager.Instance.AddBandwidth(bytes, ms))
+                    return words.Length == 3 && long.TryParse(words[1], out long bytes) && bytes >= 0 && long.TryParse(words[2], out long ms) && ms > 0
+                        ? Do(() => Host.SetLinkSpeed(bytes, ms))
                         : "usage: bandwidth <bytes> <ms>";
                 case "sms":
                     return Need(words, 2) ?? (Google.StandIn.GoogleServices.DeliverSms(TextAfter(line, 1)) ? null : "no SMS retriever is waiting for a message");
@@ -285,6 +285,8 @@ namespace Device
                     return Need(words, 3) ?? (Google.StandIn.GoogleServices.Push(words[1], Rest(2)) ? null : "the app has no messaging service for FCM");
                 case "firestore":
                     return Need(words, 3) ?? (Google.StandIn.GoogleServices.SetDocument(words[1], TextAfter(line, 2)) ? null : "the app does not listen to " + words[1]);
+                case "lms":
+                    return Operator.Run(Server.State, words);
                 default:
                     return "unknown command: " + words[0];
             }
@@ -326,8 +328,8 @@ namespace Device
             {
                 return "unknown id: " + idName;
             }
-            var view = Device.Screen.Find(id);
-            return view == null ? "no view " + idName + " on the screen" : action(view);
+            var view = Device.Screen.Find(id, out bool underDialog);
+            return view != null ? action(view) : underDialog ? idName + " is under the open dialog" : "no view " + idName + " on the screen";
         }
 
         static string Click(View view)

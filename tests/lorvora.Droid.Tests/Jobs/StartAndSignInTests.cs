@@ -29,6 +29,8 @@ namespace lorvora.Droid.Tests.Jobs
             string choice = device.Run("click btnLogin");
             Assert.Contains("TextView Text1 \"Northwind Health\"", choice);
             Assert.Contains("TextView Text1 \"Riverside Clinic\"", choice);
+            // The open tenant list takes the taps: the Login button below it is not reached.
+            Assert.StartsWith("error: btnLogin is under the open dialog", device.Session.Run("click btnLogin"));
 
             string home = device.Run("item tenantListView 1");
 
@@ -172,17 +174,30 @@ namespace lorvora.Droid.Tests.Jobs
             device.Run("back");
         }
 
-        /// <summary>Once neither the token nor the refresh token is accepted, the next backend call (the sync on coming
-        /// back to the foreground) opens the forced sign-in screen, which leads to Login, and the user signs in again.</summary>
+        /// <summary>With only the token expired, each of the sync's calls that meets it renews it with the refresh token
+        /// and the user stays signed in. Once the server revokes the refresh token too, the next backend call (the sync
+        /// on coming back to the foreground) opens the forced sign-in screen, which leads to Login, and the user signs in
+        /// again.</summary>
         [Fact]
-        public void AnExpiredSessionAsksToSignInAgain()
+        public void AnExpiredTokenIsRenewedAndARevokedSessionAsksToSignInAgain()
         {
             device.Home();
-            lock (Server.Sync)
+            int Refreshes()
             {
-                Server.Tokens.ExpireAll();
-                Server.RefreshTokens.Clear();
+                lock (Server.LogLines)
+                {
+                    return Server.LogLines.Count(l => l.StartsWith("token refreshed"));
+                }
             }
+            int refreshed = Refreshes();
+            device.Run("lms expire");
+            device.Run("background");
+            device.Run("foreground");
+            device.Run("wait 2000");
+            Assert.IsType<BookshelfActivity>(Host.TopActivity);
+            Assert.True(Refreshes() > refreshed);
+
+            device.Run("lms revoke");
             device.Run("background");
             device.Run("foreground");
             string screen = device.Run("wait 2000");
@@ -205,11 +220,7 @@ namespace lorvora.Droid.Tests.Jobs
         public void AnOutdatedBuildAsksForTheUpdate(bool mandatory)
         {
             device.Home();
-            var entry = new JsonObject { ["id"] = 9, ["platform"] = "android", ["versionCode"] = CommonUtils.GetInstance().AppVersionCode.ToString(), ["isOutdated"] = true, ["isMandatoryUpgrade"] = mandatory };
-            lock (Server.Sync)
-            {
-                Server.AppVersions.Add(entry);
-            }
+            device.Run("lms update " + (mandatory ? "mandatory" : "optional"));
             try
             {
                 device.Open<BookshelfActivity>();
@@ -226,7 +237,7 @@ namespace lorvora.Droid.Tests.Jobs
             {
                 lock (Server.Sync)
                 {
-                    Server.AppVersions.Remove(entry);
+                    Server.AppVersions.Remove(Server.AppVersions.Last());
                 }
             }
         }
@@ -239,8 +250,28 @@ namespace lorvora.Droid.Tests.Jobs
             Assert.Contains("TextView tvMessage \"Back online\"", device.Run("network on"));
         }
 
-        /// <summary>A course launch measures the bandwidth; the check image cannot be fetched here, and with no class change
-        /// reported (a fast sample just before keeps the class) the fifth failed try shows the slow-network banner.</summary>
+        /// <summary>A download measures the device's link: on a Poor one (8 kbit/s) the class change shows the
+        /// slow-network banner on the details screen.</summary>
+        [Fact]
+        public void APoorLinkShowsTheSlowNetworkBanner()
+        {
+            try
+            {
+                device.SignIn(settle: "wait 500");
+                device.Run("item assignments_recycler 3");
+                device.Run("bandwidth 1000 1000");
+                Assert.Contains("TextView tvMessage \"You seems to be having a slow network connection.\"", device.Run("click downloadStartLayout"));
+                Assert.True(lorvora.Droid.BandwidthConnectivity.NetworkStatusMonitor.mConnectionClass == Com.Facebook.Network.Connectionclass.ConnectionQuality.Poor);
+            }
+            finally
+            {
+                device.Run("bandwidth 0 1000");
+                device.Session.OnMain(() => CommonUtils.GetInstance().DeleteContent(Utils.StoragePath(Host.Application), ZalnoFen.offline.DBService.GetDB().GetProduct(511)));
+            }
+        }
+
+        /// <summary>A course launch measures the bandwidth; the check image cannot be fetched here and nothing comes over
+        /// the link, so with no class change reported the fifth failed try shows the slow-network banner.</summary>
         [Fact]
         public void AFailedBandwidthMeasurementShowsTheSlowNetworkBanner()
         {
@@ -257,7 +288,7 @@ namespace lorvora.Droid.Tests.Jobs
                 device.Run("click btnLogin");
                 device.Run("item tenantListView 0");
                 device.Run("item assignments_recycler 0");
-                device.Run("bandwidth 100000000 1000");
+                device.Run("bandwidth 0 1000");
                 Assert.Contains("TextView tvMessage \"You seems to be having a slow network connection.\"", device.Run("click StatusButton"));
             }
             finally
