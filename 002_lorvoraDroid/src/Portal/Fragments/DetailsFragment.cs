@@ -598,8 +598,9 @@ namespace lorvora.Droid.Portal.Fragments
 
         public override void OnShelfItemClicked(object obj, int viewType, object view = null)
         {
-            // When enrolled and online, the status button joins or leaves the session instead of
-            // opening the item; any other enrolment status falls through to open it.
+            // With an enrolment, the status button joins or leaves the session instead of opening
+            // the item, and offline it only says that the network is needed; online, an enrolment
+            // status with no join or leave action opens the item.
             if (_enrollment != null)
             {
                 bool isDone = false;
@@ -621,6 +622,7 @@ namespace lorvora.Droid.Portal.Fragments
                 }
                 else
                 {
+                    isDone = true;
                     Utils.ShowDialog(Activity, Resources.GetString(Resource.String.no_network_alert_title), Resources.GetString(Resource.String.no_network_alert_enrollment_message), Resources.GetString(Resource.String.OK_button_caption), false, true, true);
                 }
                 if (isDone)
