@@ -59,7 +59,7 @@ namespace lorvora.Droid.Portal.Adapters.Reports
 
             // Status is upper-cased here before the null check below, so a null Status throws on
             // this line.
-            ProgressHolder.completedOn.Text = Utils.getCompletedDate(_context, _Attempt.Status.ToUpper(), _Attempt.AttemptEndDate.ToString());
+            ProgressHolder.completedOn.Text = Utils.getCompletedDate(_context, _Attempt.Status.ToUpper(), _Attempt.AttemptEndDate);
             
             if (!string.IsNullOrEmpty(_Attempt.Status))
             {
