@@ -531,7 +531,7 @@ namespace lorvora.Droid.Portal.Fragments
         /// </summary>
         void callback(APIResponseStatus status, string data)
         {
-            if (status == APIResponseStatus.ERROR || status == APIResponseStatus.ERROR)
+            if (status == APIResponseStatus.ERROR || status == APIResponseStatus.INTERNAL_ERROR)
             {
                 Utils.CancelProgressDialog();
                 Toast.MakeText(Context, data, ToastLength.Short).Show();

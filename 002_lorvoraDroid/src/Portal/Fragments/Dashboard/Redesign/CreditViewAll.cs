@@ -285,8 +285,8 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign
         }
         private void callback(ZalnoFen.Enumerations.APIResponseStatus status, string data)
         {
-            // On error or invalid cart the server message is shown as is and no download starts.
-            if (status == ZalnoFen.Enumerations.APIResponseStatus.ERROR || status == ZalnoFen.Enumerations.APIResponseStatus.ERROR)
+            // On an error or an internal error the message is shown as is and no download starts.
+            if (status == ZalnoFen.Enumerations.APIResponseStatus.ERROR || status == ZalnoFen.Enumerations.APIResponseStatus.INTERNAL_ERROR)
             {
                 Utils.CancelProgressDialog();
                 Toast.MakeText(this, data, ToastLength.Short).Show();
