@@ -192,8 +192,9 @@ namespace ZalnoFen
         }
 
         /// <summary>
-        /// Asks to join (EnrolmentAction.enroll) or leave a session and, once accepted, updates the
-        /// stored enrolment.
+        /// Asks to join (EnrolmentAction.enroll) or leave a session and, once accepted, stores the
+        /// enrolment as the server answers it (status, enrolled count, approval time), so joining
+        /// a full session's waitlist shows the user waitlisted.
         /// </summary>
         public async Task<Response> SubmitEnrollmentResponse(string enrollAction, int enrollmentId)
         {
@@ -201,7 +202,9 @@ namespace ZalnoFen
             Response response = await CloudService.GetCloud().EnrollAction(body.ToString(Formatting.None));
             if (!Failed(response))
             {
-                DBService.GetDB().UpdateEnrollmentonAction(enrollmentId, enrollAction);
+                var settings = new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore, MissingMemberHandling = MissingMemberHandling.Ignore };
+                Enrolments answered = JObject.Parse(response.data)["enrollment"].ToObject<Enrolments>(JsonSerializer.Create(settings));
+                DBService.GetDB().InsertOrUpdateEnrolments(new List<Enrolments> { answered });
             }
             return response;
         }

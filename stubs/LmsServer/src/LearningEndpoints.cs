@@ -186,15 +186,20 @@ namespace LmsServer
                     status = seat && !Wire.B(session, "isAdminApproval") ? 1 : 2;
                     if (status == 1)
                     {
+                        // The enrolment's assignment runs from the enrolment to the session's end: the app
+                        // drops an assignment that starts at a session's start as one its enrolment replaces
+                        // (DBService.InsertOrUpdateEnrolments), and lists under the dashboard's Enrollments tab
+                        // the enrolment assignments that are not a program's stand-in for another (isEnrolled).
                         session["enrolledUserCount"] = Wire.I(session, "enrolledUserCount") + 1;
+                        string now = Wire.Now();
                         state.Assignments.Add(new JsonObject
                         {
                             ["id"] = state.NextId(), ["userId"] = caller.UserId, ["tenantId"] = caller.TenantId,
                             ["productId"] = Wire.I(session, "productId"), ["productName"] = Wire.S(session, "productName"),
                             ["productType"] = Wire.S(session, "productType"), ["type"] = "ENROLLMENT_ASSIGNMENT",
-                            ["sessionName"] = Wire.S(session, "sessionName"), ["startAt"] = Wire.S(session, "startAt"), ["endAt"] = Wire.S(session, "endAt"),
-                            ["productStatus"] = "NOT_STARTED", ["readPercentage"] = "0", ["attemptLimit"] = 1, ["attempt"] = 1, ["lastAttempt"] = 1,
-                            ["isEnrolled"] = true, ["enrolledAssignmentId"] = id, ["createdTime"] = Wire.Now(), ["updatedTime"] = Wire.Now()
+                            ["sessionName"] = Wire.S(session, "sessionName"), ["startAt"] = now, ["endAt"] = Wire.S(session, "endAt"),
+                            ["productStatus"] = "NOT_ATTEMPTED", ["lastAttemptStatus"] = "NOT_ATTEMPTED", ["readPercentage"] = "0", ["attemptLimit"] = 1, ["attempt"] = 1, ["lastAttempt"] = 1,
+                            ["isEnrolled"] = false, ["enrollmentId"] = id, ["createdTime"] = now, ["updatedTime"] = now
                         });
                     }
                 }
@@ -207,13 +212,14 @@ namespace LmsServer
                     if (status == 1)
                     {
                         session["enrolledUserCount"] = Wire.I(session, "enrolledUserCount") - 1;
-                        var assignment = state.UserAssignments(caller).FirstOrDefault(a => Wire.I(a, "enrolledAssignmentId") == id);
+                        var assignment = state.UserAssignments(caller).FirstOrDefault(a => Wire.I(a, "enrollmentId") == id);
                         if (assignment != null)
                         {
                             state.Assignments.Remove(assignment);
                         }
                     }
-                    status = 4;
+                    // The session is open to the user again, as the app counts a left one.
+                    status = 0;
                 }
                 else
                 {
@@ -444,9 +450,10 @@ namespace LmsServer
             view["sessionStartAt"] = Wire.S(session, "startAt");
             view["sessionEndAt"] = Wire.S(session, "endAt");
             view["name"] = Wire.S(session, "sessionName");
-            var assignment = state.UserAssignments(caller).FirstOrDefault(a => Wire.I(a, "enrolledAssignmentId") == Wire.I(session, "id"));
+            var assignment = state.UserAssignments(caller).FirstOrDefault(a => Wire.I(a, "enrollmentId") == Wire.I(session, "id"));
             if (assignment != null)
             {
+                view["approvedTime"] = Wire.S(assignment, "createdTime");
                 view["assignment"] = Views.Assignment(assignment);
             }
             return view;

@@ -88,7 +88,7 @@ namespace LmsServer
         public Dictionary<string, string> LaunchNonces { get; } = new Dictionary<string, string>();
         /// <summary>User id → favourite product ids.</summary>
         public Dictionary<string, HashSet<int>> Favourites { get; } = new Dictionary<string, HashSet<int>>();
-        /// <summary>"userId:enrollmentId" → enrolment status (0 open, 1 enrolled, 2 waitlisted, 3 rejected, 4 left).</summary>
+        /// <summary>"userId:enrollmentId" → enrolment status (0 open, also once left; 1 enrolled, 2 waitlisted, 3 rejected).</summary>
         public Dictionary<string, int> EnrolmentStatus { get; } = new Dictionary<string, int>();
         public Dictionary<int, JsonObject> TestInstances { get; } = new Dictionary<int, JsonObject>();
         public Dictionary<string, JsonObject> DeviceInstances { get; } = new Dictionary<string, JsonObject>();
