@@ -25,7 +25,7 @@ namespace lorvora.Droid.Tests.Jobs
 
         /// <summary>Runs the work, then puts the stand-in's sessions, asha's places in them and her assignments back
         /// as they were, so that later tests see the seeded data.</summary>
-        void KeepingTheSessions(System.Action work)
+        internal void KeepingTheSessions(System.Action work)
         {
             JsonArray sessions;
             string[] assignments;
@@ -139,7 +139,8 @@ namespace lorvora.Droid.Tests.Jobs
         }
 
         /// <summary>Jobs 9 and 12: from the trainings open for enrolment, a session's details enrol and leave through
-        /// the stand-in; the lists of the trainings screen follow.</summary>
+        /// the stand-in (offline, the button only says that enrolling needs the network); the enrolled date is the
+        /// stand-in's, and the lists of the trainings screen follow.</summary>
         [Fact]
         public void EnrolAndLeaveASessionFromTheTrainingsAvailable()
         {
@@ -152,10 +153,16 @@ namespace lorvora.Droid.Tests.Jobs
                 Assert.Contains("TextView subtitle \"Vacancies : 6\"", trainings);
 
                 device.Run("item list_recycler 0");
+                device.Run("network off");
+                Assert.Contains("message=\"Enrollment needs an internet connection.\"", device.Run("click StatusButton"));
+                Assert.IsType<CourseDetailsActivity>(Host.TopActivity);
+                device.Run("button positive");
+                device.Run("network on");
                 string enrolled = device.Run("click StatusButton");
                 Assert.Equal(1, StatusOf(6001));
                 Assert.Contains("Button StatusButton \"Unenroll\"", enrolled);
                 Assert.Contains("TextView tv_available_seats \"5\"", enrolled);
+                Assert.Contains("TextView tv_enrolled_date \"" + System.DateTime.Now.ToString("dd-MMM-yy"), enrolled);
 
                 string open = device.Run("back");
                 Assert.Contains("RecyclerView list_recycler items=2", open);
@@ -166,7 +173,7 @@ namespace lorvora.Droid.Tests.Jobs
 
                 device.Run("item list_recycler 0");
                 Assert.Contains("Button StatusButton \"Enroll\"", device.Run("click StatusButton"));
-                Assert.Equal(4, StatusOf(6001));
+                Assert.Equal(0, StatusOf(6001));
                 Assert.Contains("RecyclerView list_recycler items=0", device.Run("back"));
             });
         }
@@ -175,7 +182,7 @@ namespace lorvora.Droid.Tests.Jobs
         /// to join makes of it on the stand-in and on the screen.</summary>
         [Theory]
         [InlineData(0, 6001, "Enroll", "Enroll", 1, "Unenroll")]
-        [InlineData(1, 6002, "Join waitlist", "Waitlist", 2, "Unenroll")]
+        [InlineData(1, 6002, "Join waitlist", "Waitlist", 2, "Leave waitlist")]
         [InlineData(2, 6003, "Enroll", "Enroll (needs approval)", 2, "Leave waitlist")]
         public void TheEnrolButtonFollowsSeatsWaitlistAndApproval(int position, int session, string button, string message, int status, string after)
         {
@@ -193,7 +200,7 @@ namespace lorvora.Droid.Tests.Jobs
 
         /// <summary>Job 10: the results tab lists the assignment's attempts and scores; its certificate opens
         /// CertificateActivity, where PDFNet refuses the licence and the screen's own error shows; sharing the
-        /// certificate ends in the share error.</summary>
+        /// certificate ends in the share error; offline, the certificate request's error is a toast.</summary>
         [Fact]
         public void ResultsShowTheAttemptsAndTheCertificateEndsInTheLicenceError()
         {
@@ -215,6 +222,23 @@ namespace lorvora.Droid.Tests.Jobs
 
             Assert.Contains("== dialog \"Share\" message=\"Unable to share\"", device.Run("click button_share_certf"));
             device.Run("button positive");
+            device.Run("network off");
+            string offline = device.Run("click button_view_certf");
+            device.Run("network on");
+            Assert.Contains("== toast message=\"An error occurred while sending the request.\"", offline);
+            Assert.DoesNotContain("== dialog", offline);
+            device.SignOut();
+        }
+
+        /// <summary>Job 10: the results of an attempt not yet finished (admin.nw's Hand Hygiene Basics) show no
+        /// completion date.</summary>
+        [Fact]
+        public void AnUnfinishedAttemptHasNoCompletionDate()
+        {
+            ReportsTests.SignIn(device, "admin.nw", "Admin@123", "1002");
+            device.Run("wait");
+            device.Run("item assignments_recycler 1");
+            Assert.Contains("TextView textViewCompletedOn \"--\"", device.Run("item tabs 2"));
             device.SignOut();
         }
 

@@ -65,8 +65,8 @@ namespace lorvora.Droid.Tests.Jobs
         }
 
         /// <summary>Job 13: the Theme Two dashboard of a Northwind learner: rank and credit cards, the status tabs with
-        /// their counts, a course tab's cards, the library tab; a new assignment and an enrolment on the stand-in show
-        /// after a sync, the enrolment under the enrollments tab that then appears.</summary>
+        /// their counts, a course tab's cards, the library tab; a new assignment on the stand-in and an enrolment made on
+        /// the device show after a sync, the enrolment under the enrollments tab that then appears.</summary>
         [Fact]
         public void DashboardShowsTheAssignmentTabsLibraryAndCardsAndFollowsASync()
         {
@@ -90,23 +90,36 @@ namespace lorvora.Droid.Tests.Jobs
                 Assert.Contains("TextView v2_tvTitle \"Medication Safety Handbook\"", library);
 
                 added = AddAssignment(507, DateTime.UtcNow.AddDays(-1), DateTime.UtcNow.AddDays(60));
-                enrolled = AddAssignment(509, DateTime.UtcNow.AddDays(-1), DateTime.UtcNow.AddDays(30));
-                lock (Server.Sync)
-                {
-                    enrolled["type"] = "ENROLLMENT_ASSIGNMENT";
-                }
                 Assert.DoesNotContain("LinearLayout tab_enrollments", device.Run("click tab_assignments"));
                 Assert.Contains("TextView title \"In Progress(5)\"", Sync());
 
-                string enrolments = device.Run("click tab_enrollments");
-                Assert.Contains("RecyclerView assignments_recycler items=1", enrolments);
-                Assert.Contains("TextView title \"BLS Workshop\"", enrolments);
+                // The shelf syncs as it comes back after the enrolment.
+                new CourseDetailsJobsTests(device).KeepingTheSessions(() =>
+                {
+                    device.Run("click trainingEnrollmentsButton");
+                    device.Run("item list_recycler 0");
+                    Assert.Contains("Button StatusButton \"Unenroll\"", device.Run("click StatusButton"));
+                    lock (Server.Sync)
+                    {
+                        enrolled = Server.Assignments.Last().AsObject();
+                    }
+                    device.Run("back");
+                    device.Run("back");
+                    device.Run("click tab_enrollments");
+                    string enrolments = device.Run("item card_tabs_recycler 1");
+                    Assert.Contains("TextView title \"Not Started(1)\"", enrolments);
+                    Assert.Contains("RecyclerView assignments_recycler items=1", enrolments);
+                    Assert.Contains("TextView title \"BLS Workshop\"", enrolments);
+                });
             }
             finally
             {
                 if (added != null)
                 {
                     Remove(added);
+                }
+                if (enrolled != null)
+                {
                     Remove(enrolled);
                 }
                 device.SignOut();
@@ -179,7 +192,8 @@ namespace lorvora.Droid.Tests.Jobs
         }
 
         /// <summary>Job 15: the credits list and a certificate. The certificate viewer's PDF licence is refused, which it
-        /// says in its own error dialog; sharing meets the refusal in the share error.</summary>
+        /// says in its own error dialog; sharing meets the refusal in the share error; offline, the request's error is a
+        /// toast.</summary>
         [Fact]
         public void CreditsListTheCompletedCoursesAndOpenTheirCertificate()
         {
@@ -198,6 +212,12 @@ namespace lorvora.Droid.Tests.Jobs
                 device.Run("button positive");
 
                 Assert.Contains("== dialog \"Share\" message=\"Unable to share\"", device.Run("click creditsShare"));
+                device.Run("button positive");
+                device.Run("network off");
+                string offline = device.Run("click creditView");
+                device.Run("network on");
+                Assert.Contains("== toast message=\"An error occurred while sending the request.\"", offline);
+                Assert.DoesNotContain("== dialog", offline);
             }
             finally
             {
