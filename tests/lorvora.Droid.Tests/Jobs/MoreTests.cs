@@ -77,6 +77,11 @@ namespace lorvora.Droid.Tests.Jobs
             {
                 device.Run("foreground");
                 Synced(synced);
+                // A sync begun before the assignment was given may have set the time first: the foreground's own one stores it.
+                for (int tries = 0; shown && tries < 50 && !Stored().Contains(8099); tries++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                }
                 string screen = device.Run("wait 300");
                 Assert.Equal(shown, screen.Contains("TextView title \"Hand Hygiene Refresher\""));
                 Assert.Equal(shown, Stored().Contains(8099));
@@ -172,7 +177,8 @@ namespace lorvora.Droid.Tests.Jobs
             }
         }
 
-        /// <summary>Takes the assignments off the server and the device, so the other tests see ravi's dashboard as it was.</summary>
+        /// <summary>Takes the assignments off the server and, once the syncs under way have ended, the device, so the other
+        /// tests see ravi's dashboard as it was.</summary>
         void Forget(params int[] ids)
         {
             var state = device.Session.Server.State;
@@ -180,6 +186,8 @@ namespace lorvora.Droid.Tests.Jobs
             {
                 state.Assignments.OfType<JsonObject>().Where(a => ids.Contains((int)a["id"])).ToList().ForEach(a => state.Assignments.Remove(a));
             }
+            // A sync still on its way stores nothing of them after this.
+            Settled();
             device.Session.OnMain(() =>
             {
                 var realm = Realm.GetInstance();
