@@ -54,7 +54,8 @@ namespace Device
                         given["productId"] = productId;
                         given["productName"] = Wire.S(product, "name");
                         given["productType"] = Wire.S(product, "productType");
-                        given["productStatus"] = "NOT_STARTED";
+                        given["productStatus"] = "NOT_ATTEMPTED";
+                        given["lastAttemptStatus"] = "NOT_ATTEMPTED";
                         given["readPercentage"] = "0";
                         given["updatedTime"] = Wire.Now();
                         state.Assignments.Add(given);

@@ -51,7 +51,7 @@ namespace LmsServer
                         ["accessType"] = 1,
                         ["startAt"] = Wire.S(assignment, "startAt") ?? Wire.S(p, "availableAt"),
                         ["endAt"] = Wire.S(assignment, "endAt") ?? Wire.S(p, "availableAt"),
-                        ["productStatus"] = Wire.S(assignment, "productStatus") ?? "NOT_STARTED",
+                        ["productStatus"] = Wire.S(assignment, "productStatus") ?? "NOT_ATTEMPTED",
                         ["lastAttemptStatus"] = Wire.S(assignment, "lastAttemptStatus"),
                         ["readPercentage"] = Wire.S(assignment, "readPercentage") ?? "0",
                         ["lastAttempt"] = assignment == null ? 1 : Wire.I(assignment, "lastAttempt", 1),
@@ -283,7 +283,7 @@ namespace LmsServer
                     return Wire.Error(404, "NOT_FOUND", "No such assignment.");
                 }
                 var product = status["product"] as JsonObject;
-                string newStatus = (Wire.S(product, "status") ?? Wire.S(status, "status") ?? "").ToUpperInvariant();
+                string newStatus = StoredStatus(Wire.S(product, "status") ?? Wire.S(status, "status"));
                 if (Wire.S(product, "readPercentage") != null)
                 {
                     assignment["readPercentage"] = Wire.S(product, "readPercentage");
@@ -414,6 +414,17 @@ namespace LmsServer
             group.MapMethods(pattern, new[] { "PATCH" }, handler);
         }
 
+        /// <summary>
+        /// A committed status in the words the app reads back (its CourseStatus): the CMI lesson status
+        /// ("incomplete", "not attempted", "passed") and the reader's "INCOMPLETE" and "COMPLETE" are
+        /// kept as IN_COMPLETE, NOT_ATTEMPTED, PASSED and COMPLETED.
+        /// </summary>
+        private static string StoredStatus(string sent)
+        {
+            string status = (sent ?? "").Trim().ToUpperInvariant().Replace(' ', '_');
+            return status == "INCOMPLETE" ? "IN_COMPLETE" : status == "COMPLETE" ? "COMPLETED" : status;
+        }
+
         /// <summary>Reads the body first, then runs the change under the state lock for the caller.</summary>
         public static IResult Change(ServerState state, HttpContext context, JsonNode body, Func<Caller, JsonNode, IResult> change)
         {
@@ -466,7 +477,7 @@ namespace LmsServer
                 ["id"] = state.NextId(), ["userId"] = caller.UserId, ["tenantId"] = caller.TenantId,
                 ["productId"] = Wire.I(product, "id"), ["productName"] = Wire.S(product, "name"), ["productType"] = Wire.S(product, "productType"),
                 ["type"] = "USER_SUBSCRIPTION", ["startAt"] = Wire.Now(), ["endAt"] = DateTimeOffset.UtcNow.AddYears(1).ToString("yyyy-MM-dd'T'HH:mm:ss'Z'"),
-                ["productStatus"] = "NOT_STARTED", ["readPercentage"] = "0", ["minScore"] = "70", ["attemptLimit"] = 100, ["attempt"] = 1, ["lastAttempt"] = 1,
+                ["productStatus"] = "NOT_ATTEMPTED", ["lastAttemptStatus"] = "NOT_ATTEMPTED", ["readPercentage"] = "0", ["minScore"] = "70", ["attemptLimit"] = 100, ["attempt"] = 1, ["lastAttempt"] = 1,
                 ["createdTime"] = Wire.Now(), ["updatedTime"] = Wire.Now()
             };
             state.Assignments.Add(assignment);

@@ -156,7 +156,7 @@ namespace LmsServer
             {
                 return "OVERDUE";
             }
-            return Wire.I(assignment, "readPercentage") > 0 || Wire.S(assignment, "productStatus") != "NOT_STARTED" ? "IN_PROGRESS" : "NOT_STARTED";
+            return Wire.I(assignment, "readPercentage") > 0 || Wire.S(assignment, "productStatus") != "NOT_ATTEMPTED" ? "IN_PROGRESS" : "NOT_STARTED";
         }
 
         private static JsonObject Summary(IEnumerable<JsonObject> assignments)

@@ -66,6 +66,7 @@ namespace lorvora.Droid.Tests.Jobs
             Keeping(new[] { 8001 }, () =>
             {
                 device.SignIn(settle: "wait 500");
+                device.Run("item card_tabs_recycler 1");
                 Assert.Contains("TextView CourseName \"Code Pink Essentials\"", device.Run("item assignments_recycler 0"));
                 string screen = device.Run("click StatusButton");
                 Assert.Contains("== activity NativeReaderAcitivity", screen);
@@ -207,7 +208,7 @@ namespace lorvora.Droid.Tests.Jobs
             Keeping(new[] { 8007 }, () =>
             {
                 device.SignIn(settle: "wait 500");
-                device.Run("item assignments_recycler 3");
+                device.Run("item assignments_recycler 1");
                 string screen = device.Run("click StatusButton");
                 Assert.Contains("== activity ScormActivity", screen);
                 Assert.Contains("CustomWebview scorm_webview url=" + Server.BaseUrl + "/content/511/html/welcome.html", screen);
@@ -217,13 +218,14 @@ namespace lorvora.Droid.Tests.Jobs
         /// <summary>Job 24: a course downloaded from its details, an ICF course and a SCORM one, opens from the unpacked
         /// package, is listed in the Downloads tab, opens offline there, and is deleted there.</summary>
         [Theory]
-        [InlineData(0, 8001, "Code Pink Essentials", "501/", "manifest.json")]
-        [InlineData(3, 8007, "Patient Handover", "511/", "imsmanifest.xml")]
-        public void ADownloadedCourseIsListedOpensOfflineAndIsDeleted(int card, int assignment, string title, string folder, string manifest)
+        [InlineData(1, 0, 8001, "Code Pink Essentials", "501/", "manifest.json")]
+        [InlineData(0, 1, 8007, "Patient Handover", "511/", "imsmanifest.xml")]
+        public void ADownloadedCourseIsListedOpensOfflineAndIsDeleted(int status, int card, int assignment, string title, string folder, string manifest)
         {
             Keeping(new[] { assignment }, () =>
             {
                 device.SignIn(settle: "wait 500");
+                device.Run("item card_tabs_recycler " + status);
                 device.Run("item assignments_recycler " + card);
                 device.Run("click downloadStartLayout");
                 Assert.Contains("== notification \"" + title + "\" \"Download complete: Course.\"", device.Run("wait 1500"));
@@ -254,7 +256,7 @@ namespace lorvora.Droid.Tests.Jobs
                 try
                 {
                     device.SignIn(settle: "wait 500");
-                    device.Run("item assignments_recycler 3");
+                    device.Run("item assignments_recycler 1");
                     Server.HoldPackages = true;
                     Assert.Matches("TextView textProgress \"(4\\d|50)%\"", device.Run("click downloadStartLayout"));
                     Assert.Contains("LinearLayout downloadStartLayout", device.Run("click btn_download_pause"));

@@ -73,7 +73,7 @@ namespace lorvora.Droid.Tests.Jobs
         public void ACardOpensTheCourseDetailsWithItsTabsAndShare()
         {
             device.SignIn();
-            string details = device.Run("item assignments_recycler 1");
+            string details = device.Run("item assignments_recycler 0");
             Assert.IsType<CourseDetailsActivity>(Host.TopActivity);
             Assert.Contains("TextView CourseName \"Hand Hygiene Basics\"", details);
             Assert.Contains("TextView DetailCourseStatusTextView \"Completed\"", details);
@@ -94,7 +94,7 @@ namespace lorvora.Droid.Tests.Jobs
         public void TheInstructorsPopupOpensTheChosenInstructorsFeedback()
         {
             device.SignIn();
-            string activities = device.Run("item assignments_recycler 1");
+            string activities = device.Run("item assignments_recycler 0");
             Assert.Contains("TextView tv_details_title \"Course feedback 1\"", activities);
             string popup = device.Run("item listView_Timeline 0");
             Assert.Contains("RecyclerView instructorRecyclerView items=2", popup);
@@ -205,7 +205,7 @@ namespace lorvora.Droid.Tests.Jobs
         public void ResultsShowTheAttemptsAndTheCertificateEndsInTheLicenceError()
         {
             device.SignIn();
-            device.Run("item assignments_recycler 1");
+            device.Run("item assignments_recycler 0");
             string results = device.Run("item tabs 2");
             Assert.Contains("TextView attempt \"Attempt 1\"", results);
             Assert.Contains("TextView postPercentage \"85%\"", results);
@@ -237,7 +237,8 @@ namespace lorvora.Droid.Tests.Jobs
         {
             ReportsTests.SignIn(device, "admin.nw", "Admin@123", "1002");
             device.Run("wait");
-            device.Run("item assignments_recycler 1");
+            device.Run("item card_tabs_recycler 1");
+            device.Run("item assignments_recycler 0");
             Assert.Contains("TextView textViewCompletedOn \"--\"", device.Run("item tabs 2"));
             device.SignOut();
         }

@@ -77,10 +77,13 @@ namespace lorvora.Droid.Tests.Jobs
                 string home = device.SignIn();
                 Assert.Contains("TextView dashboard_rank \"Rank : 2nd\"", home);
                 Assert.Contains("TextView dashboard_scores \"Credits : 3 / 8\"", home);
-                Assert.Contains("TextView title \"In Progress(4)\"", home);
+                Assert.Contains("TextView title \"In Progress(2)\"", home);
+                string notAttempted = device.Run("item card_tabs_recycler 1");
+                Assert.Contains("TextView title \"Not Attempted(2)\"", notAttempted);
+                Assert.Matches("TextView title \"Code Pink Essentials\"[\\s\\S]*TextView title \"New Joiner Program\"", notAttempted);
 
                 string programs = device.Run("item course_tabs_recycler 4");
-                Assert.Contains("TextView title \"In Progress(1)\"", programs);
+                Assert.Contains("TextView title \"Not Attempted(1)\"", programs);
                 Assert.Contains("RecyclerView assignments_recycler items=1", programs);
                 Assert.Contains("TextView title \"New Joiner Program\"", programs);
                 device.Run("item course_tabs_recycler 0");
@@ -91,7 +94,7 @@ namespace lorvora.Droid.Tests.Jobs
 
                 added = AddAssignment(507, DateTime.UtcNow.AddDays(-1), DateTime.UtcNow.AddDays(60));
                 Assert.DoesNotContain("LinearLayout tab_enrollments", device.Run("click tab_assignments"));
-                Assert.Contains("TextView title \"In Progress(5)\"", Sync());
+                Assert.Contains("TextView title \"Not Attempted(3)\"", Sync());
 
                 // The shelf syncs as it comes back after the enrolment.
                 new CourseDetailsJobsTests(device).KeepingTheSessions(() =>
@@ -301,7 +304,7 @@ namespace lorvora.Droid.Tests.Jobs
             try
             {
                 device.SignIn();
-                device.Run("item assignments_recycler 1");
+                device.Run("item assignments_recycler 0");
                 device.Run("item listView_Timeline 0");
                 device.Run("item instructorRecyclerView 1");
                 device.Run("click option1");

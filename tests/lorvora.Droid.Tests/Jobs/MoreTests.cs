@@ -169,7 +169,7 @@ namespace lorvora.Droid.Tests.Jobs
                     given["id"] = id;
                     given["productId"] = 502;
                     given["productName"] = name;
-                    given["productStatus"] = "NOT_STARTED";
+                    given["productStatus"] = "NOT_ATTEMPTED";
                     given["readPercentage"] = "0";
                     given["updatedTime"] = changed.ToString("o");
                     state.Assignments.Add(given);

@@ -258,7 +258,7 @@ namespace lorvora.Droid.Tests.Jobs
             try
             {
                 device.SignIn(settle: "wait 500");
-                device.Run("item assignments_recycler 3");
+                device.Run("item assignments_recycler 1");
                 device.Run("bandwidth 1000 1000");
                 Assert.Contains("TextView tvMessage \"You seems to be having a slow network connection.\"", device.Run("click downloadStartLayout"));
                 Assert.True(lorvora.Droid.BandwidthConnectivity.NetworkStatusMonitor.mConnectionClass == Com.Facebook.Network.Connectionclass.ConnectionQuality.Poor);
@@ -287,6 +287,7 @@ namespace lorvora.Droid.Tests.Jobs
                 device.Run("text edtPassword Asha@123");
                 device.Run("click btnLogin");
                 device.Run("item tenantListView 0");
+                device.Run("item card_tabs_recycler 1");
                 device.Run("item assignments_recycler 0");
                 device.Run("bandwidth 0 1000");
                 Assert.Contains("TextView tvMessage \"You seems to be having a slow network connection.\"", device.Run("click StatusButton"));
