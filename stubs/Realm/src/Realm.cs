@@ -13,6 +13,7 @@ namespace Realms
         private static readonly Dictionary<Type, List<RealmObjectBase>> Store = new Dictionary<Type, List<RealmObjectBase>>();
         private static readonly object NullKey = new object();
         private static readonly Dictionary<Type, Dictionary<object, RealmObjectBase>> Keys = new Dictionary<Type, Dictionary<object, RealmObjectBase>>();
+        private static readonly Dictionary<(Type, object), List<WeakReference<RealmObjectBase>>> Replaced = new Dictionary<(Type, object), List<WeakReference<RealmObjectBase>>>();
 
         private Realm()
         {
@@ -188,8 +189,22 @@ namespace Realms
                         }
                         return;
                     }
-                    // The earlier instance takes the new values too, so holders of either see them.
-                    RealmObjectBase.CopyFields(obj, stored);
+                    // Every earlier instance under the key takes the new values too, so holders of any of them
+                    // see them, as a live Realm object would.
+                    if (!Replaced.TryGetValue((type, key), out var earlier))
+                    {
+                        earlier = new List<WeakReference<RealmObjectBase>>();
+                        Replaced[(type, key)] = earlier;
+                    }
+                    earlier.RemoveAll(r => !r.TryGetTarget(out var _));
+                    earlier.Add(new WeakReference<RealmObjectBase>(stored));
+                    foreach (var reference in earlier)
+                    {
+                        if (reference.TryGetTarget(out var instance))
+                        {
+                            RealmObjectBase.CopyFields(obj, instance);
+                        }
+                    }
                     list[list.FindIndex(o => ReferenceEquals(o, stored))] = obj;
                 }
                 keys[key] = obj;

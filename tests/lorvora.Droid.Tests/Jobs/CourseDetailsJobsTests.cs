@@ -139,8 +139,8 @@ namespace lorvora.Droid.Tests.Jobs
         }
 
         /// <summary>Jobs 9 and 12: from the trainings open for enrolment, a session's details enrol and leave through
-        /// the stand-in (offline, the button only says that enrolling needs the network); the enrolled date is the
-        /// stand-in's, and the lists of the trainings screen follow.</summary>
+        /// the stand-in, and show each answer at once (offline, the button only says that enrolling needs the network);
+        /// the enrolled date is the stand-in's, and the lists of the trainings screen follow.</summary>
         [Fact]
         public void EnrolAndLeaveASessionFromTheTrainingsAvailable()
         {
@@ -163,6 +163,11 @@ namespace lorvora.Droid.Tests.Jobs
                 Assert.Contains("Button StatusButton \"Unenroll\"", enrolled);
                 Assert.Contains("TextView tv_available_seats \"5\"", enrolled);
                 Assert.Contains("TextView tv_enrolled_date \"" + System.DateTime.Now.ToString("dd-MMM-yy"), enrolled);
+                string left = device.Run("click StatusButton");
+                Assert.Equal(0, StatusOf(6001));
+                Assert.Contains("Button StatusButton \"Enroll\"", left);
+                Assert.Contains("TextView tv_available_seats \"6\"", left);
+                device.Run("click StatusButton");
 
                 string open = device.Run("back");
                 Assert.Contains("RecyclerView list_recycler items=2", open);
@@ -170,11 +175,6 @@ namespace lorvora.Droid.Tests.Jobs
                 string mine = device.Run("item tabs_recycler 1");
                 Assert.Contains("TextView title \"BLS Batch A\"", mine);
                 Assert.Contains("TextView subtitle \"Vacancies : 5\"", mine);
-
-                device.Run("item list_recycler 0");
-                Assert.Contains("Button StatusButton \"Enroll\"", device.Run("click StatusButton"));
-                Assert.Equal(0, StatusOf(6001));
-                Assert.Contains("RecyclerView list_recycler items=0", device.Run("back"));
             });
         }
 
