@@ -115,7 +115,7 @@ namespace ZalnoFen.Helper
              string tempcmiData = "";
 
             // Saved progress is keyed by currentTocId under "cmiData". When that key is absent,
-            // the "icfcmidata" block is used instead.
+            // the "icfcmidata" block is used instead, and stands under cmiData for the readers of it below.
             if(cmidatajobj["readerConfig"]["cmiData"] !=null)
             {
 
@@ -125,6 +125,7 @@ namespace ZalnoFen.Helper
             else
             {
                     tempcmiData =JsonConvert.SerializeObject(cmidatajobj["readerConfig"]["icfcmidata"] );
+                    _parsedResData["cmiData"] = new JObject { [launcherData.ReaderConfig.CurrentTocId.ToString()] = _parsedResData["icfcmidata"] };
 
             }
           

@@ -215,8 +215,9 @@ namespace lorvora.Droid.Tests.Jobs
             });
         }
 
-        /// <summary>Job 24: a course downloaded from its details, an ICF course and a SCORM one, opens from the unpacked
-        /// package, is listed in the Downloads tab, opens offline there, and is deleted there.</summary>
+        /// <summary>Job 24: a course opened online and then downloaded from its details, an ICF course and a SCORM one,
+        /// downloads without asking for its exams again, opens from the unpacked package, is listed in the Downloads tab,
+        /// opens offline there, and is deleted there.</summary>
         [Theory]
         [InlineData(1, 0, 8001, "Code Pink Essentials", "501/", "manifest.json")]
         [InlineData(0, 1, 8007, "Patient Handover", "511/", "imsmanifest.xml")]
@@ -227,8 +228,12 @@ namespace lorvora.Droid.Tests.Jobs
                 device.SignIn(settle: "wait 500");
                 device.Run("item card_tabs_recycler " + status);
                 device.Run("item assignments_recycler " + card);
+                device.Run("click StatusButton");
+                device.Run("click close_button");
+                int instances = Server.TestInstances.Count;
                 device.Run("click downloadStartLayout");
                 Assert.Contains("== notification \"" + title + "\" \"Download complete: Course.\"", device.Run("wait 1500"));
+                Assert.Equal(instances, Server.TestInstances.Count);
                 string package = Utils.StoragePath(Host.Application) + folder;
                 Assert.True(File.Exists(package + manifest));
                 Assert.Contains("CustomWebview scorm_webview url=file://" + package + "html/welcome.html", device.Run("click StatusButton"));
