@@ -86,7 +86,7 @@ namespace lorvora.Droid.Activities
                 _attemptNo = attemptNo;
                 _isReview = true;
             }
-            else
+            else if (_assignment != null)
             {
                 _attemptNo = _assignment.LastAttempt;
             }
@@ -156,7 +156,7 @@ namespace lorvora.Droid.Activities
                     review = _isReview,
                     attempt = _attemptNo,
                     callbackListener = GetReaderDataCallback,
-                    assignmentId = _assignment.AssignmentNumber
+                    assignmentId = _assignment != null ? _assignment.AssignmentNumber : -1
                 });
             }
         }

@@ -76,16 +76,19 @@ namespace lorvora.Droid.Tests.Jobs
         }
 
         /// <summary>Job 20: ContentProcessor, the older launcher that no screen starts, opens a course in the native
-        /// reader from the reader data of the stand-in.</summary>
-        [Fact]
-        public void TheContentProcessorOpensACourseInTheNativeReader()
+        /// reader from the reader data of the stand-in, for an assigned course (501) and for one the user has no
+        /// assignment for (507).</summary>
+        [Theory]
+        [InlineData(501)]
+        [InlineData(507)]
+        public void TheContentProcessorOpensACourseInTheNativeReader(int productId)
         {
             Keeping(new[] { 8001 }, () =>
             {
                 device.SignIn(settle: "wait 500");
-                string screen = Open(501, typeof(lorvora.Droid.Activities.ContentProcessor));
+                string screen = Open(productId, typeof(lorvora.Droid.Activities.ContentProcessor));
                 Assert.Contains("== activity NativeReaderAcitivity", screen);
-                Assert.Contains("/content/501/html/welcome.html", screen);
+                Assert.Contains("/content/" + productId + "/html/welcome.html", screen);
             });
         }
 
