@@ -62,13 +62,15 @@ namespace lorvora.Droid.Activities
             // The footer button is added before any adapter is set on the list.
             searchLst.AddFooterView(button);
 
-            // Both the start and the count grow by 10 per click. Each click moves the window
-            // forward rather than appending to it.
+            // The start grows by 10 per click and the count covers at most the next 10 hits. Each
+            // click moves the window forward rather than appending to it.
             button.Click += (sender, e) =>
             {
 
+                if (itemCount + 10 >= _itemslist.Count)
+                    return;
                 itemCount += 10;
-                totalcount += 10;
+                totalcount = Math.Min(10, _itemslist.Count - itemCount);
 
                 updateSearchList();
             };
@@ -166,9 +168,9 @@ namespace lorvora.Droid.Activities
         public void UpdateProgress()
         {
             _shadowitemslist = null;
-            // This caps the first page at 9 items when there are 10 or more hits. With 4 hits, all
+            // This caps the first page at 10 items when there are 10 or more hits. With 4 hits, all
             // 4 are shown.
-            totalcount = _itemslist.Count < 10 ? _itemslist.Count : 9;
+            totalcount = _itemslist.Count < 10 ? _itemslist.Count : 10;
             updateSearchList();
         }
 
@@ -176,8 +178,8 @@ namespace lorvora.Droid.Activities
         {
             // GetRange takes a start index and a count, not an end index, and throws
             // ArgumentException when itemCount + totalcount exceeds _itemslist.Count. With 25
-            // hits, the first page is GetRange(0, 9), covering items 0 to 8. After one "Load More"
-            // it is GetRange(10, 19), which needs at least 29 hits.
+            // hits, the first page is GetRange(0, 10), covering items 0 to 9. After one "Load More"
+            // it is GetRange(10, 10), and after two it is GetRange(20, 5).
             _shadowitemslist = _itemslist.GetRange(itemCount, totalcount);
             // The adapter receives a new list on each call, so only the current range is shown.
             _adapter.setAdapterItem(_shadowitemslist);
