@@ -301,7 +301,7 @@ namespace lorvora.Droid.Activities
             if (status == ZalnoFen.Enumerations.APIResponseStatus.SUCCESS)
             {
                 //The below call needs to be done from the main thread instead of background thread as it was causing exceptions without it
-                Activity.RunOnUiThread(() =>
+                Activity?.RunOnUiThread(() =>
                 {
                     SetUpdatedResultsData(status, data);
                 });
