@@ -108,21 +108,20 @@ namespace lorvora.Droid.Adapters {
             }
         }
         /// <summary>
-        /// One view type per row. This keeps the count above every type constant up to HEADER (4),
-        /// as long as the list has at least five rows.
+        /// One view type for each type constant, LINEAR (0) through HEADER (4).
         /// </summary>
         public override int ViewTypeCount {
             get {
-                return _settingsItemsList.Count;
+                return HEADER + 1;
             }
         }
         /// <summary>
-        /// Views are only reused for radio-button rows. Other rows keep their first inflated view,
-        /// so a reused header or toggle shows its earlier content.
+        /// Views are never reused. Every row is inflated again on each bind, so a recycled
+        /// header or toggle never shows earlier content.
         /// </summary>
         public override View GetView(int position, View convertView, ViewGroup parent) {
 
-            if (convertView == null) {
+            if (convertView == null || GetItemViewType(position) != RADIO_BUTTON) {
                 if (GetItemViewType(position) == HEADER) {
                     convertView = ((LayoutInflater)context.GetSystemService(Context.LayoutInflaterService))
                         .Inflate(Resource.Layout.column_line_header, parent, false);
