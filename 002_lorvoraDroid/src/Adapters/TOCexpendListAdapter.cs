@@ -112,6 +112,8 @@ namespace lorvora.Droid.Adapters {
             public TextView parentLetterText;
             public LinearLayout layoutcolor;
             public Button moreButton;
+            public EventHandler layoutClick;
+            public EventHandler moreClick;
 
         }
         class ListViewBookmarkHolderChild : Java.Lang.Object {
@@ -168,19 +170,21 @@ namespace lorvora.Droid.Adapters {
 
             }
 
-            // A new handler is added on every bind. The captured groupPosition may belong to an
-            // earlier group on a reused view, so one tap can trigger several handlers. A tap only
+            // Each bind replaces the handler left by the previous bind of a reused view. A tap only
             // navigates for entries with no children, then closes the activity.
-            viewHolder.layoutcolor.Click += (object sender, EventArgs args) => {
+            if (viewHolder.layoutClick != null) viewHolder.layoutcolor.Click -= viewHolder.layoutClick;
+            viewHolder.layoutClick = (object sender, EventArgs args) => {
                 if (!_tocParentItems[groupPosition].HasChildren) {
                     _readerController.GotoPage(_tocParentItems[groupPosition].PageNumber);
                     _activity.Finish();
                 }
             };
+            viewHolder.layoutcolor.Click += viewHolder.layoutClick;
 
             // Toggles expansion and keeps the highlight in step. Only expanding updates
             // _currentSelection, and collapsing leaves it pointing at that group.
-            viewHolder.moreButton.Click += (object sender, EventArgs args) => {
+            if (viewHolder.moreClick != null) viewHolder.moreButton.Click -= viewHolder.moreClick;
+            viewHolder.moreClick = (object sender, EventArgs args) => {
                 if (((ExpandableListView)parent).IsGroupExpanded(groupPosition)) {
                     viewHolder.layoutcolor.SetBackgroundColor(new Color(ContextCompat.GetColor(viewHolder.layoutcolor.Context, Resource.Color.white)));
                     viewHolder.parentText.SetTextColor(new Color(ContextCompat.GetColor(viewHolder.parentText.Context, Resource.Color.custom_primary_text)));
@@ -196,6 +200,7 @@ namespace lorvora.Droid.Adapters {
                 }
 
             };
+            viewHolder.moreButton.Click += viewHolder.moreClick;
 
             return view;
         }
