@@ -70,10 +70,12 @@ namespace lorvora.Droid.Adapters {
                     holder.Image.SetOnClickListener(this);
 
                 } else {
-                    // A page with no thumbnail only has its number cleared. Its image view keeps
-                    // any bitmap and click listener left from recycling.
+                    // A page with no thumbnail has its number, bitmap and click listener cleared
+                    // so nothing is left from recycling.
                     var holder = viewHolder as Imageholder;
                     holder.Number.Text = "";
+                    holder.Image.SetImageBitmap(null);
+                    holder.Image.SetOnClickListener(null);
 
                 }
             }
