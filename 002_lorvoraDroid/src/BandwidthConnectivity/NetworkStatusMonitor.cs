@@ -95,9 +95,9 @@ namespace lorvora.Droid.BandwidthConnectivity
                     _state = activeNetwork.Type == ConnectivityType.Wifi ? NetworkState.Wifi : NetworkState.Cellular;
                 }
 
-                    // A banner is shown on every connected check too, so each update produces a
-                    // new "back online" snackbar.
-                    if (_context != null && !_isSlashscreen)
+                    // A "back online" snackbar is shown only when the last check found the device
+                    // offline.
+                    if (_context != null && !_isSlashscreen && _isOffline)
                     {                       
                     _context.RunOnUiThread(() =>
                     {
@@ -254,7 +254,7 @@ namespace lorvora.Droid.BandwidthConnectivity
 
         /// <summary>
         /// Subscribers hear only about real changes, such as Wi-Fi to cellular or to disconnected,
-        /// but the banner inside UpdateNetworkStatus shows on every call.
+        /// but the offline banner inside UpdateNetworkStatus shows on every disconnected call.
         /// </summary>
         private void OnNetworkStatusChanged(object sender, EventArgs e)
         {
