@@ -52,11 +52,13 @@ namespace lorvora.Droid.CustomComponents.Calendar
             TextView label = (TextView)convertView.FindViewById(Resource.Id.datelabel);
             ImageView bgImage = (ImageView)convertView.FindViewById(Resource.Id.bg_date);
             View markView = convertView.FindViewById(Resource.Id.mark);
-            // Blank leading cells return at once, so a recycled view can keep the label and circle
-            // of an earlier day.
+            // Blank leading cells clear the label, circle and dot of a recycled view and return at once.
             if (model.getDate() == "")
             {
                 convertView.Enabled = false;
+                label.Text = "";
+                bgImage.SetImageResource(0);
+                markView.Visibility = ViewStates.Invisible;
                 return convertView;
             }
             else
