@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using Android.Content;
 using Android.Graphics;
 using Android.Graphics.Drawables;
@@ -100,11 +101,12 @@ namespace lorvora.Droid.CustomComponents
                         _questionItem.userAttemptDetails.userAnswer = "[" + answerId + "]";
                     }
                 }
-                // Repaints every choice row from the stored answer. The match is a plain substring
-                // test on the id, so an id that is part of a longer one also counts as chosen.
+                // Repaints every choice row from the stored answer. The match is on the whole id
+                // field of the stored answer, with or without spaces, so an id that is part of a
+                // longer one does not count.
                 for (int i = 1; i < _questionItem.choiceInteraction.simpleChoices.Count + 1; i++)
                 {
-                    if (_questionItem.userAttemptDetails.userAnswer != null && _questionItem.userAttemptDetails.userAnswer.Contains(_questionItem.choiceInteraction.simpleChoices[i - 1].id.ToString() ?? ""))
+                    if (_questionItem.userAttemptDetails.userAnswer != null && Regex.IsMatch(_questionItem.userAttemptDetails.userAnswer, "\"id\"\\s*:\\s*" + _questionItem.choiceInteraction.simpleChoices[i - 1].id.ToString() + "\\b"))
                     {
                         resetBackgroundView(i, false);
                     }
