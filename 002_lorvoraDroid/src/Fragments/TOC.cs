@@ -86,10 +86,9 @@ namespace lorvora.Droid.Fragments
                         if (Parent.HasChildren)
                         {
 
-                            // ++i runs before any bounds check, so a parent flagged HasChildren
-                            // that is last in the list throws. The loop also tests the level
-                            // before the index.
-                            for (ITOCListItem childItem = _tocDataProvider[++i]; childItem.IndentLevel > 1 && i < _tocDataProvider.Count; childItem = _tocDataProvider[i])
+                            // ++i is checked against the count before the item is read, so a parent
+                            // flagged HasChildren that is last in the list gets no children.
+                            for (ITOCListItem childItem = ++i < _tocDataProvider.Count ? _tocDataProvider[i] : null; childItem != null && childItem.IndentLevel > 1 && i < _tocDataProvider.Count; childItem = _tocDataProvider[i])
                             {
                                 childFilter.Add(childItem);
                                 i++;
