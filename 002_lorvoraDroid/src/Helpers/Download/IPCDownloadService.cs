@@ -300,6 +300,7 @@ namespace lorvora.Droid.Helpers.Download
         public void AllDownloadCancelled(DownloadCode code)
         {
             _threadPoolExecutor.ShutdownNow();
+            _runningTaskList.Clear();
         }
         public void DownloadPaused(int productId)
         {
