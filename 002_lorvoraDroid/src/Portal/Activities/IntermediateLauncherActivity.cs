@@ -283,6 +283,16 @@ namespace lorvora.Droid.Portal.Activities
 
         {
 
+            if (_assignment == null)
+
+            {
+
+                ShowErrorAlert(Resources.GetString(Resource.String.unable_to_get_product_info));
+
+                return;
+
+            }
+
             // Any prerequisite row at all blocks the launch with a dialog. Its contents are not
             // inspected.
             var preReqs = DBService.GetDB().GetPreRequisites(_assignment.TrainingProgramId, _assignment.SessionName, _assignment.ProductId);
@@ -544,6 +554,8 @@ namespace lorvora.Droid.Portal.Activities
                 return;
 
             }
+
+            _launchOfflineReader = false;
 
             LaunchCourseOnline();
 
@@ -822,7 +834,7 @@ namespace lorvora.Droid.Portal.Activities
 
                 {
                     string cmiJson = string.Empty;
-                    if (_launchOfflineReader)
+                    if (_launchOfflineReader && string.IsNullOrEmpty(readerdata))
                     {
                         cmiJson = CommonUtils.GetInstance().StripScormCMIData(_assignment.CmiData, _assignment.ScoId);
                     }
