@@ -131,7 +131,7 @@ namespace lorvora.Droid.Portal.Activities
 
                     //PDF present in the local database
 
-                    OpenPDF(_pdfURL, _product.EncryptionDetails!=null? _product.EncryptionDetails.Password : "");
+                    OpenPDF(_pdfURL, _product?.EncryptionDetails!=null? _product.EncryptionDetails.Password : "");
                   
 
                     break;
