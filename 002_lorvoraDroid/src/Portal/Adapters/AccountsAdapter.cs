@@ -146,12 +146,13 @@ namespace lorvora.Droid.Portal.Adapters
 						linkedHolder.Login.Visibility = ViewStates.Visible;
 
 						// For this institution the user info line is replaced by the employee
-						// code, and the initial is taken from that code. An empty code throws
-						// here, outside the try.
+						// code, and the initial is taken from that code. An empty code keeps
+						// the initial set above.
 						if (accounts[position].InstitutionName == "Quarenex Hospital")
 						{
 							linkedHolder.Userinfo.Text = "QUARENEX-" + accounts[position].EmployeeCode;
-							linkedHolder.UserNameFirstLetter.Text = accounts[position].EmployeeCode[0].ToString().ToUpper();
+							if (!string.IsNullOrEmpty(accounts[position].EmployeeCode))
+								linkedHolder.UserNameFirstLetter.Text = accounts[position].EmployeeCode[0].ToString().ToUpper();
 						}
 
 
