@@ -35,8 +35,7 @@ namespace lorvora.Droid.Portal.Adapters
         private Boolean courseFeedbackAvailable = false;
         /// <summary>
         /// Holds the type from the latest GetItemViewType call, not the bound row's type. Bind
-        /// reads it for the clickable check and the icon/action setup, so those follow whichever
-        /// row RecyclerView asked about last.
+        /// uses the holder's ItemViewType instead, so rows follow their own type.
         /// </summary>
         private ActivityType _ActivityType;
 
@@ -68,7 +67,8 @@ namespace lorvora.Droid.Portal.Adapters
         }
 
         /// <summary>
-        /// Stores the computed type in _ActivityType as a side effect, which the bind path reads.
+        /// Stores the computed type in _ActivityType as a side effect. The bind path reads the
+        /// holder's ItemViewType instead.
         /// </summary>
         public override int GetItemViewType(int position)
         {
@@ -208,11 +208,12 @@ namespace lorvora.Droid.Portal.Adapters
                 }
 
                 // Clickability depends on earlier non-survey activities in the list, computed
-                // against _ActivityType rather than holder.ItemViewType.
-                var isActivitiesClickable = CommonUtils.GetInstance().NonSurveyActivitiesPriorOver(_activityList, activity, _ActivityType);
+                // against holder.ItemViewType rather than _ActivityType.
+                var rowType = (ActivityType)holder.ItemViewType;
+                var isActivitiesClickable = CommonUtils.GetInstance().NonSurveyActivitiesPriorOver(_activityList, activity, rowType);
 
-                Utils.SetIconImage(_context, activity, viewHolder.TickImage, isActivitiesClickable, _assignment, _ActivityType);
-                Utils.SetActivityActionButton(_context, activity, viewHolder.ActionButton, _assignment, isActivitiesClickable, _ActivityType);
+                Utils.SetIconImage(_context, activity, viewHolder.TickImage, isActivitiesClickable, _assignment, rowType);
+                Utils.SetActivityActionButton(_context, activity, viewHolder.ActionButton, _assignment, isActivitiesClickable, rowType);
             }
             catch (Exception)
             {
