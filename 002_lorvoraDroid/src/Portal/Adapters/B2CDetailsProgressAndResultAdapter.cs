@@ -225,10 +225,9 @@ namespace lorvora.Droid.Portal.Adapters
 							{
 								itempos = position - 1;
 							}
-							// Attempts are numbered in reverse. For example, ItemCount 4 and
-							// itempos 0 gives "Attempt 3". This counts in the extra row only while
-							// expanded.
-							progressHolder.AssignmentTitle.Text = "Attempt " + (ItemCount - itempos - 1).ToString() + " :";
+							// Attempts are numbered in reverse. For example, 3 attempts and
+							// itempos 0 gives "Attempt 3". The open detail row is not counted.
+							progressHolder.AssignmentTitle.Text = "Attempt " + (_headerCount - itempos).ToString() + " :";
 							// A single attempt has nothing to switch to, so its arrow is hidden.
 							if (_headerCount == 1)
 							{
@@ -344,12 +343,12 @@ namespace lorvora.Droid.Portal.Adapters
         {
             // A missing total is taken as 100, so scores are used as percentages directly.
             totalScore = (!string.IsNullOrEmpty(totalScore)) ? totalScore : "100";
-            // PassScore must parse as an integer. Null or blank throws, and when the call comes
-            // from OnBindViewHolder that exception is swallowed.
-            Int32 passScore = Int32.Parse(PassScore);
+            // A null or blank PassScore sets no threshold. Otherwise it must parse as an integer,
+            // and when the call comes from OnBindViewHolder a parse exception is swallowed.
+            Int32 passScore = string.IsNullOrWhiteSpace(PassScore) ? 0 : Int32.Parse(PassScore);
             // A blank score is marked -1 and leaves that bar in the reset incomplete state.
-            float aScore = (string.IsNullOrWhiteSpace(actualScore)) ? -1 : float.Parse(actualScore);
-            float tScore = (string.IsNullOrWhiteSpace(totalScore)) ? -1 : float.Parse(totalScore);
+            float aScore = (string.IsNullOrWhiteSpace(actualScore)) ? -1 : float.Parse(actualScore, System.Globalization.CultureInfo.InvariantCulture);
+            float tScore = (string.IsNullOrWhiteSpace(totalScore)) ? -1 : float.Parse(totalScore, System.Globalization.CultureInfo.InvariantCulture);
             if (aScore != -1)
             {
                 // The score is scaled to a percentage of the total. For example, 45 of 60 gives
