@@ -294,14 +294,14 @@ namespace lorvora.Droid.Portal.Adapters
                         // header's specification, not from this row's. It is null when nothing is
                         // open.
                         var resultItem = (_courseResultData.courseSpecification == null || _courseResultData.courseSpecification.Count == 0 || _selectedHeader == -1) ? null : _courseResultData.courseSpecification[_selectedHeader];
-                        if (_isTrainingProgram)
+                        if (_isTrainingProgram && resultItem != null)
                         {
                             Utils.SetAssignmentResultAndTheme(resultItem.Status, _context, _resultHeaderHolder.Status, _assignment);
 
                         }
-                        // Headers are numbered counting down. For example, with 3 headers and one
-                        // open (ItemCount 4), header 0 reads "Assignment 3".
-                        _resultHeaderHolder.AssignmentTitle.Text = "Assignment " + (ItemCount - pos - 1).ToString() + " :";
+                        // Headers are numbered counting down. For example, with 3 headers, header 0
+                        // reads "Assignment 3". The open detail row is not counted.
+                        _resultHeaderHolder.AssignmentTitle.Text = "Assignment " + (_headerCount - pos).ToString() + " :";
 
                         // With a single assignment there is nothing to switch between, so the
                         // expand arrow is hidden.
