@@ -74,8 +74,8 @@ namespace lorvora.Droid.Portal.Adapters
                 vPadding.Visibility = ViewStates.Visible;
             }
             // Only the first session of a course is read, so every course must have at least one
-            // session. A status other than COMPLETE or IN_PROGRESS leaves courseStatus text
-            // unchanged, which on a recycled row is whatever the previous course set.
+            // session. A status other than COMPLETE or IN_PROGRESS clears the courseStatus text,
+            // so a recycled row never keeps what the previous course set.
             if (reportData.Student[groupPosition].Courses[childPosition].Sessions[0].Status.Equals("COMPLETE"))
             {
                 courseStatus.Text = _context.Resources.GetString(Resource.String.CompletedText);
@@ -83,6 +83,10 @@ namespace lorvora.Droid.Portal.Adapters
             else if (reportData.Student[groupPosition].Courses[childPosition].Sessions[0].Status.Equals("IN_PROGRESS"))
             {
                 courseStatus.Text = reportData.Student[groupPosition].Courses[childPosition].ReadPercentage.ToString() + _context.Resources.GetString(Resource.String.ProgressInPercentage);
+            }
+            else
+            {
+                courseStatus.Text = string.Empty;
             }
             courseName.Text = reportData.Student[groupPosition].Courses[childPosition].Name;
             // Dates appear as abbreviated month, two-digit day and four-digit year, in the
@@ -199,6 +203,7 @@ namespace lorvora.Droid.Portal.Adapters
 
         public void OnGlobalLayout()
         {
+            ParentClickView.ViewTreeObserver.RemoveOnGlobalLayoutListener(this);
             float TempWidth = ParentClickView.MeasuredHeight;
             System.Console.WriteLine("-------->>>>>>>" + TempWidth);
         }
