@@ -454,8 +454,7 @@ namespace lorvora.Droid.Portal.Adapters
             {
                 int _pos = _lstRow[position];
 
-                // Last page may hold fewer than four; tiles beyond Count keep their state from a
-                // previous bind.
+                // Last page may hold fewer than four; tiles beyond Count are hidden.
                 var items = _lstCategory.Skip(_pos).Take(4).ToList();
                 if (items != null)
                 {
@@ -469,15 +468,27 @@ namespace lorvora.Droid.Portal.Adapters
                         exploreItemViewHolder.cardViewQuality.Visibility = items[1].Name != null ? ViewStates.Visible : ViewStates.Invisible;
                         exploreItemViewHolder.txtQualityTitle.Text = items[1].Name != null ? items[1].Name : string.Empty;
                     }
+                    else
+                    {
+                        exploreItemViewHolder.cardViewQuality.Visibility = ViewStates.Invisible;
+                    }
                     if (items.Count > 2)
                     {
                         exploreItemViewHolder.cardViewSoftSkills.Visibility = items[2].Name != null ? ViewStates.Visible : ViewStates.Invisible;
                         exploreItemViewHolder.txtSoftSkillsTitle.Text = items[2].Name != null ? items[2].Name : string.Empty;
                     }
+                    else
+                    {
+                        exploreItemViewHolder.cardViewSoftSkills.Visibility = ViewStates.Invisible;
+                    }
                     if (items.Count > 3)
                     {
                         exploreItemViewHolder.cardViewSoftSkills2.Visibility = items[3].Name != null ? ViewStates.Visible : ViewStates.Invisible;
                         exploreItemViewHolder.txtSoftSkills2Title.Text = items[3].Name != null ? items[3].Name : string.Empty;
+                    }
+                    else
+                    {
+                        exploreItemViewHolder.cardViewSoftSkills2.Visibility = ViewStates.Invisible;
                     }
 
                     // Each page is 88% of the screen width so the next page shows at the edge.
