@@ -268,7 +268,10 @@ namespace lorvora.Droid.Tests.Jobs
                 string marked = device.Run("click btn_feedbacksubmit");
                 Assert.Equal(2, CountOf(marked, "TextView validationMsgField"));
                 device.Run("click optionTrue");
-                Assert.Equal(1, CountOf(device.Run("click btn_feedbacksubmit"), "TextView validationMsgField"));
+                string remarked = device.Run("click btn_feedbacksubmit");
+                Assert.Equal(1, CountOf(remarked, "TextView validationMsgField"));
+                // The redrawn form still shows the answer given.
+                Assert.Contains("RadioButton optionTrue \"True\" [x]", remarked);
                 Assert.Empty(Server.SurveyAnswers);
 
                 device.Run("click option2");

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Android.App;
 using Android.Content;
 using Android.OS;
@@ -123,6 +124,8 @@ namespace lorvora.Droid.Portal.Adapters
             var viewHolder = (QuestionViewHolder)holder;
             viewHolder.Question.Text = question.Prompt;
             viewHolder.QNo.Text = "Q. " + (position + 1);
+            // A recycled or redrawn row shows this question's recorded answer, not another's.
+            RespondedQuestion recorded = CommonUtils.GetInstance().GetFeedbackResponse(feedbackAssignment.Id)?.questions.FirstOrDefault(item => item.Id == question.Id);
             switch (holder.ItemViewType)
             {
                 case 0:
@@ -141,6 +144,10 @@ namespace lorvora.Droid.Portal.Adapters
                     viewMCQSingle.Option2.Tag = question.optionItems[1].Id;
                     viewMCQSingle.Option3.Tag = question.optionItems[2].Id;
                     viewMCQSingle.Option4.Tag = question.optionItems[3].Id;
+                    viewMCQSingle.Option1.Checked = Picked(recorded, question.optionItems[0].Id);
+                    viewMCQSingle.Option2.Checked = Picked(recorded, question.optionItems[1].Id);
+                    viewMCQSingle.Option3.Checked = Picked(recorded, question.optionItems[2].Id);
+                    viewMCQSingle.Option4.Checked = Picked(recorded, question.optionItems[3].Id);
                     break;
                 case 1:
                     var viewHolderMulti = (MCQMultiViewHolder)holder;
@@ -152,6 +159,10 @@ namespace lorvora.Droid.Portal.Adapters
                     viewHolderMulti.Option2.Tag = question.optionItems[1].Id;
                     viewHolderMulti.Option3.Tag = question.optionItems[2].Id;
                     viewHolderMulti.Option4.Tag = question.optionItems[3].Id;
+                    viewHolderMulti.Option1.Checked = Picked(recorded, question.optionItems[0].Id);
+                    viewHolderMulti.Option2.Checked = Picked(recorded, question.optionItems[1].Id);
+                    viewHolderMulti.Option3.Checked = Picked(recorded, question.optionItems[2].Id);
+                    viewHolderMulti.Option4.Checked = Picked(recorded, question.optionItems[3].Id);
                     break;
 
                 case 2:
@@ -160,6 +171,8 @@ namespace lorvora.Droid.Portal.Adapters
                     viewHolderTrueFalse.OptionFalse.Text = question.optionItems[1].Prompt;
                     viewHolderTrueFalse.OptionTrue.Tag = question.optionItems[0].Id;
                     viewHolderTrueFalse.OptionFalse.Tag = question.optionItems[1].Id;
+                    viewHolderTrueFalse.OptionTrue.Checked = Picked(recorded, question.optionItems[0].Id);
+                    viewHolderTrueFalse.OptionFalse.Checked = Picked(recorded, question.optionItems[1].Id);
                     break;
                 case 3:
                     var viewHolderYesNo = (YesOrNoViewHolder)holder;
@@ -167,6 +180,8 @@ namespace lorvora.Droid.Portal.Adapters
                     viewHolderYesNo.OptionNo.Text = question.optionItems[1].Prompt;
                     viewHolderYesNo.OptionYes.Tag = question.optionItems[0].Id;
                     viewHolderYesNo.OptionNo.Tag = question.optionItems[1].Id;
+                    viewHolderYesNo.OptionYes.Checked = Picked(recorded, question.optionItems[0].Id);
+                    viewHolderYesNo.OptionNo.Checked = Picked(recorded, question.optionItems[1].Id);
                     break;
                 case 4:
                     var viewHolderLikert = (LikertViewHolder)holder;
@@ -180,6 +195,17 @@ namespace lorvora.Droid.Portal.Adapters
                     viewHolderLikert.OptionNuetral.Tag = question.optionItems[2].Id;
                     viewHolderLikert.OptionDisagree.Tag = question.optionItems[3].Id;
                     viewHolderLikert.OptionStrongDisagree.Tag = question.optionItems[4].Id;
+                    viewHolderLikert.OptionStrongAgree.Checked = Picked(recorded, question.optionItems[0].Id);
+                    viewHolderLikert.OptionAgree.Checked = Picked(recorded, question.optionItems[1].Id);
+                    viewHolderLikert.OptionNuetral.Checked = Picked(recorded, question.optionItems[2].Id);
+                    viewHolderLikert.OptionDisagree.Checked = Picked(recorded, question.optionItems[3].Id);
+                    viewHolderLikert.OptionStrongDisagree.Checked = Picked(recorded, question.optionItems[4].Id);
+                    break;
+                case 5:
+                    var viewHolderOpenText = (OpenTextViewHolder)holder;
+                    viewHolderOpenText.OpenText.RemoveTextChangedListener(viewHolderOpenText);
+                    viewHolderOpenText.OpenText.Text = recorded?.Text ?? "";
+                    viewHolderOpenText.OpenText.AddTextChangedListener(viewHolderOpenText);
                     break;
             }
 
@@ -192,6 +218,11 @@ namespace lorvora.Droid.Portal.Adapters
                 viewHolder.ValidationMsgField.Visibility = ViewStates.Gone;
 
                 
+        }
+
+        bool Picked(RespondedQuestion recorded, int optionId)
+        {
+            return recorded != null && recorded.RespondedOptions.Any(item => item.Id == optionId);
         }
 
         // Inflate respective view based on the viewType

@@ -105,6 +105,11 @@ namespace Android.Widget
             watchers.Add(watcher);
         }
 
+        public void RemoveTextChangedListener(ITextWatcher watcher)
+        {
+            watchers.Remove(watcher);
+        }
+
         public void SetTextColor(Color color)
         {
         }
