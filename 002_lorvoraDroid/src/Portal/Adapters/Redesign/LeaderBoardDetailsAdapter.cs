@@ -44,6 +44,7 @@ namespace lorvora.Droid.Portal.Adapters.Redesign
             // name is blank.
             if (!string.IsNullOrWhiteSpace(leaderboardDetails.Name)) leaderboardViewHolder.smallNameText.Text = leaderboardDetails.Name[0].ToString();
 
+			leaderboardViewHolder.rankImage.Visibility = ViewStates.Visible;
 			if (leaderboardDetails.Rank == 1)
 			{
 				leaderboardViewHolder.rankImage.SetImageResource(Resource.Drawable.redesign_leaderboard_rank_gold);
@@ -58,8 +59,8 @@ namespace lorvora.Droid.Portal.Adapters.Redesign
 			}
 			else
 			{
-				// Only the fallback branch sets Visibility, and only to Gone; the medal branches
-				// never set it back to Visible.
+				// The medal image is shown before the branches and hidden here for ranks without
+				// a medal.
 				leaderboardViewHolder.rankImage.Visibility = ViewStates.Gone;
 			}
             // The current user is found by matching the name against a fixed string resource, not
