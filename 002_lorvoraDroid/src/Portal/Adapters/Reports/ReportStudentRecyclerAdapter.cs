@@ -199,8 +199,7 @@ namespace lorvora.Droid.Portal.Adapters.Reports
         {
             StudentExpandViewHolder viewholder = (StudentExpandViewHolder)holder;
             // Only the first session's status is read; every course needs at least one session.
-            // Statuses other than COMPLETE and IN_PROGRESS leave the button text from a recycled
-            // row.
+            // Statuses other than COMPLETE and IN_PROGRESS clear the button text.
             if (_courses[position].Sessions[0].Status.Equals("COMPLETE"))
             {
                 viewholder.Studentbuttoninfo.Text = _context.Resources.GetString(Resource.String.jallazo_completed);
@@ -208,6 +207,10 @@ namespace lorvora.Droid.Portal.Adapters.Reports
             else if (_courses[position].Sessions[0].Status.Equals("IN_PROGRESS"))
             {
                 viewholder.Studentbuttoninfo.Text = _courses[position].ReadPercentage.ToString() + _context.Resources.GetString(Resource.String.jallazo_complete);
+            }
+            else
+            {
+                viewholder.Studentbuttoninfo.Text = string.Empty;
             }
             viewholder.AssignmentTitle.Text = _courses[position].Name;
             // Formatted with the current culture, e.g. "Mar 05 2024".
