@@ -242,17 +242,28 @@ namespace lorvora.Droid.Portal.Fragments
         /// </summary>
         private async System.Threading.Tasks.Task refreshAssignment()
         {
+            if (_assignment == null)
+            {
+                return;
+            }
             if (Utils.Isconnected())
             {
                 Utils.ShowProgressDialog(Context, Resources.GetString(Resource.String.progress_loading));
-                var response = await CommonUtils.GetInstance().RefreshAssignment(_assignment.AssignmentNumber, _assignment);
-                Utils.CancelProgressDialog();
-                if (!String.Equals(response.status, "internalError") && !String.Equals(response.status, "error"))
+                try
                 {
-                    if (_listener != null)
+                    var response = await CommonUtils.GetInstance().RefreshAssignment(_assignment.AssignmentNumber, _assignment);
+                    Utils.CancelProgressDialog();
+                    if (!String.Equals(response.status, "internalError") && !String.Equals(response.status, "error"))
                     {
-                        _listener.RePopulateAssignmentDataAndStatus();
+                        if (_listener != null)
+                        {
+                            _listener.RePopulateAssignmentDataAndStatus();
+                        }
                     }
+                }
+                catch (Exception)
+                {
+                    Utils.CancelProgressDialog();
                 }
             }
             else
