@@ -29,6 +29,10 @@ namespace lorvora.Droid.Portal.Fragments
         TextView reportHeading, description;
         RelativeLayout relativeLayout, rLayout;
 
+        public AllReportsFragment() : base()
+        {
+        }
+
         public AllReportsFragment(Context reportActivity, IShelfItemClickListener clickEventHandler, int ItemSelected) : base()
         {
             context = reportActivity;
@@ -145,6 +149,7 @@ namespace lorvora.Droid.Portal.Fragments
         {
             // Filtering rebuilds the adapter over the data already loaded, so no new request is
             // made. If no result has loaded yet, the adapter receives null.
+            itemSelected = itemType;
             recyclerView.SetAdapter(new ReportItemsAdapter(Context, courseResultData, _clickEventHandler, itemType));
             relativeLayout.SetBackgroundResource(Resource.Color.header);
             rLayout.SetBackgroundResource(Resource.Color.header);
