@@ -243,7 +243,7 @@ namespace lorvora.Droid.Portal.Fragments
         {
             try
             {
-                if (_courseResultData != null)
+                if (_courseResultData != null && _courseResultData.courseSpecification != null)
                 {
                     _courseResultData.courseSpecification.Clear();
                 }
@@ -356,7 +356,7 @@ namespace lorvora.Droid.Portal.Fragments
 
         void ResultsAPICallback(APIResponseStatus status, string data)
         {
-            Activity.RunOnUiThread(() => { SetUpdatedResultsData(status, data); });
+            Activity?.RunOnUiThread(() => { SetUpdatedResultsData(status, data); });
         }
 
         public void OnClick(View v)
