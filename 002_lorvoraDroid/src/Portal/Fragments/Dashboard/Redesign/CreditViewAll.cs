@@ -320,6 +320,7 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign
                 }
                 else
                 {
+                    Utils.CancelProgressDialog();
                     Utils.ShowDialog(this, Resources.GetString(Resource.String.please_check_your_connectivity), Resources.GetString(Resource.String.please_turn_on_your_wifi_or_mobile_data_before_trying_to_download_pdf), Resources.GetString(Resource.String.okay), false, true, true, null, false, false);
                 }
 
@@ -332,6 +333,7 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign
                 }
                 else
                 {
+                    Utils.CancelProgressDialog();
                     Utils.ShowDialog(this, Resources.GetString(Resource.String.please_check_your_connectivity), Resources.GetString(Resource.String.please_turn_on_your_wifi_or_mobile_data_before_trying_to_download_pdf), Resources.GetString(Resource.String.okay), false, true, true, null, false, false);
                 }
 
