@@ -135,6 +135,10 @@ namespace AndroidX.Fragment.App
         {
         }
 
+        public virtual void OnDetach()
+        {
+        }
+
         public virtual void OnSaveInstanceState(Bundle outState)
         {
         }

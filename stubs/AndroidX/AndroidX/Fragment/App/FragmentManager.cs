@@ -279,6 +279,7 @@ namespace AndroidX.Fragment.App
                         f.ChildManagerIfAny?.DispatchState(0);
                         f.State = 0;
                         f.OnDestroy();
+                        f.OnDetach();
                         f.Activity = null;
                         break;
                 }

@@ -28,7 +28,7 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign
         private static DownloadPromptView downloadPromptView;
 
         /// <summary>
-        /// Always returns the one shared instance, only updating the product, so a second Init
+        /// Returns the shared instance while it exists, only updating the product, so a second Init
         /// while shown yields the same dialog.
         /// </summary>
         public static DownloadPromptView Init(Product product)
@@ -99,6 +99,21 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign
             }
 
         }
+        public override void OnDetach()
+        {
+            base.OnDetach();
+            _navigationListener = null;
+        }
+
+        public override void OnDestroy()
+        {
+            base.OnDestroy();
+            if (downloadPromptView == this)
+            {
+                downloadPromptView = null;
+            }
+        }
+
         public override void Show(FragmentManager manager, string tag)
         {
             try
