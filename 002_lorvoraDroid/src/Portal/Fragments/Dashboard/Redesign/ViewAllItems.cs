@@ -216,9 +216,15 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign
                     }
                 }
                 // The list is replaced before the notifications so the adapter sees the final
-                // contents; removed items are not reported, only insertions.
+                // contents; if any old item is missing, the whole list is refreshed instead.
+                bool itemsRemoved = newItems.Count - unsyncedItemIndex.Count != _assignments.Count;
                 _assignments.Clear();
                 _assignments.AddRange(newItems);
+                if (itemsRemoved)
+                {
+                    _viewAllAdapter.NotifyDataSetChanged();
+                    return;
+                }
                 foreach (var index in unsyncedItemIndex)
                 {
                     _viewAllAdapter.NotifyItemInserted(index);
