@@ -65,6 +65,7 @@ namespace lorvora.Droid.Portal.Fragments
         private int _CountDown;
         private FeedbackAssignment _courseFeedback;
         private IList<FeedbackAssignment> _instructorFeedbacks;
+        private bool _buttonEventsSet;
 
         public static DetailsOverviewFragment GetInstance(int productId, int assignmentId, int enrollmentId = -1)
         {
@@ -105,6 +106,7 @@ namespace lorvora.Droid.Portal.Fragments
         {
             View view = inflater.Inflate(Resource.Layout.fragment_details_overview, null);
             GetComponentsFromLayout(view);
+            _buttonEventsSet = false;
             HandlePrePostLayoutVisibility();
             return view;
         }
@@ -181,12 +183,13 @@ namespace lorvora.Droid.Portal.Fragments
         public void HandlePrePostLayoutVisibility()
         {
             SetPreLoginDetails();
-            // The post-login container starts hidden for every render, including logged-in users;
-            // the logged-in branch below does not set it back to visible.
+            // The post-login container starts hidden for every render; the logged-in branch below
+            // sets it back to visible.
             _postLoginDataContainer.Visibility = ViewStates.Gone;
 
             if (App.isLoggedIn)
             {
+                _postLoginDataContainer.Visibility = ViewStates.Visible;
                 SetPostLoginData();
                 HandleDownloadLayoutVisibility(_assignment);
                 SetProductStatus();
@@ -279,10 +282,10 @@ namespace lorvora.Droid.Portal.Fragments
                         _viewRoomField.Visibility = ViewStates.Visible;
                         _assignmentRoom.Text = string.IsNullOrEmpty(_assignment.GlobalSettingsData.Product.Room) ? " --" : " " + _assignment.GlobalSettingsData.Product.Room;
                     }
-                    if (!_isPhysicalClassroom)
+                    if (!_isPhysicalClassroom && _assignment.GlobalSettingsData != null)
                     {
                         // For non-physical sessions the password is read from global settings
-                        // without a null check on it, unlike the room branch above.
+                        // when they are present, like the room branch above.
                         _passowrd.Text = " " + _assignment.GlobalSettingsData.Product.Password;
                     }
                 }
@@ -364,7 +367,7 @@ namespace lorvora.Droid.Portal.Fragments
                     _viewRoomField.Visibility = ViewStates.Visible;
                     _assignmentRoom.Text = string.IsNullOrEmpty(_enrollment.GlobalSettingsData.Product.Room) ? " --" : " " + _enrollment.GlobalSettingsData.Product.Room;
                 }
-                if (!_isPhysicalClassroom)
+                if (!_isPhysicalClassroom && _enrollment.GlobalSettingsData != null)
                 {
                     _passowrd.Text = " " + _enrollment.GlobalSettingsData.Product.Password;
                 }
@@ -409,11 +412,11 @@ namespace lorvora.Droid.Portal.Fragments
             // Each web view gets a client that opens http and mailto links outside the app rather
             // than inside the description panel.
             _overviewWeb.SetWebViewClient(new MywebviewClient(Context));
-            _overviewWeb.LoadData(overview, "text/html", "UTF-8");
+            _overviewWeb.LoadDataWithBaseURL(null, overview, "text/html", "UTF-8", null);
             _overviewWeb.Settings.BuiltInZoomControls = false;
             _overviewWeb.Settings.DefaultFontSize = 14;
             _objectiveWeb.SetWebViewClient(new MywebviewClient(Context));
-            _objectiveWeb.LoadData(objective, "text/html", "UTF-8");
+            _objectiveWeb.LoadDataWithBaseURL(null, objective, "text/html", "UTF-8", null);
             _objectiveWeb.Settings.BuiltInZoomControls = false;
             _objectiveWeb.Settings.DefaultFontSize = 14;
             // Sections are hidden only after loading, so an empty description or objective still
@@ -710,9 +713,12 @@ namespace lorvora.Droid.Portal.Fragments
             else
             {
                 _downloadLayout.Visibility = ViewStates.Visible;
-                // Handlers are added with +=, so each call that reaches here attaches them again
-                // and one tap can fire the action several times.
-                SetUpButtonEvents();
+                // Handlers are added with +=, so they are attached only once per created view.
+                if (!_buttonEventsSet)
+                {
+                    SetUpButtonEvents();
+                    _buttonEventsSet = true;
+                }
             }
         }
 
