@@ -171,6 +171,9 @@ namespace lorvora.Droid.Portal.Fragments
                 _statusAdapter = new ReportStatusAdapter(Context, reportStatuses);
                 _statusAdapter.SetRefreshListner(this);
                 statusRecyclerView.SetAdapter(_statusAdapter);
+                _NoSearchresult.Visibility = ViewStates.Gone;
+                statusRecyclerView.Visibility = ViewStates.Visible;
+                frameLayout.Visibility = ViewStates.Visible;
             }
             else
             {
