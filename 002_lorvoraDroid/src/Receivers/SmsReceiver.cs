@@ -12,7 +12,7 @@ namespace lorvora.Droid.Receivers
     /// Exported because the SMS Retriever result is delivered from outside the app. The result is
     /// then forwarded only through the local broadcast manager.
     /// </summary>
-    [BroadcastReceiver(Enabled = true, Exported = true)]
+    [BroadcastReceiver(Enabled = true, Exported = true, Permission = SmsRetriever.SendPermission)]
     [IntentFilter(new[] { SmsRetriever.SmsRetrievedAction })]
     public class SmsReceiver : BroadcastReceiver
     {

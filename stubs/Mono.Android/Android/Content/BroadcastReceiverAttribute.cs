@@ -9,5 +9,7 @@ namespace Android.Content
         public bool Enabled { get; set; }
 
         public bool Exported { get; set; }
+
+        public string Permission { get; set; }
     }
 }
