@@ -17,9 +17,9 @@ namespace lorvora.Droid.Services
         }
         private void SendNotification(RemoteMessage message)
         {
-            // A data-only message has no notification part, and reading it here throws.
-            string title = message.GetNotification().Title;
-            string messageBody = message.GetNotification().Body;
+            // A data-only message has no notification part, so its title and body are left empty.
+            string title = message.GetNotification()?.Title;
+            string messageBody = message.GetNotification()?.Body;
             // The package name is used as the notification channel id.
             var notification = new AndroidX.Core.App.NotificationCompat.Builder(this, ApplicationContext.PackageName)
                 .SetSmallIcon(Resource.Drawable.notification_icon_jallazo)
