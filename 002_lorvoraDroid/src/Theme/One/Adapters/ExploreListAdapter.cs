@@ -356,6 +356,8 @@ namespace lorvora.Droid.Theme.One.Adapters
                 }
                 else
                 {
+                    txtExploreAttemptTitle.Visibility = ViewStates.Visible;
+                    txtExploreAttemptValue.Visibility = ViewStates.Visible;
                     var assignment = ZalnoFen.Helper.AssignmentHelper.GetRelevantAssignment(product);
                     if (assignment != null)
                     {
@@ -379,6 +381,12 @@ namespace lorvora.Droid.Theme.One.Adapters
                             txtExploreAttemptValue.SetTextColor(Android.Graphics.Color.Black);
                         }
 
+                    }
+                    else
+                    {
+                        txtExploreAttemptTitle.Text = string.Empty;
+                        txtExploreAttemptValue.Text = string.Empty;
+                        txtExploreAttemptValue.SetTextColor(Android.Graphics.Color.Black);
                     }
                 }
 
