@@ -102,14 +102,13 @@ namespace lorvora.Droid.Theme.One.Adapters
             List<Category> categories = _categoryProductMap.Keys.ToList();
             if(position % 2 == 0)
             {
-                // Header ids concatenate the decimal CategoryId and ParentId, while row ids are
-                // the bare CategoryId. For example, CategoryId 12 with ParentId 3 gives header id
-                // 123 and row id 12. A long too big to parse throws here.
-                return long.Parse((int)categories[position / 2].CategoryId + "" + (int)categories[position / 2].ParentId);
+                // Header ids are twice the CategoryId, while row ids are twice the CategoryId plus
+                // one. For example, CategoryId 12 gives header id 24 and row id 25.
+                return categories[position / 2].CategoryId * 2L;
             }
             else
             {
-                return categories[position / 2].CategoryId;
+                return categories[position / 2].CategoryId * 2L + 1;
             }
         }
 
@@ -282,6 +281,7 @@ namespace lorvora.Droid.Theme.One.Adapters
                     if (!products.Contains(prevProductList[i]))
                     {
                         (recyclerView.GetAdapter() as ExploreFragmentColumnAdapter).DeleteItem(i);
+                        i--;
                     }
                 }
 
