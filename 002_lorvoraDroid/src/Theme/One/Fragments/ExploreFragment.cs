@@ -463,8 +463,7 @@ namespace lorvora.Droid.Theme.One.Fragments
             switch (viewType)
             {
                 // View type 3 is a category tile. It may pass the category itself or only its id,
-                // which is then looked up in the local DB. The lookup result is used without a
-                // null check.
+                // which is then looked up in the local DB. A failed lookup opens nothing.
                 case 3:
                     Category category = null;
 
@@ -476,6 +475,11 @@ namespace lorvora.Droid.Theme.One.Fragments
                     {
                         int id = (int)obj;
                         category = DBService.GetDB().FetchCategoryById(id);
+                    }
+
+                    if (category == null)
+                    {
+                        break;
                     }
 
                     Intent intent = new Intent(Activity, typeof(ProductGallery));
@@ -644,15 +648,19 @@ namespace lorvora.Droid.Theme.One.Fragments
                                 _categories.Clear();
                                 _categories.AddRange(offlineStoredCategories);
                                 FetchCategory();
+                                if (!isIXBELIX)
+                                {
+                                    viewExploreCategories.Visibility = ViewStates.Visible;
+                                }
 
                             }
-                        // For an increased delta of categories as a whole, re-render the categories
+                        // For a changed delta of categories as a whole, re-render the categories
                         else
                             {
                                 List<int> changedCategories = new List<int>();
 
                             // Loop contents of the limit into a List<Int> to control corresponding Delta
-                            if (_categories.Count <= offlineStoredCategories.Count)
+                            if (_categories.Count != offlineStoredCategories.Count)
                                 {
 
                                     int cacheCounter = 0;
