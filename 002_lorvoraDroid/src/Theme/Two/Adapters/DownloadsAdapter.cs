@@ -240,8 +240,9 @@ namespace lorvora.Droid.Theme.Two.Adapters
 
                     break;
             }
-            // Runs after every branch, so ResumePause always ends hidden whatever the switch set.
-            downloadCard.ResumePause.Visibility = ViewStates.Gone;
+            // Runs after every branch; ResumePause ends hidden unless the item is downloading or paused.
+            if (downloadStatus != CommonUtils.DOWNLOAD_STATUS_DOWNLOADING && downloadStatus != CommonUtils.DOWNLOAD_STATUS_PAUSED)
+                downloadCard.ResumePause.Visibility = ViewStates.Gone;
         }
 
         private void SetLaunchButtonStatus(DownloadsCardHolder downloadCard, Product product)
