@@ -154,11 +154,11 @@ namespace lorvora.Droid.Theme.Two.Fragments
                 SetRankValues();
                 KpiAnalyticsManager.GetInstance().CaptureScreenEventAsync(KPIAnalyticsKey.ScreenName.Dashboard, KPIAnalyticsKey.TimeCapture.ActivityStarted);
                 
-                // In personal mode SetFragments hides the enrollments tab, but this line can make
-                // it visible again when enrolled assignments exist.
+                // In personal mode SetFragments hides the enrollments tab, and this line keeps
+                // it hidden there.
                 _surveyIndicator.Visibility = DBService.GetDB().IsActiveSurveyPending()? ViewStates.Visible : ViewStates.Gone;
                 _trainingEnrollmentsButton.Visibility = DBService.GetDB().isTrainingAvailableForEnroll()? ViewStates.Visible : ViewStates.Gone;  
-                _enrollmentsTab.Visibility = DBService.GetDB().isEnrolledAssignmentsAvailable()? ViewStates.Visible : ViewStates.Gone;  
+                _enrollmentsTab.Visibility = (App.TenantID != App.Personal_TenantId && DBService.GetDB().isEnrolledAssignmentsAvailable())? ViewStates.Visible : ViewStates.Gone;  
                 
             }
         }
@@ -533,7 +533,7 @@ namespace lorvora.Droid.Theme.Two.Fragments
                 {
                     _surveyIndicator.Visibility = DBService.GetDB().IsActiveSurveyPending()? ViewStates.Visible : ViewStates.Gone;
                     _trainingEnrollmentsButton.Visibility = DBService.GetDB().isTrainingAvailableForEnroll()? ViewStates.Visible : ViewStates.Gone;  
-                    _enrollmentsTab.Visibility = DBService.GetDB().isEnrolledAssignmentsAvailable()? ViewStates.Visible : ViewStates.Gone;  
+                    _enrollmentsTab.Visibility = (App.TenantID != App.Personal_TenantId && DBService.GetDB().isEnrolledAssignmentsAvailable())? ViewStates.Visible : ViewStates.Gone;  
                     
                     // This string must match the action registered in RegisterSyncReceiver.
                     if (string.Equals(eventName, "com.dorvanor.ipchealth.sync_completed"))
