@@ -146,6 +146,7 @@ namespace lorvora.Droid.TrainingPlansFragments.Adapter
             {
                 // Rows are recycled, so every optional section is reset before it is filled.
                 viewHolder.ActivitySection.Visibility = ViewStates.Gone;
+                viewHolder.AssignmentItem.Visibility = ViewStates.Visible;
                 if (productCollection.IsMandatory)
                 {
                     viewHolder.Mandatory.Text = " Yes";
@@ -156,7 +157,7 @@ namespace lorvora.Droid.TrainingPlansFragments.Adapter
                 }
                 Product prod = DBService.GetDB().GetProduct(productCollection.ProductId);
                 // A product missing from the database hides the whole card. Its visibility is
-                // never set back to visible here, so a recycled holder stays hidden.
+                // reset to visible at the start of each bind.
                 if (prod == null)
                 {
                     viewHolder.AssignmentItem.Visibility = ViewStates.Gone;
