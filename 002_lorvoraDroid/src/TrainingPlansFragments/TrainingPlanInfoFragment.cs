@@ -99,10 +99,10 @@ namespace lorvora.Droid.TrainingPlansFragments
             }
             if (_trainingPlan.Description != null)
             {
-                // The client is attached before LoadData so that links in the first loaded page
+                // The client is attached before the data is loaded so that links in the first loaded page
                 // already go through it.
                 trainingPlanDesc.SetWebViewClient(new MywebviewClient(Context));
-                trainingPlanDesc.LoadData(_trainingPlan.Description, "text/html", "UTF-8");
+                trainingPlanDesc.LoadDataWithBaseURL(null, _trainingPlan.Description, "text/html", "UTF-8", null);
                 trainingPlanDesc.Settings.BuiltInZoomControls = false;
             }
         }
