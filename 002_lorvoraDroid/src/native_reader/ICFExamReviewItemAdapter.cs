@@ -128,10 +128,11 @@ namespace lorvora.Droid.native_reader
                         item.qaindex.Text = CommonUtils.GetAlphabet(position - 1);
 
                         item.qalinearLayout.SetBackgroundResource(Resource.Drawable.ic_exam_frame);
+                        item.questionAnswerText.SetCompoundDrawablesWithIntrinsicBounds(0, 0, 0, 0);
                         // The user's answers are parsed again for every choice row.
                         List<SubmitUserAnswer> submitUserAnswerList = JsonConvert.DeserializeObject<List<SubmitUserAnswer>>(_examTestInstance.items[_itemPositon].userAttemptDetails.userAnswer, settingsJson);
                         // The first picked answer gets a tick mark.
-                        if (submitUserAnswerList[0].Id == _examTestInstance.items[_itemPositon].choiceInteraction.simpleChoices[position - 1].id)
+                        if (submitUserAnswerList != null && submitUserAnswerList.Count > 0 && submitUserAnswerList[0].Id == _examTestInstance.items[_itemPositon].choiceInteraction.simpleChoices[position - 1].id)
                         {
                             item.questionAnswerText.SetCompoundDrawablesWithIntrinsicBounds(0, 0, Resource.Drawable.ic_exam_thickmark, 0);
 
