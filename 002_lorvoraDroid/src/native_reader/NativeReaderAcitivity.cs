@@ -434,7 +434,7 @@ namespace lorvora.Droid.native_reader
             // The popup cannot be cancelled, so leaving it goes through its own choices, which
             // call ShowPopUp.
             _examPopupFragment.Cancelable = false;
-            _examPopupFragment.Show(SupportFragmentManager, "examDialog");
+            _examPopupFragment.Show(fragmentTransaction, "examDialog");
         }
 
         #region NextButton
