@@ -8,6 +8,7 @@ using ZalnoFen;
 using ZalnoFen.com.dorvanor.reader.models;
 using System;
 using System.Text;
+using System.Text.RegularExpressions;
 
 using PageClickCaller = System.Action<int, Android.Views.View>;
 namespace lorvora.Droid.native_reader
@@ -86,13 +87,13 @@ namespace lorvora.Droid.native_reader
                 drawable.SetStroke(1, Android.Graphics.Color.Black);
                 holderV.ParentLayout.Background = drawable;
 
-                // "MR" items keep the user answer as text and match each choice id as a substring
-                // of it; other items compare the single selectedId.
+                // "MR" items keep the user answer as text and match each choice id against its
+                // separate tokens; other items compare the single selectedId.
                 if (_questionItem.itemTypeShortForm.Equals("MR"))
                 {
-                    if (!string.IsNullOrWhiteSpace(_questionItem.userAttemptDetails.userAnswer))
+                    if (!string.IsNullOrWhiteSpace(_questionItem.userAttemptDetails?.userAnswer))
                     {
-                        if (_questionItem.userAttemptDetails.userAnswer.Contains((_questionItem.choiceInteraction.simpleChoices[position - 1].id.ToString() ?? "")))
+                        if (Array.IndexOf(Regex.Split(_questionItem.userAttemptDetails.userAnswer, @"\W+"), (_questionItem.choiceInteraction.simpleChoices[position - 1].id.ToString() ?? "")) >= 0)
                         {
                             holderV.ParentLayout.SetBackgroundColor(Color.ParseColor(_context.Resources.GetString(lorvora.Droid.Resource.Color.nativeReaderQuizSelectionColor)));
                             _listner.ResetBackground(position, true);
