@@ -31,12 +31,14 @@ namespace lorvora.Droid.native_reader
             public TextView Title { get; set; }
             public LinearLayout ParentLayout { get; set; }
             public RelativeLayout TocMainLayout { get; set; }
+            public int[] DefaultPadding { get; set; }
             public SearchPageHolder(View itemView, Action<int> listener) : base(itemView)
             {
                 tocImage = (ImageView)itemView.FindViewById(Resource.Id.imageToc);
                 Title = (TextView)itemView.FindViewById(Resource.Id.content);
                 ParentLayout = (LinearLayout)itemView.FindViewById(Resource.Id.tocItemsId);
                 TocMainLayout = (RelativeLayout)itemView.FindViewById(Resource.Id.totMainLayout);
+                DefaultPadding = new[] { TocMainLayout.PaddingLeft, TocMainLayout.PaddingTop, TocMainLayout.PaddingRight, TocMainLayout.PaddingBottom };
                 // LayoutPosition is read at click time, so the position reported is the row's
                 // current one rather than the one it was bound at.
                 ParentLayout.Click += (sender, e) => listener(base.LayoutPosition);
@@ -89,9 +91,12 @@ namespace lorvora.Droid.native_reader
             //Add Indent
             if (_tocItems[position].NavigationId.Split("/").Length > 1)
             {
-                // Padding is only ever set here, never reset, so a recycled holder that once
-                // showed a sub-entry keeps its indent when it is rebound to a top-level entry.
+                // Sub-entries get the indent; top-level entries get the layout's own padding back.
                 item.TocMainLayout.SetPadding(CHILD_LEFT_PADDING, CHILD_TOP_PADDING, 0, 0);
+            }
+            else
+            {
+                item.TocMainLayout.SetPadding(item.DefaultPadding[0], item.DefaultPadding[1], item.DefaultPadding[2], item.DefaultPadding[3]);
             }
 
             item.Title.Text = _tocItems[position].Title;

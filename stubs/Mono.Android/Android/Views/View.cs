@@ -147,8 +147,20 @@ namespace Android.Views
             Background = resid == 0 ? null : Context.Resources.GetDrawable(resid);
         }
 
+        public int PaddingLeft { get; private set; }
+
+        public int PaddingTop { get; private set; }
+
+        public int PaddingRight { get; private set; }
+
+        public int PaddingBottom { get; private set; }
+
         public void SetPadding(int left, int top, int right, int bottom)
         {
+            PaddingLeft = left;
+            PaddingTop = top;
+            PaddingRight = right;
+            PaddingBottom = bottom;
         }
 
         public bool RequestFocus()
