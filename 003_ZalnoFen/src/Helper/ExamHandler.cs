@@ -404,6 +404,11 @@ namespace ZalnoFen.Helper
             JObject cmidatas = _parsedResData;
              JObject cmidataonly =(JObject)cmidatas["cmiData"];
             string currentid = _parsedResData["currentTocId"].ToString();
+            if (!(cmidataonly?[currentid] is JObject))
+            {
+                _examdownloader.CheckExamDownloaded(true, _productid);
+                return;
+            }
             JObject examObj1 = new JObject();
             bool iscurrentdataCreated = false;
             // Newly issued exams go first. Previously saved exams are appended after them, and all
@@ -448,8 +453,7 @@ namespace ZalnoFen.Helper
                 else
                 {
 
-                    examObj1.Add("exams", JToken.FromObject(_currentlist));
-                    cmidatas["cmiData"][currentid]["currentData"] = examObj1;
+                    cmidatas["cmiData"][currentid]["currentData"]["exams"] = JToken.FromObject(_currentlist);
                 }
             }
             else
