@@ -213,10 +213,10 @@ namespace ZalnoFen.Model.Home
             var other = obj as TrainingPlanProducts;
             if (other == null) return false;
 
-            return other.TrainigPlanId == TrainigPlanId;
+            return other.TrainigPlanProductId == TrainigPlanProductId;
         }
 
-        public override int GetHashCode() => TrainigPlanId;
+        public override int GetHashCode() => TrainigPlanProductId;
 
         private class RealmHelper : IRealmObjectHelper
         {
