@@ -24,7 +24,7 @@ namespace ZalnoFen.Model
         [JsonProperty(PropertyName = "suspend_data")]
         public string SuspendData { get; set; }
 
-        [JsonProperty(PropertyName = "cmi.launch_data ")]
+        [JsonProperty(PropertyName = "cmi.launch_data")]
         public string LaunchData { get; set; }
 
         [JsonProperty(PropertyName = "cmi.core._children")]
