@@ -30,6 +30,8 @@ namespace ZalnoFen.Theme.One.ViewModel
             // Runs on a pool thread, so the callback fires off the UI thread.
             Task.Run(async () =>
             {
+                try
+                {
                 var response = await CloudService.GetCloud().GetBannersAsync();
                 if (response.status == "error")
                 {
@@ -47,6 +49,12 @@ namespace ZalnoFen.Theme.One.ViewModel
                 {
                     data = response.data;
                     status = APIResponseStatus.SUCCESS;
+                }
+                }
+                catch (Exception ex)
+                {
+                    data = ex.Message;
+                    status = APIResponseStatus.INTERNAL_ERROR;
                 }
                 command.callbackListener(status, data);
             });
