@@ -49,6 +49,7 @@ namespace ZalnoFen.Theme.One.ViewModel
             // fires on a background thread.
             System.Threading.Tasks.Task.Run(async () =>
             {
+                try {
                 Response response = await CloudService.GetCloud().GetSiteCategoriesAsync(-1, -1);
                 if (response.status == "error") {
                     // On "error" the body is read as an Error object and only its Message is
@@ -67,6 +68,10 @@ namespace ZalnoFen.Theme.One.ViewModel
                     List<Category> categoriesList = JsonConvert.DeserializeObject<List<Category>>(parsedData["categories"].ToString(), _settings);
                     DBService.GetDB().InsertOrUpdateCategories(categoriesList);
                     status = APIResponseStatus.SUCCESS;
+                }
+                } catch (Exception ex) {
+                    data = ex.Message;
+                    status = APIResponseStatus.INTERNAL_ERROR;
                 }
                 command.callbackListener(status, data);
             });
