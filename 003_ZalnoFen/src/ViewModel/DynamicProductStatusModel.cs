@@ -26,7 +26,7 @@ namespace ZalnoFen.ViewModel
             {
                 status = APIResponseStatus.SUCCESS;
                 JObject jsonObject = JObject.Parse(response.data);
-                List<DynamicStatus> objects = Newtonsoft.Json.JsonConvert.DeserializeObject<List<DynamicStatus>>(jsonObject["productStatus"].ToString());
+                List<DynamicStatus> objects = jsonObject["productStatus"]?.ToObject<List<DynamicStatus>>();
                 // An empty or missing list turns the status back to ERROR, so nothing is written
                 // offline and the caller gets ERROR with the raw payload.
                 if (objects != null && objects.Count > 0)
