@@ -57,7 +57,7 @@ namespace ZalnoFen.ViewModel
                     string tempcmidata = jObj["cmiData"].ToString();
                     string tempscoinstanceId = jObj["scoInstanceId"].ToString();
                     string toc;
-                    if (product.Format != "icf")
+                    if (!string.Equals("icf", product.Format, System.StringComparison.OrdinalIgnoreCase))
                     {
                         // The SCO id is taken from the first property of the first child of
                         // "parcedxml"; if that structure is missing, this throws.
@@ -104,7 +104,7 @@ namespace ZalnoFen.ViewModel
                     {
                         toc = jObj["currentTocId"].ToString();
                     }
-                    if (product.Format != "icf")
+                    if (!string.Equals("icf", product.Format, System.StringComparison.OrdinalIgnoreCase))
                     {
                         DBService.GetDB().AddCMIData(command.id, temp, tempscoinstanceId, toc);
                     }
