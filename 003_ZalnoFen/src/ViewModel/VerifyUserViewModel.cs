@@ -128,19 +128,20 @@ namespace ZalnoFen.ViewModel
                 // The tenant id and its secret are exchanged for a tenant token.
                 preTocken.SECRET = CommonUtils.GetInstance().GetSecretKey(userverifyReq.TenantId);
                 var TenantTocken = await CloudService.GetCloud().TenantTocken(JsonConvert.SerializeObject(preTocken));
-                // On token errors only status and data are set; no callback is made on these
-                // paths.
+                // On token errors status and data are set and reported to the callback.
                 if (TenantTocken.status == "error")
                 {
                     Model.Response.Error errorResponse = JsonConvert.DeserializeObject<Model.Response.Error>(TenantTocken.data);
                     data = errorResponse.Message;
                     status = APIResponseStatus.ERROR;
+                    command.callbackListenerverifyOTP(status, data, "", "", "", "");
                     
                 }
                 else if (TenantTocken.status == "internalError")
                 {
                     data = TenantTocken.data;
                     status = APIResponseStatus.ERROR;
+                    command.callbackListenerverifyOTP(status, data, "", "", "", "");
                    
                 }
                 else
