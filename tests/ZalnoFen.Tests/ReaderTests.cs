@@ -178,6 +178,7 @@ namespace ZalnoFen.Tests
 
         [Theory]
         [InlineData("INCOMPLETE", "INCOMPLETE")]
+        [InlineData("incomplete", "INCOMPLETE")]
         [InlineData("passed", "COMPLETE")]
         public void IcfConfigBodyReportsTheCurrentPagesStatus(string lessonStatus, string status)
         {

@@ -81,9 +81,9 @@ namespace ZalnoFen.com.dorvanor.factory
             productStatus.productStatus.Product.RawScore = 0;
             productStatus.productStatus.Product.MinScore = null;
             productStatus.productStatus.Product.MaxScore = 100;
-            // The check is case sensitive: only exactly "INCOMPLETE" stays incomplete, anything
+            // The check ignores case: only "INCOMPLETE" in any case stays incomplete, anything
             // else reports COMPLETE.
-            if (cmiObject["cmiData"][currentTocKey]["cmi.core.lesson_status"].ToString().Equals("INCOMPLETE"))
+            if (cmiObject["cmiData"][currentTocKey]["cmi.core.lesson_status"].ToString().Equals("INCOMPLETE", System.StringComparison.OrdinalIgnoreCase))
             {
                 productStatus.productStatus.Product.Status = "INCOMPLETE";
             }
@@ -116,7 +116,7 @@ namespace ZalnoFen.com.dorvanor.factory
                 if(cmiObject["courseProgress"] != null)
                 {
                     // Progress is parsed as a double then rounded to int, e.g. "42.6" gives 43.
-                    productStatus.productStatus.Product.ReadPercentage = System.Convert.ToInt32(System.Convert.ToDouble(cmiObject["courseProgress"].ToString()));
+                    productStatus.productStatus.Product.ReadPercentage = System.Convert.ToInt32(System.Convert.ToDouble(cmiObject["courseProgress"].ToString(), System.Globalization.CultureInfo.InvariantCulture));
                 }
                 else
                 {
@@ -145,7 +145,7 @@ namespace ZalnoFen.com.dorvanor.factory
                 // falls back to 100.
                 if (!string.IsNullOrEmpty(cmiObject["cmi.core.score.max"].ToString()))
                 {
-                    productStatus.productStatus.Product.MaxScore = System.Convert.ToInt32(System.Convert.ToDouble(cmiObject["cmi.core.score.max"].ToString()));
+                    productStatus.productStatus.Product.MaxScore = System.Convert.ToInt32(System.Convert.ToDouble(cmiObject["cmi.core.score.max"].ToString(), System.Globalization.CultureInfo.InvariantCulture));
                 }
                 else
                 {
@@ -161,9 +161,9 @@ namespace ZalnoFen.com.dorvanor.factory
                 }
                 if (!string.IsNullOrEmpty(cmiObject["cmi.core.score.raw"].ToString()))
                 {
-                    // float.Parse uses the current culture, so a decimal separator may read
-                    // differently on another locale.
-                    productStatus.productStatus.Product.RawScore = float.Parse(cmiObject["cmi.core.score.raw"].ToString());
+                    // float.Parse uses the invariant culture, so the decimal separator reads
+                    // the same on every locale.
+                    productStatus.productStatus.Product.RawScore = float.Parse(cmiObject["cmi.core.score.raw"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else
                 {
