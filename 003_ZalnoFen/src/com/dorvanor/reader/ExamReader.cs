@@ -97,7 +97,7 @@ namespace ZalnoFen.com.dorvanor.reader
             {
                 return false;
             }
-            return string.IsNullOrEmpty(TestData.testInstance.items[CurrentIndex].userAttemptDetails.userAnswer);
+            return string.IsNullOrEmpty(TestData.testInstance.items[CurrentIndex].userAttemptDetails?.userAnswer);
         }
 
         public void PrevQuestion()
