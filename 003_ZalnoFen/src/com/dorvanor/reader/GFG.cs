@@ -8,11 +8,14 @@ namespace ZalnoFen.com.dorvanor.reader
     {
         public int Compare(Item x, Item y)
         {
-            // An item with sequence 0 compares equal to every other item, so 0 means unordered and
-            // the ordering is not transitive when zeros are mixed in.
+            // An item with sequence 0 is unordered and sorts after every item that has a sequence.
             if (x.sequence == 0 || y.sequence == 0)
             {
-                return 0;
+                if (x.sequence == 0 && y.sequence == 0)
+                {
+                    return 0;
+                }
+                return x.sequence == 0 ? 1 : -1;
             }
             return x.sequence.CompareTo(y.sequence);
             
