@@ -693,8 +693,7 @@ namespace ZalnoFen.offline
 					product.Format = ContentType;
 
 					// If no asset has the "wholeproduct" code, the loop ends with index equal to
-					// Count. The indexing below then throws, and the swallowed exception discards
-					// the whole write, including the Format change.
+					// Count and no asset revision id is updated.
 					if (product.Assets.Count > 0)
 					{
 						int index;
@@ -705,7 +704,8 @@ namespace ZalnoFen.offline
 								break;
 						}
 
-						product.Assets[index].AssetRevisionId = assetId;
+						if (index < product.Assets.Count)
+							product.Assets[index].AssetRevisionId = assetId;
 					}
 				});
 			}
@@ -725,9 +725,8 @@ namespace ZalnoFen.offline
         {
             var realm = Realm.GetInstance();
             Product product = GetProduct(id);
-            // Unlike GetScoInstanceId, this does not guard against a null assignment and throws
-            // instead of returning null.
-            return AssignmentHelper.GetRelevantAssignment(product).ScoId;
+            // Like GetScoInstanceId, this returns null when there is no relevant assignment.
+            return AssignmentHelper.GetRelevantAssignment(product)?.ScoId;
         }
 
         public int GetAssetRevisionId(int id)
@@ -742,8 +741,8 @@ namespace ZalnoFen.offline
 
             int index;
 
-            // When there is no "wholeproduct" asset, index ends at Count and the lookup below
-            // throws. For example, with 2 assets and no match, Assets[2] is read.
+            // When there is no "wholeproduct" asset, index ends at Count and -1 is returned
+            // below. For example, with 2 assets and no match, index is 2.
             for (index = 0; index < result.Assets.Count; index++)
             {
                 if (string.Equals(result.Assets[index].LinkTypeCode, "wholeproduct"))
@@ -751,7 +750,7 @@ namespace ZalnoFen.offline
             }
 
             // A product with no assets returns -1 before any indexing happens.
-            if (result.Assets.Count == 0)
+            if (index == result.Assets.Count)
                 return -1;
             return result.Assets[index].AssetRevisionId;
         }
