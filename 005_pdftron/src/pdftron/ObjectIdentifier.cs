@@ -155,12 +155,19 @@ public
     // The buffer holds Length * sizeof(int) bytes, so {1, 2, 840, 113549} needs 16 bytes. A null
     // array throws here, before any native call.
     IntPtr ptr_in_arr = System.Runtime.InteropServices.Marshal.AllocHGlobal(in_arr.Length * sizeof(int));
+    try
+    {
     System.Runtime.InteropServices.Marshal.Copy(in_arr, 0, ptr_in_arr, in_arr.Length);
     // The length passed is the element count, not the byte size of the buffer.
     PDFNetException.REX(PDFNetPINVOKE.TRN_ObjectIdentifierCreateFromIntArray(
       ref ptr_in_arr,
       (IntPtr)in_arr.Length,
       ref m_impl));
+    }
+    finally
+    {
+      System.Runtime.InteropServices.Marshal.FreeHGlobal(ptr_in_arr);
+    }
   }
 };
 
