@@ -55,13 +55,21 @@ public class VerificationOptions : IDisposable
 					// reads it through the raw pointer and byte length.
 					GCHandle pinHandle = GCHandle.Alloc(in_certificate_data, GCHandleType.Pinned);
 				IntPtr in_certificate_data_ptr = pinHandle.AddrOfPinnedObject();
-			pdftron.Common.PDFNetException.REX(PDFNetPINVOKE.TRN_VerificationOptionsAddTrustedCertificate(m_impl, in_certificate_data_ptr, new IntPtr(in_certificate_data.Length), in_trust_flags));
+			try {
+				pdftron.Common.PDFNetException.REX(PDFNetPINVOKE.TRN_VerificationOptionsAddTrustedCertificate(m_impl, in_certificate_data_ptr, new IntPtr(in_certificate_data.Length), in_trust_flags));
+			} finally {
+				pinHandle.Free();
+			}
 			}
 	public void AddTrustedCertificate(Byte[] in_certificate_data) {
 					GCHandle pinHandle = GCHandle.Alloc(in_certificate_data, GCHandleType.Pinned);
 				IntPtr in_certificate_data_ptr = pinHandle.AddrOfPinnedObject();
 			// This overload passes e_default_trust (97) as the trust flags.
-			pdftron.Common.PDFNetException.REX(PDFNetPINVOKE.TRN_VerificationOptionsAddTrustedCertificate(m_impl, in_certificate_data_ptr, new IntPtr(in_certificate_data.Length), System.Convert.ToUInt16((int)pdftron.PDF.VerificationOptions.CertificateTrustFlag.e_default_trust)));
+			try {
+				pdftron.Common.PDFNetException.REX(PDFNetPINVOKE.TRN_VerificationOptionsAddTrustedCertificate(m_impl, in_certificate_data_ptr, new IntPtr(in_certificate_data.Length), System.Convert.ToUInt16((int)pdftron.PDF.VerificationOptions.CertificateTrustFlag.e_default_trust)));
+			} finally {
+				pinHandle.Free();
+			}
 			}
 	/// <summary>
 	/// Takes a whole P7C bundle of binary DER certificates in one call. The bundle is pinned the
@@ -70,7 +78,11 @@ public class VerificationOptions : IDisposable
 	public void AddTrustedCertificates(Byte[] in_P7C_binary_DER_certificates_file_data) {
 					GCHandle pinHandle = GCHandle.Alloc(in_P7C_binary_DER_certificates_file_data, GCHandleType.Pinned);
 				IntPtr in_P7C_binary_DER_certificates_file_data_ptr = pinHandle.AddrOfPinnedObject();
-			pdftron.Common.PDFNetException.REX(PDFNetPINVOKE.TRN_VerificationOptionsAddTrustedCertificates(m_impl, in_P7C_binary_DER_certificates_file_data_ptr, new IntPtr(in_P7C_binary_DER_certificates_file_data.Length)));
+			try {
+				pdftron.Common.PDFNetException.REX(PDFNetPINVOKE.TRN_VerificationOptionsAddTrustedCertificates(m_impl, in_P7C_binary_DER_certificates_file_data_ptr, new IntPtr(in_P7C_binary_DER_certificates_file_data.Length)));
+			} finally {
+				pinHandle.Free();
+			}
 			}
 	/// <summary>
 	/// Here the engine reads the certificate from a file path rather than from memory.
