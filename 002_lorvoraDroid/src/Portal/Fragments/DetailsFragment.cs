@@ -810,11 +810,13 @@ namespace lorvora.Droid.Portal.Fragments
         }
         private async Task refreshAssignment()
         {
+            if (_assignment == null)
+            {
+                return;
+            }
             if (Utils.Isconnected())
             {
                 Utils.ShowProgressDialog(Context, Resources.GetString(Resource.String.fetching_recent_data_message));
-                // This reads _assignment without a null check, so calling it with no assignment
-                // throws inside the task.
                 var response = await CommonUtils.GetInstance().RefreshAssignment(_assignment.AssignmentNumber, _assignment);
                 Utils.CancelProgressDialog();
                 if (!string.Equals(response.status, "internalError") && !string.Equals(response.status, "error"))
