@@ -107,8 +107,9 @@ namespace lorvora.Droid.Portal.Adapters
 				if (accounts[position].InstitutionName == "Quarenex Hospital")
 				{
 					manageAccountViewHolder.Userinfo.Text = "QUARENEX-" + accounts[position].EmployeeCode;
-					// An empty EmployeeCode throws here, outside the try.
-					manageAccountViewHolder.UserNameFirstLetter.Text = accounts[position].EmployeeCode[0].ToString().ToUpper();
+					// An empty EmployeeCode keeps the initial set above.
+					if (!string.IsNullOrEmpty(accounts[position].EmployeeCode))
+						manageAccountViewHolder.UserNameFirstLetter.Text = accounts[position].EmployeeCode[0].ToString().ToUpper();
 				}
 			}
 			else
