@@ -54,8 +54,13 @@ namespace lorvora.Droid.Theme.One.Activity
             Intent intent;
             if (viewType == 3)
             {
-                // A header passes its category, a "see all" card the category's id.
+                // A header passes its category, a "see all" card the category's id. A failed lookup
+                // opens nothing.
                 Category category = obj is Category ? (Category)obj : DBService.GetDB().FetchCategoryById((int)obj);
+                if (category == null)
+                {
+                    return;
+                }
                 intent = new Intent(this, typeof(ProductGallery));
                 intent.PutExtra("category_id", category.CategoryId);
                 intent.PutExtra("categoryName", category.Name);
