@@ -192,11 +192,11 @@ namespace lorvora.Droid.Portal.Fragments
             // Links in the HTML go to MywebviewClient so http and mailto links open outside the
             // WebView.
             _overviewWeb.SetWebViewClient(new MywebviewClient(Context));
-            _overviewWeb.LoadData(overviewValue, "text/html", "UTF-8");
+            _overviewWeb.LoadDataWithBaseURL(null, overviewValue, "text/html", "UTF-8", null);
             _overviewWeb.Settings.BuiltInZoomControls = false;
             _overviewWeb.Settings.DefaultFontSize = 14;
             _objectiveWeb.SetWebViewClient(new MywebviewClient(Context));
-            _objectiveWeb.LoadData(objectiveValue, "text/html", "UTF-8");
+            _objectiveWeb.LoadDataWithBaseURL(null, objectiveValue, "text/html", "UTF-8", null);
             _objectiveWeb.Settings.BuiltInZoomControls = false;
             _objectiveWeb.Settings.DefaultFontSize = 14;
             if (overviewValue == "")
