@@ -22,12 +22,14 @@ namespace ZalnoFen.Theme.One.ViewModel
         string data = "";
 
         /// <summary>
-        /// Async void: exceptions from the fetch or parsing are not returned to the caller.
+        /// Async void: exceptions from the fetch or parsing reach the callback as INTERNAL_ERROR.
         /// </summary>
         public override async void Execute(ICommands commands)
         {
              command = (SubCategoryCommand)commands;
             // Uses command.categoryId, which defaults to 0 when the caller never sets it.
+            try
+            {
             Response response = await CloudService.GetCloud().GetSubCategoriesAsync(command.categoryId, -1, -1);
             if (response.status == "error") {
                 Error error = JsonConvert.DeserializeObject<Error>(response.data);
@@ -40,6 +42,12 @@ namespace ZalnoFen.Theme.One.ViewModel
                 // On success the raw response body is passed on unparsed.
                 data = response.data;
                 status = APIResponseStatus.SUCCESS;
+            }
+            }
+            catch (Exception ex)
+            {
+                data = ex.Message;
+                status = APIResponseStatus.INTERNAL_ERROR;
             }
             command.callbackListener(status, data);
         }
