@@ -136,9 +136,9 @@ namespace lorvora.Droid.Portal.Adapters.Reports
                 AnalyticsManager.GetInstance().LogEvent(nameof(SetChart), (int)DialogType.Toast, e.Message, e.Source);
                 AnalyticsManager.GetInstance().LogEvent(nameof(SetChart)+"2", (int)DialogType.Toast, e.Message, e.Source+"\n Stack trace  : "+e.StackTrace);
             }
-            float actualScoreFloat = string.IsNullOrWhiteSpace(actualScore) ? -1 : float.Parse(actualScore);
+            float actualScoreFloat = string.IsNullOrWhiteSpace(actualScore) ? -1 : float.Parse(actualScore, System.Globalization.CultureInfo.InvariantCulture);
             
-            float total = string.IsNullOrWhiteSpace(totalScore) ? -1 : float.Parse(totalScore);
+            float total = string.IsNullOrWhiteSpace(totalScore) ? -1 : float.Parse(totalScore, System.Globalization.CultureInfo.InvariantCulture);
 
             /**
              * Not Applicable use case handled by setting all the score like actualScore, passScore and total as -1
