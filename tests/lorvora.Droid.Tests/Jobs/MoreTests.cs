@@ -148,7 +148,8 @@ namespace lorvora.Droid.Tests.Jobs
             }
             Assert.True(Registered(state));
             string screen = device.Run("push Reminder Your course is due tomorrow");
-            Assert.StartsWith("== notification \"Reminder\" \"Your course is due tomorrow\"", screen);
+            // Notifications that earlier jobs posted, such as a finished download, may be listed too.
+            Assert.Contains("== notification \"Reminder\" \"Your course is due tomorrow\"", screen);
         }
 
         /// <summary>New assignments of Hand Hygiene Basics for ravi on the server, as an administrator gives them.</summary>
