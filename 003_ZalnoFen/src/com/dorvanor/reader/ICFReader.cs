@@ -428,8 +428,8 @@ namespace ZalnoFen.com.dorvanor.reader
                     if (response1.status != "error" && response1.status != "internalError")
                     {
                         testdata = JsonConvert.DeserializeObject<TestInstanceExamData>(response1.data, settingsJson);
-                        // Sorted with GFG as in LoadExam, so the question order matches.
-                        testdata.testInstance.items.Sort(new GFG());
+                        // Sorted with ItemSequenceComparer as in LoadExam, so the question order matches.
+                        testdata.testInstance.items.Sort(new ItemSequenceComparer());
 
                         if (spinelist[iteamIndex].Type.Equals("posttest", StringComparison.InvariantCultureIgnoreCase))
                         {
@@ -867,7 +867,7 @@ namespace ZalnoFen.com.dorvanor.reader
             testdata = JsonConvert.DeserializeObject<TestInstanceExamData>(data, settingsJson);
 
 
-            testdata.testInstance.items.Sort(new GFG());
+            testdata.testInstance.items.Sort(new ItemSequenceComparer());
             // A completed pre test shows its score and opens read-only. An unfinished pre test in
             // review mode raises ExamSubmitted with null data and is not opened.
             if (spinelist[iteamIndex].Type.Equals("pretest", StringComparison.InvariantCultureIgnoreCase))

@@ -68,7 +68,7 @@ namespace ZalnoFen.com.dorvanor.reader.models
     }
 
     /// <summary>
-    /// One exam question; sequence orders items through GFG, where 0 means unordered.
+    /// One exam question; sequence orders items through ItemSequenceComparer, where 0 means unordered.
     /// </summary>
     public class Item
     {

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace ZalnoFen.com.dorvanor.reader
 {
-    class GFG : IComparer<Item>
+    class ItemSequenceComparer : IComparer<Item>
     {
         public int Compare(Item x, Item y)
         {
