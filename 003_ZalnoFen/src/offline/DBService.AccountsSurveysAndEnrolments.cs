@@ -300,7 +300,7 @@ namespace ZalnoFen.offline
 
                     // The lookup by feedbackAssignmentId must find an entry, because its Feedback
                     // is dereferenced directly.
-                    IList<Question> le = CommonUtils.GetInstance().GetFeedbackAssignment(assignment.AssignmentFeedbacks, feedbackAssignmentId).Feedback.questions;
+                    IList<Question> storedQuestions = CommonUtils.GetInstance().GetFeedbackAssignment(assignment.AssignmentFeedbacks, feedbackAssignmentId).Feedback.questions;
 
                     var dbJson = new List<Question>();
                     JsonSerializerSettings settings = new JsonSerializerSettings
@@ -323,7 +323,7 @@ namespace ZalnoFen.offline
 
                     foreach (var fa in dbJson)
                     {
-                        le.Add(fa);
+                        storedQuestions.Add(fa);
                     }
 
 
@@ -677,9 +677,9 @@ namespace ZalnoFen.offline
 
                         // Removes the local ENROLLMENT assignments for this product whose start
                         // equals the session start, inside the same write as the status change.
-                        var le = realm.All<Assignment>().Where(item => item.TenantId == App.TenantID && item.subType == "ENROLLMENT" && item.StartAt == enrollmentItem.SessionStartAt && item.ProductId == enrollmentItem.ProductId)
+                        var sessionAssignments = realm.All<Assignment>().Where(item => item.TenantId == App.TenantID && item.subType == "ENROLLMENT" && item.StartAt == enrollmentItem.SessionStartAt && item.ProductId == enrollmentItem.ProductId)
                             .ToList<Assignment>();
-                        foreach (Assignment item in le)
+                        foreach (Assignment item in sessionAssignments)
                         {
                             realm.Remove(item);
 

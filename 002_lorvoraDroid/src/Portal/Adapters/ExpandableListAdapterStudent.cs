@@ -160,15 +160,15 @@ namespace lorvora.Droid.Portal.Adapters
             TextView studentorTeacherText = (TextView)convertView.FindViewById(Resource.Id.studentOrTeacherText);           
             studentorTeacherText.Text = reportData.Student[groupPosition].Id.ToString() + " " + reportData.Student[groupPosition].Name;
 
-            TextView studentiord = (TextView)convertView.FindViewById(Resource.Id.Studentidentifier);
+            TextView departmentLabel = (TextView)convertView.FindViewById(Resource.Id.Studentidentifier);
             // A student without a department has the department label hidden instead of showing
             // empty text.
             if (reportData.Student[groupPosition].Department == null)
             {
-                studentiord.Visibility = ViewStates.Gone;
+                departmentLabel.Visibility = ViewStates.Gone;
             }
             else {
-                studentiord.Text = (reportData.Student[groupPosition].Department).ToString();
+                departmentLabel.Text = (reportData.Student[groupPosition].Department).ToString();
             }
            
             ParentClickView.Click += CourseSelected;

@@ -52,7 +52,7 @@ namespace lorvora.Droid.Portal.Fragments
         private List<int> _pendingUIupdateItems;
         private SyncStatusReceiver _syncStatusReceiver;
         DownloadProgressListener _downloadListener;
-        protected Assignment qe;
+        protected Assignment _readAssignment;
         public override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
@@ -97,11 +97,11 @@ namespace lorvora.Droid.Portal.Fragments
         public virtual void OnShelfItemClicked(object obj, int viewType ,  object view=null)
         {
             View _v = null;
-            // Callers can pass an Assignment in the view slot. It is kept in qe and later decides
+            // Callers can pass an Assignment in the view slot. It is kept in _readAssignment and later decides
             // which assignment id goes to the reader. Any other view object counts only if it is
             // an AppCompatImageView or a plain View; anything else ends up as null.
             if (view != null && view.GetType()==typeof(Assignment)) {
-                qe =(Assignment)view;
+                _readAssignment =(Assignment)view;
             } else {
                 _v = view != null ? view.GetType() == typeof(AppCompatImageView) ? (ImageView)view : view.GetType().Equals(typeof(View)) ? (View)view : null : null;
             }
@@ -114,8 +114,8 @@ namespace lorvora.Droid.Portal.Fragments
                     // A stored assignment is reused only when it belongs to the product being
                     // opened. Otherwise the relevant assignment is looked up again, so an
                     // assignment from an earlier click never reaches a different course.
-                    if (qe == null || (qe != null && qe.ProductId != _readProduct.ProductId)) {
-                        qe = AssignmentHelper.GetRelevantAssignment(_readProduct);
+                    if (_readAssignment == null || (_readAssignment != null && _readAssignment.ProductId != _readProduct.ProductId)) {
+                        _readAssignment = AssignmentHelper.GetRelevantAssignment(_readProduct);
 
                     }
                     // A product whose download status is AVAILABLE opens without a storage
@@ -393,9 +393,9 @@ namespace lorvora.Droid.Portal.Fragments
 
             // The assignment number is added only when an assignment was resolved. Without it the
             // launcher gets no assignment extra.
-            if(qe!=null)
+            if(_readAssignment!=null)
             {
-                i.PutExtra("assignmentId", qe.AssignmentNumber);
+                i.PutExtra("assignmentId", _readAssignment.AssignmentNumber);
             }
             // A fade transition is used only when the open came from a view tap.
             if (view!=null)
@@ -603,7 +603,7 @@ namespace lorvora.Droid.Portal.Fragments
                 } else {
                     // A completed non-SCORM course whose assignment has no CMI data still needs a
                     // connection, so opening it offline is blocked.
-                    if (qe != null && qe.CmiData == null && !Utils.Isconnected()) {
+                    if (_readAssignment != null && _readAssignment.CmiData == null && !Utils.Isconnected()) {
                         Utils.ShowDialog(Activity, Resources.GetString(Resource.String.no_connectivity), Resources.GetString(Resource.String.do_you_want_to_connect_net), Resources.GetString(Resource.String.okay), false, true, true, null);
                         return;
                     }
@@ -618,7 +618,7 @@ namespace lorvora.Droid.Portal.Fragments
             if (!product.ResponsiveContent && product.ShowResponsiveAlert) {
                 ShowResponsiveDialogFragment(product);
 
-            } else if (CommonUtils.GetInstance().GetButtonStatus(qe).Equals("start") && product.DownloadStatus == (int)ProductDownloadingStatus.AVAILABLE) {
+            } else if (CommonUtils.GetInstance().GetButtonStatus(_readAssignment).Equals("start") && product.DownloadStatus == (int)ProductDownloadingStatus.AVAILABLE) {
                 OpenReader(product);
             } else {
                 OpenReader(product);

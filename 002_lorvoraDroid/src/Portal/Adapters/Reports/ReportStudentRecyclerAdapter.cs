@@ -24,7 +24,7 @@ namespace lorvora.Droid.Portal.Adapters.Reports
     public class ReportStudentRecyclerAdapter : RecyclerView.Adapter
     {
         /// <summary>
-        /// -1 means no student is expanded yet. A NotifyItemChanged(-1) from xp then targets no
+        /// -1 means no student is expanded yet. A NotifyItemChanged(-1) from OnStudentHeaderClick then targets no
         /// row.
         /// </summary>
         int _currentSelectedPosition = -1;
@@ -119,9 +119,9 @@ namespace lorvora.Droid.Portal.Adapters.Reports
             }
 
             // A handler is added on every full bind and never removed. A recycled holder therefore
-            // fires xp once per earlier bind; each call reads the same tag, so the result matches,
+            // fires OnStudentHeaderClick once per earlier bind; each call reads the same tag, so the result matches,
             // but extra notifies are sent.
-            viewHolder.relativelayoutheader.Click += this.xp;
+            viewHolder.relativelayoutheader.Click += this.OnStudentHeaderClick;
             viewHolder.childRecycler.Visibility = ViewStates.Gone;
             viewHolder.relativelayoutheader.Visibility = ViewStates.Visible;
 
@@ -146,7 +146,7 @@ namespace lorvora.Droid.Portal.Adapters.Reports
         /// Expands the tapped row and collapses the previous one. Each payload starts with
         /// "Expand", so it goes through HandleExpandCollapse, not OnCollapse.
         /// </summary>
-        private void xp(object sender , EventArgs e)
+        private void OnStudentHeaderClick(object sender , EventArgs e)
         {
             int position = (int) ((RelativeLayout)sender).GetTag(Resource.Id.studentlayoutheader);
             _previousSelectedPosition = _currentSelectedPosition;

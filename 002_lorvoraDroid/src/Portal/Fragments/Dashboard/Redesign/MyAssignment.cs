@@ -130,7 +130,7 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign
         /// </summary>
         private void SetLaderBoardSummaryView()
         {
-            int name = 0;
+            int ownRankFound = 0;
             string month = DateTime.Now.ToString("MMMM");
 
             settingsJson = new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore, MissingMemberHandling = MissingMemberHandling.Ignore };
@@ -149,14 +149,14 @@ namespace lorvora.Droid.Portal.Fragments.Dashboard.Redesign
                     // After the first match the flag stops any later row from overwriting the
                     // rank. Until a match is found, every non-matching row resets the text to the
                     // no-rank string, so no match anywhere means "no rank".
-                    if (name == 0)
+                    if (ownRankFound == 0)
                     {
                         if (_leaderboardListdata[i].Name == Resources.GetString(Resource.String.name))
                         {
                             _rank = _leaderboardListdata[i].Rank.ToString();
                             _rank = CommonUtils.GetOrdinality(int.Parse(_rank));
                             _rank = _rank + " " + "Rank";
-                            name = 1;
+                            ownRankFound = 1;
                         }else { _rank = Resources.GetString(Resource.String.no_Rank); }
                     }
                 } 
