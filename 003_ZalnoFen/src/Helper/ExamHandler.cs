@@ -409,7 +409,7 @@ namespace ZalnoFen.Helper
                 _examdownloader.CheckExamDownloaded(true, _productid);
                 return;
             }
-            JObject examObj1 = new JObject();
+            JObject newCurrentData = new JObject();
             bool iscurrentdataCreated = false;
             // Newly issued exams go first. Previously saved exams are appended after them, and all
             // entries are marked "PUBLISHED".
@@ -428,9 +428,6 @@ namespace ZalnoFen.Helper
                 /* exam item already exist in current data but need to modify if dynamic exam issue added for first time or previous exam does not exit*/
                 if (cmidatas["cmiData"][currentid]["currentData"]["exams"] != null)
                 {
-                    var examobj = cmidatas["cmiData"][currentid]["currentData"]["exams"];
-                    var actuecurrentData = cmidatas["cmiData"][currentid]["currentData"];
-
                     //for previous data
                     _parsedlistLocal = JsonConvert.DeserializeObject<List<ExamsItem>>(((JArray)cmidatas["cmiData"][currentid]["currentData"]["exams"]).ToString(), _settings);
 
@@ -447,8 +444,7 @@ namespace ZalnoFen.Helper
 
                         }
                     }
-                    JToken obj = JToken.FromObject(_currentlist);
-                    cmidatas["cmiData"][currentid]["currentData"]["exams"] = obj;
+                    cmidatas["cmiData"][currentid]["currentData"]["exams"] = JToken.FromObject(_currentlist);
                 }
                 else
                 {
@@ -459,10 +455,10 @@ namespace ZalnoFen.Helper
             else
             {
                 /*if currentdata not exist, created exam list as "current data new instance cmi data"*/
-                examObj1.Add("exams", JToken.FromObject(_currentlist));
-                JObject cur22 = (JObject)cmidatas["cmiData"][currentid];
-                cur22.Add("currentData", examObj1);
-                cmidatas["cmiData"][currentid] = cur22;
+                newCurrentData.Add("exams", JToken.FromObject(_currentlist));
+                JObject currentPage = (JObject)cmidatas["cmiData"][currentid];
+                currentPage.Add("currentData", newCurrentData);
+                cmidatas["cmiData"][currentid] = currentPage;
                iscurrentdataCreated = true;
             }
 
@@ -473,7 +469,6 @@ namespace ZalnoFen.Helper
 
         private void CallLmsCommit(JObject cmidata, bool isExamcreated)
         {
-            LmsCommitDataModel lmscommitdata = new LmsCommitDataModel();
             JObject lmscommit = JObject.Parse(JsonConvert.SerializeObject(ParsataForLmsCommit(cmidata, isExamcreated), _settings));
 
 
@@ -484,12 +479,11 @@ namespace ZalnoFen.Helper
             }
             else
             {
-                JObject obj1 = (JObject)lmscommit["lmsCommit"]["data"];
-                obj1.Add("updatedTime", CommonUtils.GetInstance().GetCurrentUtcZone());
-                lmscommit["lmsCommit"]["data"] = obj1;
+                JObject commitData = (JObject)lmscommit["lmsCommit"]["data"];
+                commitData.Add("updatedTime", CommonUtils.GetInstance().GetCurrentUtcZone());
+                lmscommit["lmsCommit"]["data"] = commitData;
 
             }
-            var CommitData = JsonConvert.SerializeObject(lmscommit, _settings);
 
             //for cmi data update
             UpdateConfigData(cmidata);
@@ -499,20 +493,19 @@ namespace ZalnoFen.Helper
         private void UpdateConfigData(JObject cmidata)
         {
 
-            string data = cmidata.ToString();
             string scoInstanceId = cmidata["scoInstanceId"].ToString();
             string scormid = cmidata["scormId"].ToString();
 
             // The cmiData timestamp is refreshed to the current UTC time in both branches.
-            if (((JObject)cmidata)["cmiData"]["updatedTime"] != null)
+            if (cmidata["cmiData"]["updatedTime"] != null)
             {
                 cmidata["cmiData"]["updatedTime"] = CommonUtils.GetInstance().GetCurrentUtcZone();
             }
             else
             {
-                JObject obj1 = (JObject)cmidata["cmiData"];
-                obj1.Add("updatedTime", CommonUtils.GetInstance().GetCurrentUtcZone());
-                cmidata["cmiData"] = obj1;
+                JObject cmiDataObject = (JObject)cmidata["cmiData"];
+                cmiDataObject.Add("updatedTime", CommonUtils.GetInstance().GetCurrentUtcZone());
+                cmidata["cmiData"] = cmiDataObject;
 
             }
         }
@@ -521,7 +514,6 @@ namespace ZalnoFen.Helper
         {
             string currentid = configdata["currentTocId"].ToString();
           
-            JObject currentdataFromDeserialize = new JObject();
 
             LmsCommitDataModel lmscommitdata = new LmsCommitDataModel();
             LmsDataModel lmsdata = new LmsDataModel();
