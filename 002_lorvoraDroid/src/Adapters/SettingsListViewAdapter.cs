@@ -59,7 +59,6 @@ namespace lorvora.Droid.Adapters {
             _settingsItemsList = new List<SettingsItem>();
             if (_settingsItems != null && _settingsItems.Count != 0) {
                 for (int i = 0; i < _settingsItems.Count; i++) {
-                    var title = _settingsItems[i].Title;
                     _settingsItemsList.Add(_settingsItems[i]);
                     settingsParent = _settingsItems[i];
                     if (settingsParent.Options != null) {

@@ -93,7 +93,7 @@ namespace lorvora.Droid.native_reader
                 {
                     if (!string.IsNullOrWhiteSpace(_questionItem.userAttemptDetails?.userAnswer))
                     {
-                        if (Array.IndexOf(Regex.Split(_questionItem.userAttemptDetails.userAnswer, @"\W+"), (_questionItem.choiceInteraction.simpleChoices[position - 1].id.ToString() ?? "")) >= 0)
+                        if (Array.IndexOf(Regex.Split(_questionItem.userAttemptDetails.userAnswer, @"\W+"), _questionItem.choiceInteraction.simpleChoices[position - 1].id.ToString()) >= 0)
                         {
                             holderV.ParentLayout.SetBackgroundColor(Color.ParseColor(_context.Resources.GetString(lorvora.Droid.Resource.Color.nativeReaderQuizSelectionColor)));
                             _listner.ResetBackground(position, true);

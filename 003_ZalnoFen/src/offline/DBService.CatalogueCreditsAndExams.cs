@@ -799,7 +799,6 @@ namespace ZalnoFen.offline
         /// </summary>
         public void ClearExamData(int productId)
         {
-            var realm1 = Realm.GetInstance();
             var relevantAssignment = AssignmentHelper.GetRelevantAssignment(GetProduct(productId));
             var examme = relevantAssignment.Examid;
             var realm = Realm.GetInstance();

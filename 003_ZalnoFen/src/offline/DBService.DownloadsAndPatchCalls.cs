@@ -128,7 +128,7 @@ namespace ZalnoFen.offline
             // New items are appended by count, so with three queued items the new one gets order
             // 4. Orders are not renumbered on removal, so after removals two items can share an
             // order value.
-            int queueOrder = (int)realm.All<DownloadQueue>().Count() + 1;
+            int queueOrder = realm.All<DownloadQueue>().Count() + 1;
             DownloadQueue queueItem = new DownloadQueue
             {
                 Id = productId,

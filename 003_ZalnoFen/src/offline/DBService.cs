@@ -723,7 +723,6 @@ namespace ZalnoFen.offline
 
         public string GetScoId(int id)
         {
-            var realm = Realm.GetInstance();
             Product product = GetProduct(id);
             // Like GetScoInstanceId, this returns null when there is no relevant assignment.
             return AssignmentHelper.GetRelevantAssignment(product)?.ScoId;

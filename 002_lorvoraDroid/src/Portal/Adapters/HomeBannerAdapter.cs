@@ -45,7 +45,7 @@ namespace lorvora.Droid.Portal.Adapters
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
             BannerViewHolder viewHolder = (BannerViewHolder)holder;
-            viewHolder.ContainerCard.LayoutParameters.Width = (int)_bannerWidth;
+            viewHolder.ContainerCard.LayoutParameters.Width = _bannerWidth;
 
             string imageUrl = null;
             // valueTablet true selects the Mobile image and false the Tablet image.

@@ -72,13 +72,13 @@ namespace lorvora.Droid.Portal.Fragments
             progress = view.FindViewById<ProgressBar>(Resource.Id.progress);
             reportHeading = view.FindViewById<TextView>(Resource.Id.reportHeading);
             description = view.FindViewById<TextView>(Resource.Id.description);
-            ((View)reportHeading).Visibility = ViewStates.Invisible;
-            ((View)description).Visibility = ViewStates.Invisible;
-            ((View)progress).Visibility = ViewStates.Visible;
+            reportHeading.Visibility = ViewStates.Invisible;
+            description.Visibility = ViewStates.Invisible;
+            progress.Visibility = ViewStates.Visible;
 
             recyclerView = view.FindViewById<RecyclerView>(Resource.Id.recyclerView);
             recyclerView.SetLayoutManager(new GridLayoutManager(Context, 1));
-            ((View)recyclerView).NestedScrollingEnabled = false;
+            recyclerView.NestedScrollingEnabled = false;
 
 
             // Data is fetched only when the user is logged in and online. Otherwise the heading
@@ -135,14 +135,14 @@ namespace lorvora.Droid.Portal.Fragments
                 return;
             }
 
-            ((View)progress).Visibility = ViewStates.Gone;
-            ((View)recyclerView).Visibility = ViewStates.Visible;
+            progress.Visibility = ViewStates.Gone;
+            recyclerView.Visibility = ViewStates.Visible;
             rLayout.SetBackgroundResource(Resource.Color.header);
             relativeLayout.SetBackgroundResource(Resource.Color.header);
             reportHeading.Text = context.Resources.GetString(Resource.String.analytics);
             description.Text = context.Resources.GetString(Resource.String.analytics_description);
-            ((View)reportHeading).Visibility = ViewStates.Visible;
-            ((View)description).Visibility = ViewStates.Visible;
+            reportHeading.Visibility = ViewStates.Visible;
+            description.Visibility = ViewStates.Visible;
         }
 
         public void RefreshFilteredContent(int itemType)
@@ -153,15 +153,15 @@ namespace lorvora.Droid.Portal.Fragments
             recyclerView.SetAdapter(new ReportItemsAdapter(Context, courseResultData, _clickEventHandler, itemType));
             relativeLayout.SetBackgroundResource(Resource.Color.header);
             rLayout.SetBackgroundResource(Resource.Color.header);
-            ((View)progress).Visibility = ViewStates.Gone;
+            progress.Visibility = ViewStates.Gone;
         }
 
         public void RefreshDateFilter(ScrollView scrollView)
         {
             string dates = Utils.GetStartEndDate();
-            ((View)scrollView).ScrollTo(0,0);
-            ((View)progress).Visibility = ViewStates.Visible;
-            ((View)recyclerView).Visibility = ViewStates.Invisible;
+            scrollView.ScrollTo(0,0);
+            progress.Visibility = ViewStates.Visible;
+            recyclerView.Visibility = ViewStates.Invisible;
             FetchData(CommonUtils.GetInstance().GetDateFormat(dates, 0), CommonUtils.GetInstance().GetDateFormat(dates, 1));
         }
     }

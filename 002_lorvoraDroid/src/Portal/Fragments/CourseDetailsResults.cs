@@ -71,7 +71,6 @@ namespace lorvora.Droid.Portal.Fragments
         private int VIEW = 1;
         int _certificateMainValue;
         Certificate certificate;
-        string DummyResult = "{\"assignments\": [],\"_pagination\": {\"totalCount\": 0,\"totalPages\": 1,\"isFirst\": true,\"isLast\": true,\"pageNumber\": 1,\"pageSize\": 0}}";
         private View _parentLayout;
         protected Snackbar _rationalSnackBar;
         Button creditView;
@@ -395,7 +394,6 @@ namespace lorvora.Droid.Portal.Fragments
                         if (!System.IO.Directory.Exists(storageCertificatePath))
                             System.IO.Directory.CreateDirectory(storageCertificatePath);
 
-                        string oldPath = mCertificate.FileName;
 
                         // GetFileName drops any folder part of the server name, so the file always
                         // lands directly in the storage folder, and a same-named certificate is

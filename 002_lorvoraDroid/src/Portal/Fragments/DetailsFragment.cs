@@ -469,7 +469,6 @@ namespace lorvora.Droid.Portal.Fragments
             requestOptions.Fallback(error);
             string _productCoverImageURL = CommonUtils.GetInstance().GetImageUrl(Resources.GetDimension(Resource.Dimension.course_cover_width),
                                 Resources.GetDimension(Resource.Dimension.course_cover_height), _product.PreviewPath, -1);
-            RequestOptions options = new RequestOptions();
             // Transforms returns the options to apply, so the result is reassigned; the 13-pixel
             // corner radius is applied after CenterInside scaling.
             requestOptions = requestOptions.Transforms(new CenterInside(), new RoundedCorners(13));

@@ -354,7 +354,7 @@ namespace lorvora.Droid.Portal.Fragments
                 if (grantResults.Length > 0 && grantResults[0] == Permission.Granted)
                 {
                     // The replay passes no view, so opening after a grant uses no fade transition.
-                    PerformUserEvent(_pendingPermissionProduct,(UserEvents)_pendingPermisisonEvent);
+                    PerformUserEvent(_pendingPermissionProduct,_pendingPermisisonEvent);
                 }else
                 {
                     if(View!=null)

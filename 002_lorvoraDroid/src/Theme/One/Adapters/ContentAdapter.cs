@@ -35,16 +35,16 @@ namespace lorvora.Droid.Theme.One.Adapters
             {
                 if (viewType == 3)
                 {
-                    _clickListener.OnShelfItemClicked((object)_lstProducts[(int)pos].ParentId, 3, null);
+                    _clickListener.OnShelfItemClicked((object)_lstProducts[pos].ParentId, 3, null);
                     return;
                 }
                 if (viewType == 2 || CommonUtils.GetInstance().OpenDetailsOrHideViewForItem(_lstProducts[pos], true))
                 {
-                    _clickListener.OnShelfItemClicked((object)_lstProducts[(int)pos], 2, view);
+                    _clickListener.OnShelfItemClicked((object)_lstProducts[pos], 2, view);
                     return;
                 }
 
-                _clickListener.OnShelfItemClicked((object)_lstProducts[(int)pos], viewType, view);
+                _clickListener.OnShelfItemClicked((object)_lstProducts[pos], viewType, view);
             }
         }
 

@@ -70,22 +70,22 @@ namespace lorvora.Droid.Theme.One.Adapters
             {
                 if (viewType == 3)
                 {
-                    _clickEventHandler.OnShelfItemClicked((object)_products[(int)pos].ParentId, 3, null);
+                    _clickEventHandler.OnShelfItemClicked((object)_products[pos].ParentId, 3, null);
                     return;
                 }
 
                 if (viewType == 2 || CommonUtils.GetInstance().OpenDetailsOrHideViewForItem(_products[pos], true)){
-                    _clickEventHandler.OnShelfItemClicked((object)_products[(int)pos], 2, view);
+                    _clickEventHandler.OnShelfItemClicked((object)_products[pos], 2, view);
                     return;
                 }
 
                 if (_products[pos].Meta != null && _products[pos].Meta.BusinessModel != null && _products[pos].Meta.BusinessModel == "free")
                 {
-                    _clickEventHandler.OnShelfItemClicked((object)_products[(int)pos], 1, view);
+                    _clickEventHandler.OnShelfItemClicked((object)_products[pos], 1, view);
                     return;
                 }
 
-                _clickEventHandler.OnShelfItemClicked((object)_products[(int)pos], viewType, view);   
+                _clickEventHandler.OnShelfItemClicked((object)_products[pos], viewType, view);   
             }
         }
 
@@ -200,7 +200,6 @@ namespace lorvora.Droid.Theme.One.Adapters
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             RecyclerView.ViewHolder holder = null;
-            LayoutInflater context = LayoutInflater.From(parent.Context);
             switch (viewType)
             {
                 case 0:

@@ -92,7 +92,7 @@ namespace lorvora.Droid.Theme.One.Adapters
             {
                 // Categories are looked up by dictionary key order. That order must match the
                 // order used by ItemCount, GetItemViewType and the binders.
-                _clickListener.OnShelfItemClicked(_categoryProductMap.Keys.ToList()[(int)pos / 2], viewType, null);
+                _clickListener.OnShelfItemClicked(_categoryProductMap.Keys.ToList()[pos / 2], viewType, null);
             }
 
         }
@@ -148,7 +148,7 @@ namespace lorvora.Droid.Theme.One.Adapters
                     holderView.RowView.RemoveItemDecoration(_itemDecoration);
                     holderView.RowView.AddItemDecoration(_itemDecoration);
                     layoutParams.Height = _shelfItemHeight;
-                    Category category = _categoryProductMap.Keys.ToList()[(int)holder.AdapterPosition / 2];
+                    Category category = _categoryProductMap.Keys.ToList()[holder.AdapterPosition / 2];
                     ExploreFragmentColumnAdapter adapter = new ExploreFragmentColumnAdapter(_context, _categoryProductMap[category], _clickListener, _shelfItemWidth);
 
                     holderView.RowView.SetAdapter(adapter);

@@ -76,7 +76,7 @@ namespace lorvora.Droid.Theme.Two.Adapters
       {
         // Binding the selected tab also records its position in `next`, so the first tap can clear
         // it.
-        next = (int)pos;
+        next = pos;
         viewHolder.Title.SetTypeface(null, TypefaceStyle.Bold);
         viewHolder.Title.SetTextColor(_context.Resources.GetColor(Resource.Color.black));
         viewHolder.Title.SetBackgroundColor(Color.ParseColor("#f49800"));
