@@ -63,8 +63,8 @@ namespace lorvora.Droid.Activities
         ZalnoFen.Model.Home.Product trainingProgram;
         string pathToNewFile;
         /// <summary>
-        /// These values must match the index arguments that OnClick passes to getPdf: 1 means view
-        /// and 2 means share.
+        /// The index arguments that OnClick passes to getPdf: VIEW views the certificate and SHARE
+        /// shares it.
         /// </summary>
         int SHARE = 2;
         int VIEW = 1;
@@ -333,10 +333,10 @@ namespace lorvora.Droid.Activities
             switch (v.Id)
             {
                 case Resource.Id.creditShare:
-                    getPdf((int)v.Tag, 2);
+                    getPdf((int)v.Tag, SHARE);
                     break;
                 case Resource.Id.creditView:
-                    getPdf((int)v.Tag, 1);
+                    getPdf((int)v.Tag, VIEW);
                     break;
                 default:
                     break;

@@ -93,7 +93,7 @@ namespace lorvora.Droid.Adapters {
 
                 if (_settingsItemsList[position].Title != "" && _settingsItemsList[position].Options != null && _settingsItemsList[position].Id == 0) {
                     return HEADER;
-                } else if (_settingsItemsList[position].Title != null && _settingsItemsList[position].Id == 9 && _settingsItemsList[position].Options == null && _settingsItemsList[position].Title != "rotate_left") {
+                } else if (_settingsItemsList[position].Title != null && _settingsItemsList[position].Id == ReaderConstants.PDF_LAST_PAGE_READ && _settingsItemsList[position].Options == null && _settingsItemsList[position].Title != "rotate_left") {
                     return LAST_PAGE;
                 } else if (_settingsItemsList[position].Id != 0) {
                     return RADIO_BUTTON;
@@ -140,7 +140,7 @@ namespace lorvora.Droid.Adapters {
                     TextView txtLabel = (TextView)convertView.FindViewById(Resource.Id.txt_lastPage_label);
                     Android.Widget.Switch switchBtn = (Android.Widget.Switch)convertView.FindViewById(Resource.Id.switch_lastPage_button);
                     txtLabel.Text = context.Resources.GetString(Resource.String.settings_last_read_title);
-                    if (_settingsItemsList[position].Id == 9) {
+                    if (_settingsItemsList[position].Id == ReaderConstants.PDF_LAST_PAGE_READ) {
                         _status = _settingsItemsList[position].Status;
                         switchBtn.Checked = _status;
                         // Click handlers are attached here every time a view is built, so a
@@ -192,10 +192,10 @@ namespace lorvora.Droid.Adapters {
                         .Inflate(Resource.Layout.rotation_with_line, parent, false);
                     Button btnLeft = (Button)convertView.FindViewById(Resource.Id.rotation_left);
                     View btnRight = (Button)convertView.FindViewById(Resource.Id.rotation_right);
-                    // Ids 7 and 8 are passed to ApplyPDFSettings as the rotate-left and
-                    // rotate-right codes.
-                    btnLeft.Id = 7;
-                    btnRight.Id = 8;
+                    // The ids are passed to ApplyPDFSettings as the rotate-left and rotate-right
+                    // codes.
+                    btnLeft.Id = ReaderConstants.PDF_ROTATE_LEFT;
+                    btnRight.Id = ReaderConstants.PDF_ROTATE_RIGHT;
                     btnLeft.Click += SelectedRotation;
                     btnRight.Click += SelectedRotation;
 
@@ -283,9 +283,9 @@ namespace lorvora.Droid.Adapters {
                                 _readerController.ApplyPDFSettings(btnId);
 
                                 UpdateRadioButtonJson(btnId);
-                                if (setting.Options[i].Id == 5) {
+                                if (setting.Options[i].Id == ReaderConstants.PDF_THEME_DAY) {
                                     _readerController.SetCurrentMode(false);
-                                } else if (setting.Options[i].Id == 6) {
+                                } else if (setting.Options[i].Id == ReaderConstants.PDF_THEME_NIGHT) {
                                     _readerController.SetCurrentMode(true);
                                 }
 

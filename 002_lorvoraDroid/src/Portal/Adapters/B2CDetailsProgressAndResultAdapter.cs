@@ -91,21 +91,21 @@ namespace lorvora.Droid.Portal.Adapters
 
         void OnClick(int type, int position, int adapterposition)
         {
-            if (type == 0)
+            if (type == COLLAPSED_STYLE)
             {
                 if (!_isExpand)
                 {
                     _isExpand = true;
                     _selectedHeader = position;
-                    // The payload 1 rebinds only the arrow, through the payload overload, to show
-                    // the up arrow.
-                    NotifyItemChanged(_selectedHeader, 1);
+                    // The payload EXPANDED_STYLE rebinds only the arrow, through the payload
+                    // overload, to show the up arrow.
+                    NotifyItemChanged(_selectedHeader, EXPANDED_STYLE);
                     NotifyItemRangeInserted(_selectedHeader + 1, 1);
                 }
                 else
                 {
                     var prevSelectedHeader = _selectedHeader;
-                    NotifyItemChanged(prevSelectedHeader, 0);
+                    NotifyItemChanged(prevSelectedHeader, COLLAPSED_STYLE);
                     if (position == _selectedHeader)
                         _isExpand = false;
                     // The open detail row is always removed first, because the tapped header's
@@ -123,7 +123,7 @@ namespace lorvora.Droid.Portal.Adapters
                         {
                             _selectedHeader = position;
                         }
-                        NotifyItemChanged(_selectedHeader, 1);
+                        NotifyItemChanged(_selectedHeader, EXPANDED_STYLE);
                         NotifyItemRangeInserted(_selectedHeader + 1, 1);
                     }
                     else

@@ -93,9 +93,9 @@ namespace lorvora.Droid.Portal.Adapters
         {
             _assignment = assignment;
             this.feedbackAssignment = feedbackAssignment;
-            // A feedback Type of 0 is the only case that adds the heading row. Every position
+            // A feedback (not a survey) is the only case that adds the heading row. Every position
             // mapping in this class depends on this flag.
-            isFeedback = feedbackAssignment.Feedback.Type == 0;
+            isFeedback = feedbackAssignment.Feedback.Type == (int)FeedbackTypes.feedback;
             _clickListener = clickListener;
         }
 
@@ -128,7 +128,7 @@ namespace lorvora.Droid.Portal.Adapters
             RespondedQuestion recorded = CommonUtils.GetInstance().GetFeedbackResponse(feedbackAssignment.Id)?.questions.FirstOrDefault(item => item.Id == question.Id);
             switch (holder.ItemViewType)
             {
-                case 0:
+                case (int)QuestionTypes.MCQ_SINGLE_RESPONSE:
                     // Types 0 and 1 index optionItems 0 to 3, so they need at least four options.
                     // Types 2 and 3 need two options and type 4 needs five, otherwise the indexer
                     // throws.
@@ -149,7 +149,7 @@ namespace lorvora.Droid.Portal.Adapters
                     viewMCQSingle.Option3.Checked = Picked(recorded, question.optionItems[2].Id);
                     viewMCQSingle.Option4.Checked = Picked(recorded, question.optionItems[3].Id);
                     break;
-                case 1:
+                case (int)QuestionTypes.MCQ_MULTIPLE_RESPONSE:
                     var viewHolderMulti = (MCQMultiViewHolder)holder;
                     viewHolderMulti.Option1.Text = question.optionItems[0].Prompt;
                     viewHolderMulti.Option2.Text = question.optionItems[1].Prompt;
@@ -165,7 +165,7 @@ namespace lorvora.Droid.Portal.Adapters
                     viewHolderMulti.Option4.Checked = Picked(recorded, question.optionItems[3].Id);
                     break;
 
-                case 2:
+                case (int)QuestionTypes.TRUE_OR_FALSE:
                     var viewHolderTrueFalse = (TrueOrFalseViewHolder)holder;
                     viewHolderTrueFalse.OptionTrue.Text = question.optionItems[0].Prompt;
                     viewHolderTrueFalse.OptionFalse.Text = question.optionItems[1].Prompt;
@@ -174,7 +174,7 @@ namespace lorvora.Droid.Portal.Adapters
                     viewHolderTrueFalse.OptionTrue.Checked = Picked(recorded, question.optionItems[0].Id);
                     viewHolderTrueFalse.OptionFalse.Checked = Picked(recorded, question.optionItems[1].Id);
                     break;
-                case 3:
+                case (int)QuestionTypes.YES_OR_NO:
                     var viewHolderYesNo = (YesOrNoViewHolder)holder;
                     viewHolderYesNo.OptionYes.Text = question.optionItems[0].Prompt;
                     viewHolderYesNo.OptionNo.Text = question.optionItems[1].Prompt;
@@ -183,7 +183,7 @@ namespace lorvora.Droid.Portal.Adapters
                     viewHolderYesNo.OptionYes.Checked = Picked(recorded, question.optionItems[0].Id);
                     viewHolderYesNo.OptionNo.Checked = Picked(recorded, question.optionItems[1].Id);
                     break;
-                case 4:
+                case (int)QuestionTypes.LIKERT:
                     var viewHolderLikert = (LikertViewHolder)holder;
                     viewHolderLikert.OptionStrongAgree.Text = question.optionItems[0].Prompt;
                     viewHolderLikert.OptionAgree.Text = question.optionItems[1].Prompt;
@@ -201,7 +201,7 @@ namespace lorvora.Droid.Portal.Adapters
                     viewHolderLikert.OptionDisagree.Checked = Picked(recorded, question.optionItems[3].Id);
                     viewHolderLikert.OptionStrongDisagree.Checked = Picked(recorded, question.optionItems[4].Id);
                     break;
-                case 5:
+                case (int)QuestionTypes.OPEN_TEXT:
                     var viewHolderOpenText = (OpenTextViewHolder)holder;
                     viewHolderOpenText.OpenText.RemoveTextChangedListener(viewHolderOpenText);
                     viewHolderOpenText.OpenText.Text = recorded?.Text ?? "";
@@ -237,22 +237,22 @@ namespace lorvora.Droid.Portal.Adapters
                 case FEEDBACK_INFO:
                     holder = new InfoViewHolder(inflater.Inflate(Resource.Layout.FeedbackInfoLayout, parent, false));
                     break;
-                case 0:
+                case (int)QuestionTypes.MCQ_SINGLE_RESPONSE:
                     holder = new MCQSingleViewHolder(inflater.Inflate(Resource.Layout.FeedbackMCQSingleLayout, parent, false), OnClick);
                     break;
-                case 1:
+                case (int)QuestionTypes.MCQ_MULTIPLE_RESPONSE:
                     holder = new MCQMultiViewHolder(inflater.Inflate(Resource.Layout.FeedbackMCQMultiLayout, parent, false), OnClick);
                     break;
-                case 2:
+                case (int)QuestionTypes.TRUE_OR_FALSE:
                     holder = new TrueOrFalseViewHolder(inflater.Inflate(Resource.Layout.FeedbackTrueFalseLayout, parent, false), OnClick);
                     break;
-                case 3:
+                case (int)QuestionTypes.YES_OR_NO:
                     holder = new YesOrNoViewHolder(inflater.Inflate(Resource.Layout.FeedbackYesNoLayout, parent, false), OnClick);
                     break;
-                case 4:
+                case (int)QuestionTypes.LIKERT:
                     holder = new LikertViewHolder(inflater.Inflate(Resource.Layout.FeedbackLikertLayout, parent, false), OnClick);
                     break;
-                case 5:
+                case (int)QuestionTypes.OPEN_TEXT:
                     holder = new OpenTextViewHolder(inflater.Inflate(Resource.Layout.FeedbackOpenTextLayout, parent, false), OnClick);
                     break;
                 case FEEDBACK_SUBMIT:

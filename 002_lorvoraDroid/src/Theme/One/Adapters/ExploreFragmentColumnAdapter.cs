@@ -104,9 +104,9 @@ namespace lorvora.Droid.Theme.One.Adapters
         public override int GetItemViewType(int position)
         {
             if (string.Equals(_products[position].ProductType, "view_all"))
-                return 0;
+                return VIEWALLCARD;
             else
-                return 1;
+                return SHELFITEMCARD;
         }
 
         public override int ItemCount => _products != null ? _products.Count : 0;
@@ -143,11 +143,11 @@ namespace lorvora.Droid.Theme.One.Adapters
         {
             switch (holder.ItemViewType)
             {
-                case 0:
+                case VIEWALLCARD:
                     ExploreViewall vholder = (ExploreViewall)holder;
                     vholder.ContainerCard.LayoutParameters.Width = _shelfItemWidth;
                     break;
-                case 1:
+                case SHELFITEMCARD:
                     ProductCellHolder columnViewHolder = (ProductCellHolder)holder;
 
                     columnViewHolder.ContainerCard.LayoutParameters.Width = _shelfItemWidth;
@@ -202,10 +202,10 @@ namespace lorvora.Droid.Theme.One.Adapters
             RecyclerView.ViewHolder holder = null;
             switch (viewType)
             {
-                case 0:
+                case VIEWALLCARD:
                     holder = new ExploreViewall(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.explore_viewall_shelfitem, parent, false), OnClick);
                     break;
-                case 1:
+                case SHELFITEMCARD:
                     holder = new ProductCellHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.explore_shelf_item, parent, false), OnClick);
                     break;
             }
