@@ -257,7 +257,7 @@ namespace ZalnoFen.ViewModel
                 tocken.IsAdmin = userdata.Admin;
                 // A first login, or an account whose link status is 1, becomes the active session;
                 // otherwise the user is sent on to linking.
-                if (CommonUtils.GetInstance().isFirstAccountLogin() || DBService.GetDB().GetAccount(userdata.Iss).LinkStatus == 1)
+                if (CommonUtils.GetInstance().isFirstAccountLogin() || DBService.GetDB().GetAccount(userdata.Iss).LinkStatus == (int)AccountLinkStatus.Linked)
                 {
                     if (CommonUtils.GetInstance().isFirstAccountLogin())
                     {

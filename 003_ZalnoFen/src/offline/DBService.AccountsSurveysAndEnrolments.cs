@@ -222,7 +222,7 @@ namespace ZalnoFen.offline
             if (account != null)
                 realm.Write(() =>
                 {
-                    account.LinkStatus = 0;
+                    account.LinkStatus = (int)AccountLinkStatus.Unlinked;
                     account.Tocken = null;
                     account.UserID = null;
                     account.Email = null;
@@ -403,7 +403,7 @@ namespace ZalnoFen.offline
             }
 
             Assignments = (from item in realm.All<Assignment>()
-                           where item.Type == 3 && item.TenantId == App.TenantID
+                           where item.Type == (int)AssignmentType.SURVEY_ASSIGNMENT && item.TenantId == App.TenantID
                            select item).ToList<Assignment>();
 
             for (int i = 0; i < Assignments.Count; i++)
@@ -441,7 +441,7 @@ namespace ZalnoFen.offline
             }
 
             Assignments = (from item in realm.All<Assignment>()
-                           where item.Type == 3 && item.TenantId == App.TenantID
+                           where item.Type == (int)AssignmentType.SURVEY_ASSIGNMENT && item.TenantId == App.TenantID
                            select item).ToList<Assignment>();
 
             for (int i = 0; i < Assignments.Count; i++)
@@ -486,8 +486,8 @@ namespace ZalnoFen.offline
             // The local clock is used, so the result changes with device time.
             DateTimeOffset CurrentTime = DateTime.SpecifyKind(DateTime.Now, DateTimeKind.Local);
 
-            Assignments = realm.All<Enrolments>().Where(item => ((((item.Status == 0) || (item.Status == 0) || (item.Status == 3) || (item.Status == 4))) && item.EndAt >= CurrentTime) || (
-            ((item.Status == 1) || (item.Status == 2)) &&
+            Assignments = realm.All<Enrolments>().Where(item => ((((item.Status == (int)EnrolmentType.OPEN) || (item.Status == (int)EnrolmentType.PENDING) || (item.Status == (int)EnrolmentType.REJECTED) || (item.Status == (int)EnrolmentType.UNENROLLED))) && item.EndAt >= CurrentTime) || (
+            ((item.Status == (int)EnrolmentType.ENROLLED) || (item.Status == (int)EnrolmentType.WAITLIST)) &&
 
 
               (((item.IsUnEnrollment && item.UnEnrollmentAvailableTill >= CurrentTime) || (!item.IsUnEnrollment && (item.EndAt >= CurrentTime)))
@@ -617,7 +617,7 @@ namespace ZalnoFen.offline
         {
             var realm = Realm.GetInstance();
 
-            return realm.All<Assignment>().Where(item => item.TenantId == App.TenantID && item.Type == 4).Count() > 0;
+            return realm.All<Assignment>().Where(item => item.TenantId == App.TenantID && item.Type == (int)AssignmentType.ENROLLMENT_ASSIGNMENT).Count() > 0;
         }
 
         public bool isTrainingAvailableForEnroll()
@@ -715,8 +715,8 @@ namespace ZalnoFen.offline
 
             DateTimeOffset CurrentTime = DateTime.SpecifyKind(DateTime.Now, DateTimeKind.Local);
 
-            Assignments = realm.All<Enrolments>().Where(item => ((((item.Status == 0) || (item.Status == 0) || (item.Status == 3) || (item.Status == 4))) && item.EndAt >= CurrentTime) || (
-            ((item.Status == 1) || (item.Status == 2)) &&
+            Assignments = realm.All<Enrolments>().Where(item => ((((item.Status == (int)EnrolmentType.OPEN) || (item.Status == (int)EnrolmentType.PENDING) || (item.Status == (int)EnrolmentType.REJECTED) || (item.Status == (int)EnrolmentType.UNENROLLED))) && item.EndAt >= CurrentTime) || (
+            ((item.Status == (int)EnrolmentType.ENROLLED) || (item.Status == (int)EnrolmentType.WAITLIST)) &&
               (((item.IsUnEnrollment && item.UnEnrollmentAvailableTill >= CurrentTime) || (!item.IsUnEnrollment && (item.EndAt >= CurrentTime)))
                 && item.ProductId == ProductId)
             )).Where(item => item.ProductId == ProductId).ToList<Enrolments>(); ;

@@ -112,14 +112,14 @@ namespace ZalnoFen.offline
 
         public List<Product> FetchLibraryProducts()
         {
-            // Library products are the current tenant's items with access type 1 or 2.
-            return Realm.GetInstance().All<Product>().Where(item => item.TenantId == App.TenantID && (item.AccessType == 1 || item.AccessType == 2)).ToList() ?? new List<Product>();
+            // Library products are the current tenant's items with open or selective open access.
+            return Realm.GetInstance().All<Product>().Where(item => item.TenantId == App.TenantID && (item.AccessType == (int)AccessType.OPEN_ACCESS || item.AccessType == (int)AccessType.OPEN_SELECTIVE_ACCESS)).ToList() ?? new List<Product>();
         }
 
         public List<Product> FetchB2CLibraryProducts()
         {
-            // Type 2 selects library assignments across all tenants, not just the current one.
-            List<Assignment> b2cLibraryAssignments = Realm.GetInstance().All<Assignment>().Where(item => item.Type == 2).ToList();
+            // USER_SUBSCRIPTION selects library assignments across all tenants, not just the current one.
+            List<Assignment> b2cLibraryAssignments = Realm.GetInstance().All<Assignment>().Where(item => item.Type == (int)AssignmentType.USER_SUBSCRIPTION).ToList();
             List<Product> b2cLibraryProducts = new List<Product>();
             foreach(var assignment in b2cLibraryAssignments)
             {
@@ -139,7 +139,7 @@ namespace ZalnoFen.offline
             Realm _realm = Realm.GetInstance();
             // The query is materialized before the write, so removals do not change a live result
             // set while it is being iterated.
-            List<Assignment> libAssignments = _realm.All<Assignment>().Where(item => item.Type == 2).ToList();
+            List<Assignment> libAssignments = _realm.All<Assignment>().Where(item => item.Type == (int)AssignmentType.USER_SUBSCRIPTION).ToList();
             _realm.Write(() =>
             {
                 foreach (Assignment assignment in libAssignments)

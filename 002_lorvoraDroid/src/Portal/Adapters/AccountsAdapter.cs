@@ -80,7 +80,7 @@ namespace lorvora.Droid.Portal.Adapters
             // never indexes accounts.
             if (position >= accounts.Count)
                 return MANAGE_ACCOUNT_CELL;
-            else if (accounts[position].LinkStatus == 0)
+            else if (accounts[position].LinkStatus == (int)AccountLinkStatus.Unlinked)
             {
                 return UNLINKED_CELL;
             }

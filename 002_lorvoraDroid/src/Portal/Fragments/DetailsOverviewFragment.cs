@@ -90,7 +90,7 @@ namespace lorvora.Droid.Portal.Fragments
             _enrollment = DBService.GetDB().GetEnrollment(bundle.GetInt(FragmentArgumentKeys.ENROLLMENT_ID));
             _isWebinar = CommonUtils.GetInstance().isWebinar(_product);
             _isClassroom = CommonUtils.GetInstance().isClassroom(_product);
-            _isLibrary = (_product.AccessType == 1 || _product.AccessType == 2);
+            _isLibrary = (_product.AccessType == (int)AccessType.OPEN_ACCESS || _product.AccessType == (int)AccessType.OPEN_SELECTIVE_ACCESS);
             _isTrainingProgram = CommonUtils.GetInstance().isTrainingProgram(_product);
             LoadAssignmentData(bundle.GetInt(FragmentArgumentKeys.ASSIGNMENT_ID));
         }
