@@ -64,13 +64,13 @@ namespace Bindings.Tests
         [Fact]
         public void ViewerKeepsTheDocumentPageAndViewModeAsTheViewerScreensUseIt()
         {
-            var viewer = new ixratra.PDF.PDFViewCtrl(new Android.App.Application(), null);
-            viewer.PageViewMode = ixratra.PDF.PDFViewCtrl.PageViewModes.FitWidth;
+            var viewer = new pdftron.PDF.PDFViewCtrl(new Android.App.Application(), null);
+            viewer.PageViewMode = pdftron.PDF.PDFViewCtrl.PageViewModes.FitWidth;
             Assert.Equal(0, viewer.CurrentPage);
             viewer.OpenPDFUri(Android.Net.Uri.Parse("file:///data/certificate.pdf"), "secret");
             viewer.SetClientBackgroundColor(255, 255, 255, false);
             Assert.Equal(1, viewer.CurrentPage);
-            Assert.Same(ixratra.PDF.PDFViewCtrl.PageViewModes.FitWidth, viewer.PageViewMode);
+            Assert.Same(pdftron.PDF.PDFViewCtrl.PageViewModes.FitWidth, viewer.PageViewMode);
             viewer.Pause();
             viewer.Resume();
             viewer.Destroy();

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Reader;
-using PDFViewCtrl = ixratra.PDF.PDFViewCtrl;
+using PDFViewCtrl = pdftron.PDF.PDFViewCtrl;
 
 namespace lorvora.Droid.Controllers
 {

@@ -75,7 +75,7 @@ public string GetStringValue()
 {
   // The UString starts empty and the native call fills it through mp_impl; the string is converted
   // only after that call returns.
-  ixratra.trn.UString result = new ixratra.trn.UString();
+  pdftron.trn.UString result = new pdftron.trn.UString();
   PDFNetException.REX(PDFNetPINVOKE.TRN_X501AttributeTypeAndValueGetStringValue(m_impl, ref result.mp_impl));
   return result.ConvToManagedStr();
 }

@@ -83,7 +83,7 @@ public class X501DistinguishedName : IDisposable
       PDFNetPINVOKE.TRN_VectorGetAt(result_vector_ptr, new IntPtr(j), ref result_vec);
       // Each element is a native string handle, wrapped in a UString only to convert it to a
       // managed string.
-      result_vector[j] = new ixratra.trn.UString(result_vec).ConvToManagedStr();
+      result_vector[j] = new pdftron.trn.UString(result_vec).ConvToManagedStr();
     }
     // The vector is released only after all strings have been converted.
     PDFNetPINVOKE.TRN_VectorDestroyKeepContents(result_vector_ptr);

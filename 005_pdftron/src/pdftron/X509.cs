@@ -129,7 +129,7 @@ public class X509Certificate : IDisposable
   public string ToString()
   {
     // The native call fills the empty UString through mp_impl before it is converted.
-    ixratra.trn.UString result = new ixratra.trn.UString();
+    pdftron.trn.UString result = new pdftron.trn.UString();
     PDFNetException.REX(PDFNetPINVOKE.TRN_X509CertificateToString(m_impl, ref result.mp_impl));
     return result.ConvToManagedStr();
   }
@@ -140,7 +140,7 @@ public class X509Certificate : IDisposable
   ///
   public string GetFingerprint(DigestAlgorithm.Type in_digest_algorithm)
   {
-    ixratra.trn.UString result = new ixratra.trn.UString();
+    pdftron.trn.UString result = new pdftron.trn.UString();
     // The digest algorithm is passed as its integer value, so renumbering DigestAlgorithm.Type
     // changes which digest is requested.
     IntPtr ptr_in_digest_algorithm = (IntPtr)(int)in_digest_algorithm;
@@ -298,7 +298,7 @@ public class X509Extension : IDisposable
 	/// <returns>string of extension value</returns>
 	public string ToString()
 	{
-		ixratra.trn.UString result = new ixratra.trn.UString();
+		pdftron.trn.UString result = new pdftron.trn.UString();
 		PDFNetException.REX(PDFNetPINVOKE.TRN_X509ExtensionToString(m_impl, ref result.mp_impl));
 		return result.ConvToManagedStr();
 	}

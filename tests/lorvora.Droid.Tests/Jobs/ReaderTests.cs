@@ -6,7 +6,7 @@ using lorvora.Droid.Controllers;
 using Reader;
 using Xunit;
 using SearchView = AndroidX.AppCompat.Widget.SearchView;
-using PDFViewCtrl = ixratra.PDF.PDFViewCtrl;
+using PDFViewCtrl = pdftron.PDF.PDFViewCtrl;
 
 namespace lorvora.Droid.Tests.Jobs
 {

@@ -32,7 +32,6 @@ using ZalnoFen.Model.Home;
 using ZalnoFen.offline;
 
 using pdftron.PDF;
-using PDFViewCtrl = ixratra.PDF.PDFViewCtrl;
 
 using Newtonsoft.Json;
 

@@ -56,7 +56,7 @@ public class Reflow : IDisposable
 			public string GetHtml() {
 	// The native call writes the result string into ret through its handle. It is then converted
 	// to a managed string.
-	ixratra.trn.UString ret = new ixratra.trn.UString();
+	pdftron.trn.UString ret = new pdftron.trn.UString();
 				pdftron.Common.PDFNetException.REX(PDFNetPINVOKE.TRN_ReflowGetHtml(m_impl, ref ret.mp_impl));
 	return ret.ConvToManagedStr();
 			 }
@@ -70,8 +70,8 @@ public class Reflow : IDisposable
 	/// The annot identifier.
 	/// </param>
 			public string GetAnnot(string in_id) {
-	ixratra.trn.UString ret = new ixratra.trn.UString();
-				pdftron.Common.PDFNetException.REX(PDFNetPINVOKE.TRN_ReflowGetAnnot(m_impl, ixratra.trn.UString.ConvertToUString(in_id).mp_impl, ref ret.mp_impl));
+	pdftron.trn.UString ret = new pdftron.trn.UString();
+				pdftron.Common.PDFNetException.REX(PDFNetPINVOKE.TRN_ReflowGetAnnot(m_impl, pdftron.trn.UString.ConvertToUString(in_id).mp_impl, ref ret.mp_impl));
 	return ret.ConvToManagedStr();
 			 }
 
@@ -85,8 +85,8 @@ public class Reflow : IDisposable
 	/// The annot json.
 	/// </param>
 			public string SetAnnot(string in_json) {
-	ixratra.trn.UString ret = new ixratra.trn.UString();
-				pdftron.Common.PDFNetException.REX(PDFNetPINVOKE.TRN_ReflowSetAnnot(m_impl, ixratra.trn.UString.ConvertToUString(in_json).mp_impl, ref ret.mp_impl));
+	pdftron.trn.UString ret = new pdftron.trn.UString();
+				pdftron.Common.PDFNetException.REX(PDFNetPINVOKE.TRN_ReflowSetAnnot(m_impl, pdftron.trn.UString.ConvertToUString(in_json).mp_impl, ref ret.mp_impl));
 	return ret.ConvToManagedStr();
 			 }
 

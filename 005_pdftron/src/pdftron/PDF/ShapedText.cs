@@ -63,7 +63,7 @@ public class ShapedText : IDisposable
 			 }
 
 			public string GetText() {
-	ixratra.trn.UString ret = new ixratra.trn.UString();
+	pdftron.trn.UString ret = new pdftron.trn.UString();
 				pdftron.Common.PDFNetException.REX(PDFNetPINVOKE.TRN_ShapedTextGetText(m_impl, ref ret.mp_impl));
 	return ret.ConvToManagedStr();
 			 }

@@ -48,17 +48,17 @@ public class TimestampingConfiguration : IDisposable
 	/// </summary>
 	public TimestampingConfiguration(string in_url)
 	{
-		pdftron.Common.PDFNetException.REX(PDFNetPINVOKE.TRN_TimestampingConfigurationCreateFromURL(ixratra.trn.UString.ConvertToUString(in_url).mp_impl, ref m_impl));
+		pdftron.Common.PDFNetException.REX(PDFNetPINVOKE.TRN_TimestampingConfigurationCreateFromURL(pdftron.trn.UString.ConvertToUString(in_url).mp_impl, ref m_impl));
 	}
 
 	public void SetTimestampAuthorityServerURL(string in_url) {
-		pdftron.Common.PDFNetException.REX(PDFNetPINVOKE.TRN_TimestampingConfigurationSetTimestampAuthorityServerURL(m_impl, ixratra.trn.UString.ConvertToUString(in_url).mp_impl));
+		pdftron.Common.PDFNetException.REX(PDFNetPINVOKE.TRN_TimestampingConfigurationSetTimestampAuthorityServerURL(m_impl, pdftron.trn.UString.ConvertToUString(in_url).mp_impl));
 	}
 	public void SetTimestampAuthorityServerUsername(string in_username) {
-		pdftron.Common.PDFNetException.REX(PDFNetPINVOKE.TRN_TimestampingConfigurationSetTimestampAuthorityServerUsername(m_impl, ixratra.trn.UString.ConvertToUString(in_username).mp_impl));
+		pdftron.Common.PDFNetException.REX(PDFNetPINVOKE.TRN_TimestampingConfigurationSetTimestampAuthorityServerUsername(m_impl, pdftron.trn.UString.ConvertToUString(in_username).mp_impl));
 	}
 	public void SetTimestampAuthorityServerPassword(string in_password) {
-		pdftron.Common.PDFNetException.REX(PDFNetPINVOKE.TRN_TimestampingConfigurationSetTimestampAuthorityServerPassword(m_impl, ixratra.trn.UString.ConvertToUString(in_password).mp_impl));
+		pdftron.Common.PDFNetException.REX(PDFNetPINVOKE.TRN_TimestampingConfigurationSetTimestampAuthorityServerPassword(m_impl, pdftron.trn.UString.ConvertToUString(in_password).mp_impl));
 	}
 	/// <summary>
 	/// Applies to this configuration in place, like the URL, username and password setters.

@@ -50,7 +50,7 @@ public class TimestampingTestResult : IDisposable
 			 }
 
 			public string GetString() {
-	ixratra.trn.UString ret = new ixratra.trn.UString();
+	pdftron.trn.UString ret = new pdftron.trn.UString();
 				pdftron.Common.PDFNetException.REX(PDFNetPINVOKE.TRN_TimestampingTestResultGetString(m_impl, ref ret.mp_impl));
 	return ret.ConvToManagedStr();
 			 }

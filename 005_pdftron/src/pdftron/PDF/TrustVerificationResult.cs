@@ -52,7 +52,7 @@ public class TrustVerificationResult : IDisposable
 			 }
 
 			public string GetResultString() {
-	ixratra.trn.UString ret = new ixratra.trn.UString();
+	pdftron.trn.UString ret = new pdftron.trn.UString();
 				pdftron.Common.PDFNetException.REX(PDFNetPINVOKE.TRN_TrustVerificationResultGetResultString(m_impl, ref ret.mp_impl));
 	return ret.ConvToManagedStr();
 			 }

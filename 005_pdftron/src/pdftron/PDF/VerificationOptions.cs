@@ -88,13 +88,13 @@ public class VerificationOptions : IDisposable
 	/// Here the engine reads the certificate from a file path rather than from memory.
 	/// </summary>
 	public void AddTrustedCertificate(string in_filepath, UInt16 in_trust_flags) {
-		pdftron.Common.PDFNetException.REX(PDFNetPINVOKE.TRN_VerificationOptionsAddTrustedCertificateUString(m_impl, ixratra.trn.UString.ConvertToUString(in_filepath).mp_impl, in_trust_flags));
+		pdftron.Common.PDFNetException.REX(PDFNetPINVOKE.TRN_VerificationOptionsAddTrustedCertificateUString(m_impl, pdftron.trn.UString.ConvertToUString(in_filepath).mp_impl, in_trust_flags));
 	}
 	/// <summary>
 	/// Same as above, but uses e_default_trust (97) as the trust flags.
 	/// </summary>
 	public void AddTrustedCertificate(string in_filepath) {
-		pdftron.Common.PDFNetException.REX(PDFNetPINVOKE.TRN_VerificationOptionsAddTrustedCertificateUString(m_impl, ixratra.trn.UString.ConvertToUString(in_filepath).mp_impl, System.Convert.ToUInt16((int)pdftron.PDF.VerificationOptions.CertificateTrustFlag.e_default_trust)));
+		pdftron.Common.PDFNetException.REX(PDFNetPINVOKE.TRN_VerificationOptionsAddTrustedCertificateUString(m_impl, pdftron.trn.UString.ConvertToUString(in_filepath).mp_impl, System.Convert.ToUInt16((int)pdftron.PDF.VerificationOptions.CertificateTrustFlag.e_default_trust)));
 	}
 	/// <summary>
 	/// in_fdf_cert_exchange_data must not be null, because its mp_doc is read directly.

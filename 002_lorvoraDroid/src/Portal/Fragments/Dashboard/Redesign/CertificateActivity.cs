@@ -4,7 +4,6 @@ using Android.App;
 using AndroidX.Core.App;
 using pdftron;
 using pdftron.PDF;
-using PDFViewCtrl = ixratra.PDF.PDFViewCtrl;
 using AndroidX.AppCompat.App;
 using Android.OS;
 using AndroidX.AppCompat.Widget;

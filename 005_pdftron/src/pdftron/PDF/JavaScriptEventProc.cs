@@ -2,16 +2,16 @@ using System;
 using System.Text;
 using Android.Runtime;
 
-namespace ixratra.PDF {
+namespace pdftron.PDF {
 	// com.pdftron.pdf.JavaScriptEventProc
-	[global::Android.Runtime.Register ("com/pdftron/pdf/JavaScriptEventProc", "", "ixratra.PDF.IJavaScriptEventProcInvoker")]
+	[global::Android.Runtime.Register ("com/pdftron/pdf/JavaScriptEventProc", "", "pdftron.PDF.IJavaScriptEventProcInvoker")]
 	public interface IJavaScriptEventProc : global::Android.Runtime.IJavaObject, global::System.IDisposable, global::Java.Interop.IJavaPeerable {
 
 		/// <summary>
 		/// Two strings then an object, matching the Java signature and the delegate
 		/// _JniMarshal_PPLLL_V letter for letter.
 		/// </summary>
-		[global::Android.Runtime.Register ("handleEvent", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/Object;)V", "GetHandleEvent_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Object_Handler:ixratra.PDF.IJavaScriptEventProcInvoker, PDFNetAndroid")]
+		[global::Android.Runtime.Register ("handleEvent", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/Object;)V", "GetHandleEvent_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Object_Handler:pdftron.PDF.IJavaScriptEventProcInvoker, PDFNetAndroid")]
 		void HandleEvent (string p0, string p1, global::Java.Lang.Object p2);
 
 	}
@@ -52,7 +52,7 @@ namespace ixratra.PDF {
 		/// </summary>
 		static void n_HandleEvent_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Object_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2)
 		{
-			ixratra.PDF.IJavaScriptEventProc __this = global::Java.Lang.Object.GetObject<ixratra.PDF.IJavaScriptEventProc> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			pdftron.PDF.IJavaScriptEventProc __this = global::Java.Lang.Object.GetObject<pdftron.PDF.IJavaScriptEventProc> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			global::Java.Lang.Object p2 = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_p2, JniHandleOwnership.DoNotTransfer);

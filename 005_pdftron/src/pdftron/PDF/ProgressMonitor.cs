@@ -1,16 +1,16 @@
 using System;
 using Android.Runtime;
 
-namespace ixratra.PDF {
+namespace pdftron.PDF {
 	// com.pdftron.pdf.ProgressMonitor
-	[global::Android.Runtime.Register ("com/pdftron/pdf/ProgressMonitor", "", "ixratra.PDF.IProgressMonitorInvoker")]
+	[global::Android.Runtime.Register ("com/pdftron/pdf/ProgressMonitor", "", "pdftron.PDF.IProgressMonitorInvoker")]
 	public interface IProgressMonitor : global::Android.Runtime.IJavaObject, global::System.IDisposable, global::Java.Interop.IJavaPeerable {
 
 		/// <summary>
 		/// This is read-only here. The position changes through SetPos, OffsetPos or StepIt.
 		/// </summary>
 		int Pos {
-			[global::Android.Runtime.Register ("getPos", "()I", "GetGetPosHandler:ixratra.PDF.IProgressMonitorInvoker, PDFNetAndroid")]
+			[global::Android.Runtime.Register ("getPos", "()I", "GetGetPosHandler:pdftron.PDF.IProgressMonitorInvoker, PDFNetAndroid")]
 			get;
 		}
 
@@ -18,12 +18,12 @@ namespace ixratra.PDF {
 		/// Both range bounds come from the Java object on every read.
 		/// </summary>
 		int RangeFinish {
-			[global::Android.Runtime.Register ("getRangeFinish", "()I", "GetGetRangeFinishHandler:ixratra.PDF.IProgressMonitorInvoker, PDFNetAndroid")]
+			[global::Android.Runtime.Register ("getRangeFinish", "()I", "GetGetRangeFinishHandler:pdftron.PDF.IProgressMonitorInvoker, PDFNetAndroid")]
 			get;
 		}
 
 		int RangeStart {
-			[global::Android.Runtime.Register ("getRangeStart", "()I", "GetGetRangeStartHandler:ixratra.PDF.IProgressMonitorInvoker, PDFNetAndroid")]
+			[global::Android.Runtime.Register ("getRangeStart", "()I", "GetGetRangeStartHandler:pdftron.PDF.IProgressMonitorInvoker, PDFNetAndroid")]
 			get;
 		}
 
@@ -31,19 +31,19 @@ namespace ixratra.PDF {
 		/// OffsetPos, SetPos and SetStep each return a Java int, which this wrapper passes back
 		/// without interpreting it.
 		/// </summary>
-		[global::Android.Runtime.Register ("offsetPos", "(I)I", "GetOffsetPos_IHandler:ixratra.PDF.IProgressMonitorInvoker, PDFNetAndroid")]
+		[global::Android.Runtime.Register ("offsetPos", "(I)I", "GetOffsetPos_IHandler:pdftron.PDF.IProgressMonitorInvoker, PDFNetAndroid")]
 		int OffsetPos (int p0);
 
-		[global::Android.Runtime.Register ("setPos", "(I)I", "GetSetPos_IHandler:ixratra.PDF.IProgressMonitorInvoker, PDFNetAndroid")]
+		[global::Android.Runtime.Register ("setPos", "(I)I", "GetSetPos_IHandler:pdftron.PDF.IProgressMonitorInvoker, PDFNetAndroid")]
 		int SetPos (int p0);
 
-		[global::Android.Runtime.Register ("setRange", "(II)V", "GetSetRange_IIHandler:ixratra.PDF.IProgressMonitorInvoker, PDFNetAndroid")]
+		[global::Android.Runtime.Register ("setRange", "(II)V", "GetSetRange_IIHandler:pdftron.PDF.IProgressMonitorInvoker, PDFNetAndroid")]
 		void SetRange (int p0, int p1);
 
-		[global::Android.Runtime.Register ("setStep", "(I)I", "GetSetStep_IHandler:ixratra.PDF.IProgressMonitorInvoker, PDFNetAndroid")]
+		[global::Android.Runtime.Register ("setStep", "(I)I", "GetSetStep_IHandler:pdftron.PDF.IProgressMonitorInvoker, PDFNetAndroid")]
 		int SetStep (int p0);
 
-		[global::Android.Runtime.Register ("stepIt", "()I", "GetStepItHandler:ixratra.PDF.IProgressMonitorInvoker, PDFNetAndroid")]
+		[global::Android.Runtime.Register ("stepIt", "()I", "GetStepItHandler:pdftron.PDF.IProgressMonitorInvoker, PDFNetAndroid")]
 		int StepIt ();
 
 	}
@@ -92,7 +92,7 @@ namespace ixratra.PDF {
 		/// </summary>
 		static int n_GetPos (IntPtr jnienv, IntPtr native__this)
 		{
-			ixratra.PDF.IProgressMonitor __this = global::Java.Lang.Object.GetObject<ixratra.PDF.IProgressMonitor> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			pdftron.PDF.IProgressMonitor __this = global::Java.Lang.Object.GetObject<pdftron.PDF.IProgressMonitor> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.Pos;
 		}
 		#pragma warning restore 0169
@@ -108,7 +108,7 @@ namespace ixratra.PDF {
 
 		static int n_GetRangeFinish (IntPtr jnienv, IntPtr native__this)
 		{
-			ixratra.PDF.IProgressMonitor __this = global::Java.Lang.Object.GetObject<ixratra.PDF.IProgressMonitor> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			pdftron.PDF.IProgressMonitor __this = global::Java.Lang.Object.GetObject<pdftron.PDF.IProgressMonitor> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.RangeFinish;
 		}
 		#pragma warning restore 0169
@@ -124,7 +124,7 @@ namespace ixratra.PDF {
 
 		static int n_GetRangeStart (IntPtr jnienv, IntPtr native__this)
 		{
-			ixratra.PDF.IProgressMonitor __this = global::Java.Lang.Object.GetObject<ixratra.PDF.IProgressMonitor> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			pdftron.PDF.IProgressMonitor __this = global::Java.Lang.Object.GetObject<pdftron.PDF.IProgressMonitor> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.RangeStart;
 		}
 		#pragma warning restore 0169
@@ -144,7 +144,7 @@ namespace ixratra.PDF {
 
 		static int n_OffsetPos_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			ixratra.PDF.IProgressMonitor __this = global::Java.Lang.Object.GetObject<ixratra.PDF.IProgressMonitor> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			pdftron.PDF.IProgressMonitor __this = global::Java.Lang.Object.GetObject<pdftron.PDF.IProgressMonitor> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.OffsetPos (p0);
 		}
 		#pragma warning restore 0169
@@ -160,7 +160,7 @@ namespace ixratra.PDF {
 
 		static int n_SetPos_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			ixratra.PDF.IProgressMonitor __this = global::Java.Lang.Object.GetObject<ixratra.PDF.IProgressMonitor> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			pdftron.PDF.IProgressMonitor __this = global::Java.Lang.Object.GetObject<pdftron.PDF.IProgressMonitor> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.SetPos (p0);
 		}
 		#pragma warning restore 0169
@@ -179,7 +179,7 @@ namespace ixratra.PDF {
 
 		static void n_SetRange_II (IntPtr jnienv, IntPtr native__this, int p0, int p1)
 		{
-			ixratra.PDF.IProgressMonitor __this = global::Java.Lang.Object.GetObject<ixratra.PDF.IProgressMonitor> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			pdftron.PDF.IProgressMonitor __this = global::Java.Lang.Object.GetObject<pdftron.PDF.IProgressMonitor> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetRange (p0, p1);
 		}
 		#pragma warning restore 0169
@@ -195,7 +195,7 @@ namespace ixratra.PDF {
 
 		static int n_SetStep_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			ixratra.PDF.IProgressMonitor __this = global::Java.Lang.Object.GetObject<ixratra.PDF.IProgressMonitor> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			pdftron.PDF.IProgressMonitor __this = global::Java.Lang.Object.GetObject<pdftron.PDF.IProgressMonitor> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.SetStep (p0);
 		}
 		#pragma warning restore 0169
@@ -215,7 +215,7 @@ namespace ixratra.PDF {
 
 		static int n_StepIt (IntPtr jnienv, IntPtr native__this)
 		{
-			ixratra.PDF.IProgressMonitor __this = global::Java.Lang.Object.GetObject<ixratra.PDF.IProgressMonitor> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			pdftron.PDF.IProgressMonitor __this = global::Java.Lang.Object.GetObject<pdftron.PDF.IProgressMonitor> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.StepIt ();
 		}
 		#pragma warning restore 0169

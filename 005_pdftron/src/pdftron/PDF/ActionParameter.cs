@@ -2,11 +2,11 @@ using System;
 using Android.Runtime;
 using Java.Interop;
 
-namespace ixratra.PDF {
-	[global::Android.Runtime.Register ("com/pdftron/pdf/ColorPt", DoNotGenerateAcw=true)]
-	public class ColorPt : global::Java.Lang.Object {
+namespace pdftron.PDF {
+	[global::Android.Runtime.Register ("com/pdftron/pdf/ActionParameter", DoNotGenerateAcw=true)]
+	public class ActionParameter : global::Java.Lang.Object {
 
-		static readonly JniPeerMembers _members = new XAPeerMembers ("com/pdftron/pdf/ColorPt", typeof (ColorPt));
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/pdftron/pdf/ActionParameter", typeof (ActionParameter));
 
 		internal static IntPtr class_ref {
 			get {
@@ -32,6 +32,6 @@ namespace ixratra.PDF {
 			}
 		}
 
-		protected ColorPt (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+		protected ActionParameter (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 }

@@ -2,11 +2,11 @@ using System;
 using Android.Runtime;
 using Java.Interop;
 
-namespace ixratra.PDF {
-	[global::Android.Runtime.Register ("com/pdftron/pdf/Annot", DoNotGenerateAcw=true)]
-	public class Annot : global::Java.Lang.Object {
+namespace pdftron.PDF {
+	[global::Android.Runtime.Register ("com/pdftron/pdf/TrustVerificationResult", DoNotGenerateAcw=true)]
+	public class TrustVerificationResult : global::Java.Lang.Object {
 
-		static readonly JniPeerMembers _members = new XAPeerMembers ("com/pdftron/pdf/Annot", typeof (Annot));
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/pdftron/pdf/TrustVerificationResult", typeof (TrustVerificationResult));
 
 		internal static IntPtr class_ref {
 			get {
@@ -32,6 +32,6 @@ namespace ixratra.PDF {
 			}
 		}
 
-		protected Annot (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+		protected TrustVerificationResult (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 }

@@ -2,11 +2,11 @@ using System;
 using Android.Runtime;
 using Java.Interop;
 
-namespace ixratra.PDF {
-	[global::Android.Runtime.Register ("com/pdftron/pdf/Action", DoNotGenerateAcw=true)]
-	public class Action : global::Java.Lang.Object {
+namespace pdftron.PDF {
+	[global::Android.Runtime.Register ("com/pdftron/pdf/ExternalAnnotManager", DoNotGenerateAcw=true)]
+	public class ExternalAnnotManager : global::Java.Lang.Object {
 
-		static readonly JniPeerMembers _members = new XAPeerMembers ("com/pdftron/pdf/Action", typeof (Action));
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/pdftron/pdf/ExternalAnnotManager", typeof (ExternalAnnotManager));
 
 		internal static IntPtr class_ref {
 			get {
@@ -32,6 +32,6 @@ namespace ixratra.PDF {
 			}
 		}
 
-		protected Action (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+		protected ExternalAnnotManager (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 }

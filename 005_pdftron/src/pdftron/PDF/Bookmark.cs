@@ -2,7 +2,7 @@ using System;
 using Android.Runtime;
 using Java.Interop;
 
-namespace ixratra.PDF {
+namespace pdftron.PDF {
 	[global::Android.Runtime.Register ("com/pdftron/pdf/Bookmark", DoNotGenerateAcw=true)]
 	public class Bookmark : global::Java.Lang.Object {
 

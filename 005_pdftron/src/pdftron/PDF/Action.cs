@@ -2,11 +2,11 @@ using System;
 using Android.Runtime;
 using Java.Interop;
 
-namespace ixratra.PDF {
-	[global::Android.Runtime.Register ("com/pdftron/pdf/ActionParameter", DoNotGenerateAcw=true)]
-	public class ActionParameter : global::Java.Lang.Object {
+namespace pdftron.PDF {
+	[global::Android.Runtime.Register ("com/pdftron/pdf/Action", DoNotGenerateAcw=true)]
+	public class Action : global::Java.Lang.Object {
 
-		static readonly JniPeerMembers _members = new XAPeerMembers ("com/pdftron/pdf/ActionParameter", typeof (ActionParameter));
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/pdftron/pdf/Action", typeof (Action));
 
 		internal static IntPtr class_ref {
 			get {
@@ -32,6 +32,6 @@ namespace ixratra.PDF {
 			}
 		}
 
-		protected ActionParameter (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+		protected Action (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 }

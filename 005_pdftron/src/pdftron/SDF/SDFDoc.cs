@@ -2,11 +2,11 @@ using System;
 using Android.Runtime;
 using Java.Interop;
 
-namespace ixratra.PDF {
-	[global::Android.Runtime.Register ("com/pdftron/pdf/ExternalAnnotManager", DoNotGenerateAcw=true)]
-	public class ExternalAnnotManager : global::Java.Lang.Object {
+namespace pdftron.SDF {
+	[global::Android.Runtime.Register ("com/pdftron/sdf/SDFDoc", DoNotGenerateAcw=true)]
+	public class SDFDoc : global::Java.Lang.Object {
 
-		static readonly JniPeerMembers _members = new XAPeerMembers ("com/pdftron/pdf/ExternalAnnotManager", typeof (ExternalAnnotManager));
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/pdftron/sdf/SDFDoc", typeof (SDFDoc));
 
 		internal static IntPtr class_ref {
 			get {
@@ -32,6 +32,6 @@ namespace ixratra.PDF {
 			}
 		}
 
-		protected ExternalAnnotManager (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+		protected SDFDoc (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 }

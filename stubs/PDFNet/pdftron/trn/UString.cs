@@ -2,7 +2,7 @@
 using System;
 using pdftron.Native;
 
-namespace ixratra.trn
+namespace pdftron.trn
 {
     /// <summary>
     /// A PDFNet string. mp_impl is the handle of the text; a call that returns a string writes a new

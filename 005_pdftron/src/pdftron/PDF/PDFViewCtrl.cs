@@ -1,7 +1,7 @@
 using System;
 using Android.Runtime;
 
-namespace ixratra.PDF {
+namespace pdftron.PDF {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.pdftron.pdf']/class[@name='PDFViewCtrl']"
 	public partial class PDFViewCtrl : global::Android.Views.ViewGroup {
 
@@ -22,7 +22,7 @@ namespace ixratra.PDF {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.pdftron.pdf']/class[@name='PDFViewCtrl']/method[@name='docLock' and count(parameter)=2         and parameter[1][@type='boolean'] and parameter[2][@type='com.pdftron.pdf.PDFViewCtrl.LockRunnable']]"
 		[global::Android.Runtime.Register ("docLock", "(ZLcom/pdftron/pdf/PDFViewCtrl$LockRunnable;)V", "GetDocLock_ZLcom_pdftron_pdf_PDFViewCtrl_LockRunnable_Handler")]
-		public virtual unsafe void DocLock (bool p0, global::ixratra.PDF.PDFViewCtrl.ILockRunnable p1)
+		public virtual unsafe void DocLock (bool p0, global::pdftron.PDF.PDFViewCtrl.ILockRunnable p1)
 		{
 			// The "$" in the signature marks LockRunnable as a nested Java type. The id must keep
 			// it, or the method lookup fails.
@@ -52,7 +52,7 @@ namespace ixratra.PDF {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.pdftron.pdf']/class[@name='PDFViewCtrl']/method[@name='docLockRead' and count(parameter)=1         and parameter[1][@type='com.pdftron.pdf.PDFViewCtrl.LockRunnable']]"
 		[global::Android.Runtime.Register ("docLockRead", "(Lcom/pdftron/pdf/PDFViewCtrl$LockRunnable;)V", "GetDocLockRead_Lcom_pdftron_pdf_PDFViewCtrl_LockRunnable_Handler")]
-		public virtual unsafe void DocLockRead (global::ixratra.PDF.PDFViewCtrl.ILockRunnable p0)
+		public virtual unsafe void DocLockRead (global::pdftron.PDF.PDFViewCtrl.ILockRunnable p0)
 		{
 			const string __id = "docLockRead.(Lcom/pdftron/pdf/PDFViewCtrl$LockRunnable;)V";
 			try {
@@ -117,7 +117,7 @@ namespace ixratra.PDF {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.pdftron.pdf']/class[@name='PDFViewCtrl']/method[@name='enableExternalAnnotManager' and count(parameter)=1         and parameter[1][@type='java.lang.String']]"
 		[global::Android.Runtime.Register ("enableExternalAnnotManager", "(Ljava/lang/String;)Lcom/pdftron/pdf/ExternalAnnotManager;", "GetEnableExternalAnnotManager_Ljava_lang_String_Handler")]
-		public virtual unsafe global::ixratra.PDF.ExternalAnnotManager EnableExternalAnnotManager (string p0)
+		public virtual unsafe global::pdftron.PDF.ExternalAnnotManager EnableExternalAnnotManager (string p0)
 		{
 			// The managed string is copied into a new Java string held by a local reference. The
 			// finally block must release it on every path, including when the call throws.
@@ -129,7 +129,7 @@ namespace ixratra.PDF {
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 				// TransferLocalRef hands the returned local reference to the wrapper, which takes
 				// ownership. Deleting it separately would free it twice.
-				return global::Java.Lang.Object.GetObject<global::ixratra.PDF.ExternalAnnotManager> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::pdftron.PDF.ExternalAnnotManager> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				// This releases the string's local reference. Local reference slots are limited,
 				// so leaking one per call can overflow the table on repeated use.
@@ -139,7 +139,7 @@ namespace ixratra.PDF {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.pdftron.pdf']/class[@name='PDFViewCtrl']/method[@name='enableExternalAnnotManager' and count(parameter)=2         and parameter[1][@type='java.lang.String'] and parameter[2][@type='com.pdftron.pdf.PDFViewCtrl.AnnotationManagerMode']]"
 		[global::Android.Runtime.Register ("enableExternalAnnotManager", "(Ljava/lang/String;Lcom/pdftron/pdf/PDFViewCtrl$AnnotationManagerMode;)Lcom/pdftron/pdf/ExternalAnnotManager;", "GetEnableExternalAnnotManager_Ljava_lang_String_Lcom_pdftron_pdf_PDFViewCtrl_AnnotationManagerMode_Handler")]
-		public virtual unsafe global::ixratra.PDF.ExternalAnnotManager EnableExternalAnnotManager (string p0, global::ixratra.PDF.PDFViewCtrl.AnnotationManagerMode p1)
+		public virtual unsafe global::pdftron.PDF.ExternalAnnotManager EnableExternalAnnotManager (string p0, global::pdftron.PDF.PDFViewCtrl.AnnotationManagerMode p1)
 		{
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			const string __id = "enableExternalAnnotManager.(Ljava/lang/String;Lcom/pdftron/pdf/PDFViewCtrl$AnnotationManagerMode;)Lcom/pdftron/pdf/ExternalAnnotManager;";
@@ -150,7 +150,7 @@ namespace ixratra.PDF {
 				// the cast to succeed.
 				__args [1] = new global::Java.Interop.JniArgumentValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-				return global::Java.Lang.Object.GetObject<global::ixratra.PDF.ExternalAnnotManager> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::pdftron.PDF.ExternalAnnotManager> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				// Releasing the string and keeping the mode alive both belong in finally, so they
 				// also run when the Java call throws.
@@ -169,7 +169,7 @@ namespace ixratra.PDF {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.pdftron.pdf']/class[@name='PDFViewCtrl']/method[@name='executeAction' and count(parameter)=1         and parameter[1][@type='com.pdftron.pdf.Action']]"
 		[global::Android.Runtime.Register ("executeAction", "(Lcom/pdftron/pdf/Action;)V", "GetExecuteAction_Lcom_pdftron_pdf_Action_Handler")]
-		public virtual unsafe void ExecuteAction (global::ixratra.PDF.Action p0)
+		public virtual unsafe void ExecuteAction (global::pdftron.PDF.Action p0)
 		{
 			const string __id = "executeAction.(Lcom/pdftron/pdf/Action;)V";
 			try {
@@ -183,7 +183,7 @@ namespace ixratra.PDF {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.pdftron.pdf']/class[@name='PDFViewCtrl']/method[@name='executeAction' and count(parameter)=1         and parameter[1][@type='com.pdftron.pdf.ActionParameter']]"
 		[global::Android.Runtime.Register ("executeAction", "(Lcom/pdftron/pdf/ActionParameter;)V", "GetExecuteAction_Lcom_pdftron_pdf_ActionParameter_Handler")]
-		public virtual unsafe void ExecuteAction (global::ixratra.PDF.ActionParameter p0)
+		public virtual unsafe void ExecuteAction (global::pdftron.PDF.ActionParameter p0)
 		{
 			const string __id = "executeAction.(Lcom/pdftron/pdf/ActionParameter;)V";
 			try {
@@ -265,7 +265,7 @@ namespace ixratra.PDF {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.pdftron.pdf']/class[@name='PDFViewCtrl']/method[@name='getAnnotationAt' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='int']]"
 		[global::Android.Runtime.Register ("getAnnotationAt", "(II)Lcom/pdftron/pdf/Annot;", "GetGetAnnotationAt_IIHandler")]
-		public virtual unsafe global::ixratra.PDF.Annot GetAnnotationAt (int p0, int p1)
+		public virtual unsafe global::pdftron.PDF.Annot GetAnnotationAt (int p0, int p1)
 		{
 			const string __id = "getAnnotationAt.(II)Lcom/pdftron/pdf/Annot;";
 			var __args = stackalloc global::Java.Interop.JniArgumentValue [2];
@@ -274,12 +274,12 @@ namespace ixratra.PDF {
 			// A null Java result has a zero handle, and GetObject then yields null, so callers
 			// must allow for no annotation at the point.
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-			return global::Java.Lang.Object.GetObject<global::ixratra.PDF.Annot> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.pdftron.pdf']/class[@name='PDFViewCtrl']/method[@name='getAnnotationAt' and count(parameter)=4 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='double'] and parameter[4][@type='double']]"
 		[global::Android.Runtime.Register ("getAnnotationAt", "(IIDD)Lcom/pdftron/pdf/Annot;", "GetGetAnnotationAt_IIDDHandler")]
-		public virtual unsafe global::ixratra.PDF.Annot GetAnnotationAt (int p0, int p1, double p2, double p3)
+		public virtual unsafe global::pdftron.PDF.Annot GetAnnotationAt (int p0, int p1, double p2, double p3)
 		{
 			const string __id = "getAnnotationAt.(IIDD)Lcom/pdftron/pdf/Annot;";
 			var __args = stackalloc global::Java.Interop.JniArgumentValue [4];
@@ -290,7 +290,7 @@ namespace ixratra.PDF {
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 			// As in the two-int form, the returned reference is owned by the new wrapper, and null
 			// comes back as null.
-			return global::Java.Lang.Object.GetObject<global::ixratra.PDF.Annot> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::pdftron.PDF.Annot> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 #pragma warning disable 0169
@@ -312,9 +312,9 @@ namespace ixratra.PDF {
 		{
 			// DoNotTransfer is used because the Java caller still owns these references, and
 			// releasing them here would invalidate its handles.
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// A null native runnable yields a null managed runnable, which is then passed through.
-			global::ixratra.PDF.PDFViewCtrl.ILockRunnable p1 = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl.ILockRunnable> (native_p1, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl.ILockRunnable p1 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.ILockRunnable> (native_p1, JniHandleOwnership.DoNotTransfer);
 			// Calling the virtual method lets a managed override run when Java invokes docLock on
 			// this object.
 			__this.DocLock (p0, p1);
@@ -333,7 +333,7 @@ namespace ixratra.PDF {
 		{
 			// The instance reference belongs to the Java caller, so it is looked up without taking
 			// ownership.
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.DocLockRead ();
 		}
 #pragma warning restore 0169
@@ -348,8 +348,8 @@ namespace ixratra.PDF {
 
 		static void n_DocLockRead_Lcom_pdftron_pdf_PDFViewCtrl_LockRunnable_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::ixratra.PDF.PDFViewCtrl.ILockRunnable p0 = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl.ILockRunnable> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl.ILockRunnable p0 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.ILockRunnable> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.DocLockRead (p0);
 		}
 #pragma warning restore 0169
@@ -364,7 +364,7 @@ namespace ixratra.PDF {
 
 		static bool n_DocTryLock_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The boolean result flows back to Java as the method's return value.
 			return __this.DocTryLock (p0);
 		}
@@ -380,7 +380,7 @@ namespace ixratra.PDF {
 
 		static bool n_DocTryLockRead_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.DocTryLockRead (p0);
 		}
 #pragma warning restore 0169
@@ -395,7 +395,7 @@ namespace ixratra.PDF {
 
 		static bool n_DocUnlock (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.DocUnlock ();
 		}
 #pragma warning restore 0169
@@ -410,7 +410,7 @@ namespace ixratra.PDF {
 
 		static bool n_DocUnlockRead (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.DocUnlockRead ();
 		}
 #pragma warning restore 0169
@@ -425,7 +425,7 @@ namespace ixratra.PDF {
 
 		static void n_EnableAnnotationLayer (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.EnableAnnotationLayer ();
 		}
 #pragma warning restore 0169
@@ -440,7 +440,7 @@ namespace ixratra.PDF {
 
 		static IntPtr n_EnableExternalAnnotManager_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// GetString copies the Java string into a managed string without releasing the
 			// caller's reference.
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
@@ -460,10 +460,10 @@ namespace ixratra.PDF {
 
 		static IntPtr n_EnableExternalAnnotManager_Ljava_lang_String_Lcom_pdftron_pdf_PDFViewCtrl_AnnotationManagerMode_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			// The mode is wrapped without ownership, since the Java caller keeps its reference.
-			global::ixratra.PDF.PDFViewCtrl.AnnotationManagerMode p1 = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl.AnnotationManagerMode> (native_p1, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl.AnnotationManagerMode p1 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.AnnotationManagerMode> (native_p1, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.ToLocalJniHandle (__this.EnableExternalAnnotManager (p0, p1));
 		}
 #pragma warning restore 0169
@@ -478,7 +478,7 @@ namespace ixratra.PDF {
 
 		static void n_EnableUndoRedo (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.EnableUndoRedo ();
 		}
 #pragma warning restore 0169
@@ -493,8 +493,8 @@ namespace ixratra.PDF {
 
 		static void n_ExecuteAction_Lcom_pdftron_pdf_Action_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::ixratra.PDF.Action p0 = global::Java.Lang.Object.GetObject<global::ixratra.PDF.Action> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.Action p0 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.Action> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.ExecuteAction (p0);
 		}
 #pragma warning restore 0169
@@ -509,8 +509,8 @@ namespace ixratra.PDF {
 
 		static void n_ExecuteAction_Lcom_pdftron_pdf_ActionParameter_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::ixratra.PDF.ActionParameter p0 = global::Java.Lang.Object.GetObject<global::ixratra.PDF.ActionParameter> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.ActionParameter p0 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.ActionParameter> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.ExecuteAction (p0);
 		}
 #pragma warning restore 0169
@@ -525,7 +525,7 @@ namespace ixratra.PDF {
 
 		static void n_FindText_Ljava_lang_String_ZZZZ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, bool p1, bool p2, bool p3, bool p4)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.FindText (p0, p1, p2, p3, p4);
 		}
@@ -541,7 +541,7 @@ namespace ixratra.PDF {
 
 		static void n_FindText_Ljava_lang_String_ZZZZI (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, bool p1, bool p2, bool p3, bool p4, int p5)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.FindText (p0, p1, p2, p3, p4, p5);
 		}
@@ -557,7 +557,7 @@ namespace ixratra.PDF {
 
 		static IntPtr n_GetAllCanvasPixelSizes (IntPtr jnienv, IntPtr native__this)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// NewArray copies the managed long[] into a fresh Java array that is returned to the
 			// caller as a local reference.
 			return JNIEnv.NewArray (__this.GetAllCanvasPixelSizes ());
@@ -574,7 +574,7 @@ namespace ixratra.PDF {
 
 		static int n_GetAnnotTypeUnder_DD (IntPtr jnienv, IntPtr native__this, double p0, double p1)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.GetAnnotTypeUnder (p0, p1);
 		}
 #pragma warning restore 0169
@@ -589,7 +589,7 @@ namespace ixratra.PDF {
 
 		static IntPtr n_GetAnnotationAt_II (IntPtr jnienv, IntPtr native__this, int p0, int p1)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.ToLocalJniHandle (__this.GetAnnotationAt (p0, p1));
 		}
 #pragma warning restore 0169
@@ -604,7 +604,7 @@ namespace ixratra.PDF {
 
 		static IntPtr n_GetAnnotationAt_IIDD (IntPtr jnienv, IntPtr native__this, int p0, int p1, double p2, double p3)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.ToLocalJniHandle (__this.GetAnnotationAt (p0, p1, p2, p3));
 		}
 #pragma warning restore 0169
@@ -619,10 +619,10 @@ namespace ixratra.PDF {
 
 		static IntPtr n_GetAnnotationListAt_IIII (IntPtr jnienv, IntPtr native__this, int p0, int p1, int p2, int p3)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The managed annotation list is converted into a Java list handle for the caller.
 			// Each element must be a Java peer.
-			return JavaList<global::ixratra.PDF.Annot>.ToLocalJniHandle (__this.GetAnnotationListAt (p0, p1, p2, p3));
+			return JavaList<global::pdftron.PDF.Annot>.ToLocalJniHandle (__this.GetAnnotationListAt (p0, p1, p2, p3));
 		}
 #pragma warning restore 0169
 	}

@@ -1,16 +1,16 @@
 using System;
 using Android.Runtime;
 
-namespace ixratra.PDF {
+namespace pdftron.PDF {
 	// com.pdftron.pdf.ThumbAsyncHandler
-	[global::Android.Runtime.Register ("com/pdftron/pdf/ThumbAsyncHandler", "", "ixratra.PDF.IThumbAsyncHandlerInvoker")]
+	[global::Android.Runtime.Register ("com/pdftron/pdf/ThumbAsyncHandler", "", "pdftron.PDF.IThumbAsyncHandlerInvoker")]
 	public interface IThumbAsyncHandler : global::Android.Runtime.IJavaObject, global::System.IDisposable, global::Java.Interop.IJavaPeerable {
 
 		/// <summary>
 		/// The parameter order is int, boolean, object, int, int, object, and the delegate name
 		/// _JniMarshal_PPIZLIIL_V spells the same order.
 		/// </summary>
-		[global::Android.Runtime.Register ("thumbAsyncHandlerProc", "(IZLjava/lang/Object;IILjava/lang/Object;)V", "GetThumbAsyncHandlerProc_IZLjava_lang_Object_IILjava_lang_Object_Handler:ixratra.PDF.IThumbAsyncHandlerInvoker, PDFNetAndroid")]
+		[global::Android.Runtime.Register ("thumbAsyncHandlerProc", "(IZLjava/lang/Object;IILjava/lang/Object;)V", "GetThumbAsyncHandlerProc_IZLjava_lang_Object_IILjava_lang_Object_Handler:pdftron.PDF.IThumbAsyncHandlerInvoker, PDFNetAndroid")]
 		void ThumbAsyncHandlerProc (int p0, bool p1, global::Java.Lang.Object p2, int p3, int p4, global::Java.Lang.Object p5);
 
 	}
@@ -50,7 +50,7 @@ namespace ixratra.PDF {
 		/// </summary>
 		static void n_ThumbAsyncHandlerProc_IZLjava_lang_Object_IILjava_lang_Object_ (IntPtr jnienv, IntPtr native__this, int p0, bool p1, IntPtr native_p2, int p3, int p4, IntPtr native_p5)
 		{
-			ixratra.PDF.IThumbAsyncHandler __this = global::Java.Lang.Object.GetObject<ixratra.PDF.IThumbAsyncHandler> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			pdftron.PDF.IThumbAsyncHandler __this = global::Java.Lang.Object.GetObject<pdftron.PDF.IThumbAsyncHandler> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Java.Lang.Object p2 = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_p2, JniHandleOwnership.DoNotTransfer);
 			global::Java.Lang.Object p5 = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_p5, JniHandleOwnership.DoNotTransfer);
 			__this.ThumbAsyncHandlerProc (p0, p1, p2, p3, p4, p5);

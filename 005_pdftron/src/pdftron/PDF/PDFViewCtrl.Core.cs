@@ -5,7 +5,7 @@ using Android.Runtime;
 using Android.Util;
 using Java.Interop;
 
-namespace ixratra.PDF {
+namespace pdftron.PDF {
 	[global::Android.Runtime.Register ("com/pdftron/pdf/PDFViewCtrl", DoNotGenerateAcw=true)]
 	public partial class PDFViewCtrl {
 
@@ -95,12 +95,12 @@ namespace ixratra.PDF {
 			}
 		}
 
-		public virtual unsafe global::ixratra.PDF.PDFViewCtrl.PageViewModes PageViewMode {
+		public virtual unsafe global::pdftron.PDF.PDFViewCtrl.PageViewModes PageViewMode {
 			[Register ("getPageViewMode", "()Lcom/pdftron/pdf/PDFViewCtrl$PageViewMode;", "")]
 			get {
 				const string __id = "getPageViewMode.()Lcom/pdftron/pdf/PDFViewCtrl$PageViewMode;";
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-				return global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl.PageViewModes> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.PageViewModes> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			[Register ("setPageViewMode", "(Lcom/pdftron/pdf/PDFViewCtrl$PageViewMode;)V", "")]
 			set {
@@ -151,11 +151,11 @@ namespace ixratra.PDF {
 		}
 
 		[Register ("getBookmarks", "()Ljava/util/ArrayList;", "")]
-		public virtual unsafe global::System.Collections.Generic.IList<global::ixratra.PDF.Bookmark> GetBookmarks ()
+		public virtual unsafe global::System.Collections.Generic.IList<global::pdftron.PDF.Bookmark> GetBookmarks ()
 		{
 			const string __id = "getBookmarks.()Ljava/util/ArrayList;";
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-			return global::Android.Runtime.JavaList<global::ixratra.PDF.Bookmark>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			return global::Android.Runtime.JavaList<global::pdftron.PDF.Bookmark>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		[Register ("openPDFUri", "(Landroid/net/Uri;Ljava/lang/String;)V", "")]
@@ -175,7 +175,7 @@ namespace ixratra.PDF {
 		}
 
 		[Register ("openUrlAsync", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Lcom/pdftron/pdf/PDFViewCtrl$HTTPRequestOptions;)V", "")]
-		public virtual unsafe void OpenUrlAsync (string p0, string p1, string p2, global::ixratra.PDF.PDFViewCtrl.HTTPRequestOptions p3)
+		public virtual unsafe void OpenUrlAsync (string p0, string p1, string p2, global::pdftron.PDF.PDFViewCtrl.HTTPRequestOptions p3)
 		{
 			const string __id = "openUrlAsync.(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Lcom/pdftron/pdf/PDFViewCtrl$HTTPRequestOptions;)V";
 			IntPtr native_p0 = JNIEnv.NewString (p0);
@@ -230,7 +230,7 @@ namespace ixratra.PDF {
 		}
 
 		[Register ("getAnnotationListAt", "(IIII)Ljava/util/ArrayList;", "GetGetAnnotationListAt_IIIIHandler")]
-		public virtual unsafe global::System.Collections.Generic.IList<global::ixratra.PDF.Annot> GetAnnotationListAt (int p0, int p1, int p2, int p3)
+		public virtual unsafe global::System.Collections.Generic.IList<global::pdftron.PDF.Annot> GetAnnotationListAt (int p0, int p1, int p2, int p3)
 		{
 			const string __id = "getAnnotationListAt.(IIII)Ljava/util/ArrayList;";
 			JniArgumentValue* __args = stackalloc JniArgumentValue [4];
@@ -239,7 +239,7 @@ namespace ixratra.PDF {
 			__args [2] = new JniArgumentValue (p2);
 			__args [3] = new JniArgumentValue (p3);
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-			return global::Android.Runtime.JavaList<global::ixratra.PDF.Annot>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			return global::Android.Runtime.JavaList<global::pdftron.PDF.Annot>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 #pragma warning disable 0169
@@ -252,7 +252,7 @@ namespace ixratra.PDF {
 
 		static void n_DocLock_Z (IntPtr jnienv, IntPtr native__this, bool p0)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.DocLock (p0);
 		}
 
@@ -270,20 +270,20 @@ namespace ixratra.PDF {
 			static readonly JniPeerMembers _members = new XAPeerMembers ("com/pdftron/pdf/PDFViewCtrl$PageViewMode", typeof (PageViewModes));
 
 			[Register ("FIT_WIDTH")]
-			public static global::ixratra.PDF.PDFViewCtrl.PageViewModes FitWidth {
+			public static global::pdftron.PDF.PDFViewCtrl.PageViewModes FitWidth {
 				get {
 					const string __id = "FIT_WIDTH.Lcom/pdftron/pdf/PDFViewCtrl$PageViewMode;";
 					var __v = _members.StaticFields.GetObjectValue (__id);
-					return global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl.PageViewModes> (__v.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.PageViewModes> (__v.Handle, JniHandleOwnership.TransferLocalRef);
 				}
 			}
 
 			[Register ("FIT_HEIGHT")]
-			public static global::ixratra.PDF.PDFViewCtrl.PageViewModes FitHeight {
+			public static global::pdftron.PDF.PDFViewCtrl.PageViewModes FitHeight {
 				get {
 					const string __id = "FIT_HEIGHT.Lcom/pdftron/pdf/PDFViewCtrl$PageViewMode;";
 					var __v = _members.StaticFields.GetObjectValue (__id);
-					return global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl.PageViewModes> (__v.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.PageViewModes> (__v.Handle, JniHandleOwnership.TransferLocalRef);
 				}
 			}
 

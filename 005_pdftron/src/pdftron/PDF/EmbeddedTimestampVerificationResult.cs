@@ -2,7 +2,7 @@ using Android.Runtime;
 using Java.Interop;
 using System;
 
-namespace ixratra.PDF {
+namespace pdftron.PDF {
 	/// <summary>
 	/// The Java class already exists, so DoNotGenerateAcw stops a Java wrapper class being emitted
 	/// for this type. The name string must stay identical to the one passed to _members below.
@@ -116,7 +116,7 @@ namespace ixratra.PDF {
 			return Android.Runtime.JNIEnv.ToLocalJniHandle (global::Java.Lang.Object.GetObject<EmbeddedTimestampVerificationResult> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).CMSDigestStatus);
 		}
 
-		public virtual unsafe global::ixratra.PDF.VerificationResult.DigestStatus CMSDigestStatus {
+		public virtual unsafe global::pdftron.PDF.VerificationResult.DigestStatus CMSDigestStatus {
 			// The third argument names the handler method by string. Renaming
 			// GetGetCMSDigestStatusHandler without updating it breaks overriding from managed
 			// code.
@@ -133,7 +133,7 @@ namespace ixratra.PDF {
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
 				// The wrapper takes ownership of the returned local reference, so it must not be
 				// released again here.
-				return global::Java.Lang.Object.GetObject<global::ixratra.PDF.VerificationResult.DigestStatus> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::pdftron.PDF.VerificationResult.DigestStatus> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -242,13 +242,13 @@ namespace ixratra.PDF {
 			return Android.Runtime.JNIEnv.ToLocalJniHandle (global::Java.Lang.Object.GetObject<EmbeddedTimestampVerificationResult> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).MessageImprintDigestStatus);
 		}
 
-		public virtual unsafe global::ixratra.PDF.VerificationResult.DigestStatus MessageImprintDigestStatus {
+		public virtual unsafe global::pdftron.PDF.VerificationResult.DigestStatus MessageImprintDigestStatus {
 			[global::Android.Runtime.Register ("getMessageImprintDigestStatus", "()Lcom/pdftron/pdf/VerificationResult$DigestStatus;", "GetGetMessageImprintDigestStatusHandler")]
 			get {
 				const string __id = "getMessageImprintDigestStatus.()Lcom/pdftron/pdf/VerificationResult$DigestStatus;";
 				
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-				return global::Java.Lang.Object.GetObject<global::ixratra.PDF.VerificationResult.DigestStatus> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::pdftron.PDF.VerificationResult.DigestStatus> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -290,13 +290,13 @@ namespace ixratra.PDF {
 		/// The Java signature returns VerificationResult$DigestStatus, and the managed type follows
 		/// that signature.
 		/// </summary>
-		public virtual unsafe global::ixratra.PDF.VerificationResult.DigestStatus TrustStatus {
+		public virtual unsafe global::pdftron.PDF.VerificationResult.DigestStatus TrustStatus {
 			[global::Android.Runtime.Register ("getTrustStatus", "()Lcom/pdftron/pdf/VerificationResult$DigestStatus;", "GetGetTrustStatusHandler")]
 			get {
 				const string __id = "getTrustStatus.()Lcom/pdftron/pdf/VerificationResult$DigestStatus;";
 				
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-				return global::Java.Lang.Object.GetObject<global::ixratra.PDF.VerificationResult.DigestStatus> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::pdftron.PDF.VerificationResult.DigestStatus> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -334,13 +334,13 @@ namespace ixratra.PDF {
 			return Android.Runtime.JNIEnv.ToLocalJniHandle (global::Java.Lang.Object.GetObject<EmbeddedTimestampVerificationResult> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).TrustVerificationResult);
 		}
 
-		public virtual unsafe global::ixratra.PDF.TrustVerificationResult TrustVerificationResult {
+		public virtual unsafe global::pdftron.PDF.TrustVerificationResult TrustVerificationResult {
 			[global::Android.Runtime.Register ("getTrustVerificationResult", "()Lcom/pdftron/pdf/TrustVerificationResult;", "GetGetTrustVerificationResultHandler")]
 			get {
 				const string __id = "getTrustVerificationResult.()Lcom/pdftron/pdf/TrustVerificationResult;";
 				
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-				return global::Java.Lang.Object.GetObject<global::ixratra.PDF.TrustVerificationResult> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::pdftron.PDF.TrustVerificationResult> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 

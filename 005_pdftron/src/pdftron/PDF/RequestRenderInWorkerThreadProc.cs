@@ -1,16 +1,16 @@
 using System;
 using Android.Runtime;
 
-namespace ixratra.PDF {
+namespace pdftron.PDF {
 	// com.pdftron.pdf.RequestRenderInWorkerThreadProc
-	[global::Android.Runtime.Register ("com/pdftron/pdf/RequestRenderInWorkerThreadProc", "", "ixratra.PDF.IRequestRenderInWorkerThreadProcInvoker")]
+	[global::Android.Runtime.Register ("com/pdftron/pdf/RequestRenderInWorkerThreadProc", "", "pdftron.PDF.IRequestRenderInWorkerThreadProcInvoker")]
 	public interface IRequestRenderInWorkerThreadProc : global::Android.Runtime.IJavaObject, global::System.IDisposable, global::Java.Interop.IJavaPeerable {
 
 		/// <summary>
 		/// Takes one Java object and returns nothing: (Ljava/lang/Object;)V, marshalled as
 		/// _JniMarshal_PPL_V.
 		/// </summary>
-		[global::Android.Runtime.Register ("onRequestRenderInWorkerThreadProc", "(Ljava/lang/Object;)V", "GetOnRequestRenderInWorkerThreadProc_Ljava_lang_Object_Handler:ixratra.PDF.IRequestRenderInWorkerThreadProcInvoker, PDFNetAndroid")]
+		[global::Android.Runtime.Register ("onRequestRenderInWorkerThreadProc", "(Ljava/lang/Object;)V", "GetOnRequestRenderInWorkerThreadProc_Ljava_lang_Object_Handler:pdftron.PDF.IRequestRenderInWorkerThreadProcInvoker, PDFNetAndroid")]
 		void OnRequestRenderInWorkerThreadProc (global::Java.Lang.Object p0);
 
 	}
@@ -51,7 +51,7 @@ namespace ixratra.PDF {
 		/// </summary>
 		static void n_OnRequestRenderInWorkerThreadProc_Ljava_lang_Object_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			ixratra.PDF.IRequestRenderInWorkerThreadProc __this = global::Java.Lang.Object.GetObject<ixratra.PDF.IRequestRenderInWorkerThreadProc> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			pdftron.PDF.IRequestRenderInWorkerThreadProc __this = global::Java.Lang.Object.GetObject<pdftron.PDF.IRequestRenderInWorkerThreadProc> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Java.Lang.Object p0 = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.OnRequestRenderInWorkerThreadProc (p0);
 		}

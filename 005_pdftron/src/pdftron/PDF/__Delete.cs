@@ -1,15 +1,15 @@
 using System;
 using Android.Runtime;
 
-namespace ixratra.PDF {
+namespace pdftron.PDF {
 	// com.pdftron.pdf.__Delete
-	[global::Android.Runtime.Register ("com/pdftron/pdf/__Delete", "", "ixratra.PDF.I__DeleteInvoker")]
+	[global::Android.Runtime.Register ("com/pdftron/pdf/__Delete", "", "pdftron.PDF.I__DeleteInvoker")]
 	public interface I__Delete : global::Android.Runtime.IJavaObject, global::System.IDisposable, global::Java.Interop.IJavaPeerable {
 
 		/// <summary>
 		/// Takes nothing and returns nothing: ()V, marshalled as _JniMarshal_PP_V.
 		/// </summary>
-		[global::Android.Runtime.Register ("destroy", "()V", "GetDestroyHandler:ixratra.PDF.I__DeleteInvoker, PDFNetAndroid")]
+		[global::Android.Runtime.Register ("destroy", "()V", "GetDestroyHandler:pdftron.PDF.I__DeleteInvoker, PDFNetAndroid")]
 		void Destroy ();
 
 	}
@@ -49,7 +49,7 @@ namespace ixratra.PDF {
 		/// </summary>
 		static void n_Destroy (IntPtr jnienv, IntPtr native__this)
 		{
-			ixratra.PDF.I__Delete __this = global::Java.Lang.Object.GetObject<ixratra.PDF.I__Delete> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			pdftron.PDF.I__Delete __this = global::Java.Lang.Object.GetObject<pdftron.PDF.I__Delete> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.Destroy ();
 		}
 		#pragma warning restore 0169

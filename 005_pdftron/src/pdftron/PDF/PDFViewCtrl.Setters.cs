@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using Android.Runtime;
 using Java.Interop;
 
-namespace ixratra.PDF {
+namespace pdftron.PDF {
 	public partial class PDFViewCtrl : global::Android.Views.ViewGroup {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.pdftron.pdf']/class[@name='PDFViewCtrl']/method[@name='setPageSpacingDP' and count(parameter)=4 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='int']]"
@@ -31,7 +31,7 @@ namespace ixratra.PDF {
 		/// </summary>
 		static void n_SetPageSpacingDP_IIII (IntPtr jnienv, IntPtr native__this, int p0, int p1, int p2, int p3)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetPageSpacingDP (p0, p1, p2, p3);
 		}
 
@@ -64,13 +64,13 @@ namespace ixratra.PDF {
 		/// </summary>
 		static void n_SetPageTransparencyGrid_Z (IntPtr jnienv, IntPtr native__this, bool p0)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetPageTransparencyGrid (p0);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.pdftron.pdf']/class[@name='PDFViewCtrl']/method[@name='setPageViewMode' and count(parameter)=4 and parameter[1][@type='com.pdftron.pdf.PDFViewCtrl.PageViewMode'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='boolean']]"
 		[Register ("setPageViewMode", "(Lcom/pdftron/pdf/PDFViewCtrl$PageViewMode;IIZ)V", "GetSetPageViewMode_Lcom_pdftron_pdf_PDFViewCtrl_PageViewMode_IIZHandler")]
-		public virtual unsafe void SetPageViewMode (global::ixratra.PDF.PDFViewCtrl.PageViewModes p0, int p1, int p2, bool p3)
+		public virtual unsafe void SetPageViewMode (global::pdftron.PDF.PDFViewCtrl.PageViewModes p0, int p1, int p2, bool p3)
 		{
 			// The key pairs the Java method name with its JNI descriptor. _members uses it to find
 			// and cache the method ID, so it must match the Register attribute exactly.
@@ -117,11 +117,11 @@ namespace ixratra.PDF {
 		{
 			// The instance handle is looked up, not taken over. If it was created on the Java
 			// side, GetObject can wrap it in a new managed peer.
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// DoNotTransfer leaves ownership of the incoming local reference with the JNI caller.
 			// The wrapper returned here must not free it. Java releases it when the native
 			// callback returns.
-			global::ixratra.PDF.PDFViewCtrl.PageViewModes p0 = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl.PageViewModes> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl.PageViewModes p0 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.PageViewModes> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetPageViewMode (p0, p1, p2, p3);
 		}
 
@@ -148,7 +148,7 @@ namespace ixratra.PDF {
 
 		static void n_SetPathHinting_Z (IntPtr jnienv, IntPtr native__this, bool p0)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetPathHinting (p0);
 		}
 
@@ -177,13 +177,13 @@ namespace ixratra.PDF {
 
 		static void n_SetProgressiveRendering_ZII (IntPtr jnienv, IntPtr native__this, bool p0, int p1, int p2)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetProgressiveRendering (p0, p1, p2);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.pdftron.pdf']/class[@name='PDFViewCtrl']/method[@name='setRelativeZoomLimits' and count(parameter)=3 and parameter[1][@type='com.pdftron.pdf.PDFViewCtrl.PageViewMode'] and parameter[2][@type='double'] and parameter[3][@type='double']]"
 		[Register ("setRelativeZoomLimits", "(Lcom/pdftron/pdf/PDFViewCtrl$PageViewMode;DD)V", "GetSetRelativeZoomLimits_Lcom_pdftron_pdf_PDFViewCtrl_PageViewMode_DDHandler")]
-		public virtual unsafe void SetRelativeZoomLimits (global::ixratra.PDF.PDFViewCtrl.PageViewModes p0, double p1, double p2)
+		public virtual unsafe void SetRelativeZoomLimits (global::pdftron.PDF.PDFViewCtrl.PageViewModes p0, double p1, double p2)
 		{
 			// The mode handle and the two doubles are passed in the order Java declares them.
 			// Swapping p1 and p2 would reverse their meaning on the Java side.
@@ -209,10 +209,10 @@ namespace ixratra.PDF {
 
 		static void n_SetRelativeZoomLimits_Lcom_pdftron_pdf_PDFViewCtrl_PageViewMode_DD (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, double p1, double p2)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The mode comes back as a managed wrapper around the Java object. A null handle gives
 			// a null p0.
-			global::ixratra.PDF.PDFViewCtrl.PageViewModes p0 = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl.PageViewModes> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl.PageViewModes p0 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.PageViewModes> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetRelativeZoomLimits (p0, p1, p2);
 		}
 
@@ -242,13 +242,13 @@ namespace ixratra.PDF {
 		/// </summary>
 		static void n_SetRenderedContentCacheSize_J (IntPtr jnienv, IntPtr native__this, long p0)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetRenderedContentCacheSize (p0);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.pdftron.pdf']/class[@name='PDFViewCtrl']/method[@name='setRenderingListener' and count(parameter)=1 and parameter[1][@type='com.pdftron.pdf.PDFViewCtrl.RenderingListener']]"
 		[Register ("setRenderingListener", "(Lcom/pdftron/pdf/PDFViewCtrl$RenderingListener;)V", "GetSetRenderingListener_Lcom_pdftron_pdf_PDFViewCtrl_RenderingListener_Handler")]
-		public virtual unsafe void SetRenderingListener (global::ixratra.PDF.PDFViewCtrl.IRenderingListener p0)
+		public virtual unsafe void SetRenderingListener (global::pdftron.PDF.PDFViewCtrl.IRenderingListener p0)
 		{
 			const string __id = "setRenderingListener.(Lcom/pdftron/pdf/PDFViewCtrl$RenderingListener;)V";
 			try {
@@ -274,16 +274,16 @@ namespace ixratra.PDF {
 
 		static void n_SetRenderingListener_Lcom_pdftron_pdf_PDFViewCtrl_RenderingListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// GetObject on an interface type returns a managed view of the Java listener. It can
 			// be an invoker wrapper, not the original managed object.
-			global::ixratra.PDF.PDFViewCtrl.IRenderingListener p0 = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl.IRenderingListener> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl.IRenderingListener p0 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IRenderingListener> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetRenderingListener (p0);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.pdftron.pdf']/class[@name='PDFViewCtrl']/method[@name='setRequiredFieldBorderColor' and count(parameter)=1 and parameter[1][@type='com.pdftron.pdf.ColorPt']]"
 		[Register ("setRequiredFieldBorderColor", "(Lcom/pdftron/pdf/ColorPt;)V", "GetSetRequiredFieldBorderColor_Lcom_pdftron_pdf_ColorPt_Handler")]
-		public virtual unsafe void SetRequiredFieldBorderColor (global::ixratra.PDF.ColorPt p0)
+		public virtual unsafe void SetRequiredFieldBorderColor (global::pdftron.PDF.ColorPt p0)
 		{
 			const string __id = "setRequiredFieldBorderColor.(Lcom/pdftron/pdf/ColorPt;)V";
 			try {
@@ -307,14 +307,14 @@ namespace ixratra.PDF {
 
 		static void n_SetRequiredFieldBorderColor_Lcom_pdftron_pdf_ColorPt_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::ixratra.PDF.ColorPt p0 = global::Java.Lang.Object.GetObject<global::ixratra.PDF.ColorPt> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.ColorPt p0 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.ColorPt> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetRequiredFieldBorderColor (p0);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.pdftron.pdf']/class[@name='PDFViewCtrl']/method[@name='setSignatureHighlightColor' and count(parameter)=1 and parameter[1][@type='com.pdftron.pdf.ColorPt']]"
 		[Register ("setSignatureHighlightColor", "(Lcom/pdftron/pdf/ColorPt;)V", "GetSetSignatureHighlightColor_Lcom_pdftron_pdf_ColorPt_Handler")]
-		public virtual unsafe void SetSignatureHighlightColor (global::ixratra.PDF.ColorPt p0)
+		public virtual unsafe void SetSignatureHighlightColor (global::pdftron.PDF.ColorPt p0)
 		{
 			const string __id = "setSignatureHighlightColor.(Lcom/pdftron/pdf/ColorPt;)V";
 			try {
@@ -337,14 +337,14 @@ namespace ixratra.PDF {
 
 		static void n_SetSignatureHighlightColor_Lcom_pdftron_pdf_ColorPt_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::ixratra.PDF.ColorPt p0 = global::Java.Lang.Object.GetObject<global::ixratra.PDF.ColorPt> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.ColorPt p0 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.ColorPt> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetSignatureHighlightColor (p0);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.pdftron.pdf']/class[@name='PDFViewCtrl']/method[@name='setTextSearchListener' and count(parameter)=1 and parameter[1][@type='com.pdftron.pdf.PDFViewCtrl.TextSearchListener']]"
 		[Register ("setTextSearchListener", "(Lcom/pdftron/pdf/PDFViewCtrl$TextSearchListener;)V", "GetSetTextSearchListener_Lcom_pdftron_pdf_PDFViewCtrl_TextSearchListener_Handler")]
-		public virtual unsafe void SetTextSearchListener (global::ixratra.PDF.PDFViewCtrl.ITextSearchListener p0)
+		public virtual unsafe void SetTextSearchListener (global::pdftron.PDF.PDFViewCtrl.ITextSearchListener p0)
 		{
 			const string __id = "setTextSearchListener.(Lcom/pdftron/pdf/PDFViewCtrl$TextSearchListener;)V";
 			try {
@@ -367,14 +367,14 @@ namespace ixratra.PDF {
 
 		static void n_SetTextSearchListener_Lcom_pdftron_pdf_PDFViewCtrl_TextSearchListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::ixratra.PDF.PDFViewCtrl.ITextSearchListener p0 = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl.ITextSearchListener> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl.ITextSearchListener p0 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.ITextSearchListener> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetTextSearchListener (p0);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.pdftron.pdf']/class[@name='PDFViewCtrl']/method[@name='setTextSelectionMode' and count(parameter)=1 and parameter[1][@type='com.pdftron.pdf.PDFViewCtrl.TextSelectionMode']]"
 		[Register ("setTextSelectionMode", "(Lcom/pdftron/pdf/PDFViewCtrl$TextSelectionMode;)V", "GetSetTextSelectionMode_Lcom_pdftron_pdf_PDFViewCtrl_TextSelectionMode_Handler")]
-		public virtual unsafe void SetTextSelectionMode (global::ixratra.PDF.PDFViewCtrl.TextSelectionModes p0)
+		public virtual unsafe void SetTextSelectionMode (global::pdftron.PDF.PDFViewCtrl.TextSelectionModes p0)
 		{
 			const string __id = "setTextSelectionMode.(Lcom/pdftron/pdf/PDFViewCtrl$TextSelectionMode;)V";
 			try {
@@ -397,8 +397,8 @@ namespace ixratra.PDF {
 
 		static void n_SetTextSelectionMode_Lcom_pdftron_pdf_PDFViewCtrl_TextSelectionMode_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::ixratra.PDF.PDFViewCtrl.TextSelectionModes p0 = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl.TextSelectionModes> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl.TextSelectionModes p0 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.TextSelectionModes> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetTextSelectionMode (p0);
 		}
 
@@ -426,13 +426,13 @@ namespace ixratra.PDF {
 
 		static void n_SetThinLineAdjustment_ZZ (IntPtr jnienv, IntPtr native__this, bool p0, bool p1)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetThinLineAdjustment (p0, p1);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.pdftron.pdf']/class[@name='PDFViewCtrl']/method[@name='setUniversalDocumentProgressIndicatorListener' and count(parameter)=1 and parameter[1][@type='com.pdftron.pdf.PDFViewCtrl.UniversalDocumentProgressIndicatorListener']]"
 		[Register ("setUniversalDocumentProgressIndicatorListener", "(Lcom/pdftron/pdf/PDFViewCtrl$UniversalDocumentProgressIndicatorListener;)V", "GetSetUniversalDocumentProgressIndicatorListener_Lcom_pdftron_pdf_PDFViewCtrl_UniversalDocumentProgressIndicatorListener_Handler")]
-		public virtual unsafe void SetUniversalDocumentProgressIndicatorListener (global::ixratra.PDF.PDFViewCtrl.IUniversalDocumentProgressIndicatorListener p0)
+		public virtual unsafe void SetUniversalDocumentProgressIndicatorListener (global::pdftron.PDF.PDFViewCtrl.IUniversalDocumentProgressIndicatorListener p0)
 		{
 			const string __id = "setUniversalDocumentProgressIndicatorListener.(Lcom/pdftron/pdf/PDFViewCtrl$UniversalDocumentProgressIndicatorListener;)V";
 			try {
@@ -455,8 +455,8 @@ namespace ixratra.PDF {
 
 		static void n_SetUniversalDocumentProgressIndicatorListener_Lcom_pdftron_pdf_PDFViewCtrl_UniversalDocumentProgressIndicatorListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::ixratra.PDF.PDFViewCtrl.IUniversalDocumentProgressIndicatorListener p0 = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl.IUniversalDocumentProgressIndicatorListener> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl.IUniversalDocumentProgressIndicatorListener p0 = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl.IUniversalDocumentProgressIndicatorListener> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetUniversalDocumentProgressIndicatorListener (p0);
 		}
 
@@ -482,7 +482,7 @@ namespace ixratra.PDF {
 
 		static void n_SetUrlExtraction_Z (IntPtr jnienv, IntPtr native__this, bool p0)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetUrlExtraction (p0);
 		}
 
@@ -509,13 +509,13 @@ namespace ixratra.PDF {
 
 		static void n_SetVerticalAlign_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetVerticalAlign (p0);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.pdftron.pdf']/class[@name='PDFViewCtrl']/method[@name='setViewerCache' and count(parameter)=3 and parameter[1][@type='com.pdftron.sdf.SDFDoc'] and parameter[2][@type='int'] and parameter[3][@type='boolean']]"
 		[Register ("setViewerCache", "(Lcom/pdftron/sdf/SDFDoc;IZ)V", "")]
-		public static unsafe void SetViewerCache (global::ixratra.SDF.SDFDoc p0, int p1, bool p2)
+		public static unsafe void SetViewerCache (global::pdftron.SDF.SDFDoc p0, int p1, bool p2)
 		{
 			// This method is static. It goes through StaticMethods and has no instance, and its
 			// Register connector is empty, so Java cannot dispatch it back to a managed override.
@@ -564,7 +564,7 @@ namespace ixratra.PDF {
 		/// </summary>
 		static bool n_SetZoom_D (IntPtr jnienv, IntPtr native__this, double p0)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.SetZoom (p0);
 		}
 
@@ -599,7 +599,7 @@ namespace ixratra.PDF {
 		/// </summary>
 		static bool n_SetZoom_DZ (IntPtr jnienv, IntPtr native__this, double p0, bool p1)
 		{
-			global::ixratra.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::ixratra.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::pdftron.PDF.PDFViewCtrl __this = global::Java.Lang.Object.GetObject<global::pdftron.PDF.PDFViewCtrl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.SetZoom (p0, p1);
 		}
 

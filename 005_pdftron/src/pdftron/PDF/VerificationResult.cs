@@ -2,7 +2,7 @@ using System;
 using Android.Runtime;
 using Java.Interop;
 
-namespace ixratra.PDF {
+namespace pdftron.PDF {
 	[global::Android.Runtime.Register ("com/pdftron/pdf/VerificationResult", DoNotGenerateAcw=true)]
 	public class VerificationResult : global::Java.Lang.Object {
 

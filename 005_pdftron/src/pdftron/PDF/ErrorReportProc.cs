@@ -2,16 +2,16 @@ using System;
 using System.Text;
 using Android.Runtime;
 
-namespace ixratra.PDF {
+namespace pdftron.PDF {
 	// com.pdftron.pdf.ErrorReportProc
-	[global::Android.Runtime.Register ("com/pdftron/pdf/ErrorReportProc", "", "ixratra.PDF.IErrorReportProcInvoker")]
+	[global::Android.Runtime.Register ("com/pdftron/pdf/ErrorReportProc", "", "pdftron.PDF.IErrorReportProcInvoker")]
 	public interface IErrorReportProc : global::Android.Runtime.IJavaObject, global::System.IDisposable, global::Java.Interop.IJavaPeerable {
 
 		/// <summary>
 		/// The signature string must match the Java method exactly. The third part names the static
 		/// handler and the invoker type that supplies it.
 		/// </summary>
-		[global::Android.Runtime.Register ("reportError", "(Ljava/lang/String;Ljava/lang/Object;)V", "GetReportError_Ljava_lang_String_Ljava_lang_Object_Handler:ixratra.PDF.IErrorReportProcInvoker, PDFNetAndroid")]
+		[global::Android.Runtime.Register ("reportError", "(Ljava/lang/String;Ljava/lang/Object;)V", "GetReportError_Ljava_lang_String_Ljava_lang_Object_Handler:pdftron.PDF.IErrorReportProcInvoker, PDFNetAndroid")]
 		void ReportError (string p0, global::Java.Lang.Object p1);
 
 	}
@@ -56,7 +56,7 @@ namespace ixratra.PDF {
 		/// </summary>
 		static void n_ReportError_Ljava_lang_String_Ljava_lang_Object_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
-			ixratra.PDF.IErrorReportProc __this = global::Java.Lang.Object.GetObject<ixratra.PDF.IErrorReportProc> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			pdftron.PDF.IErrorReportProc __this = global::Java.Lang.Object.GetObject<pdftron.PDF.IErrorReportProc> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			global::Java.Lang.Object p1 = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.ReportError (p0, p1);

@@ -2,11 +2,11 @@ using System;
 using Android.Runtime;
 using Java.Interop;
 
-namespace ixratra.SDF {
-	[global::Android.Runtime.Register ("com/pdftron/sdf/SDFDoc", DoNotGenerateAcw=true)]
-	public class SDFDoc : global::Java.Lang.Object {
+namespace pdftron.PDF {
+	[global::Android.Runtime.Register ("com/pdftron/pdf/ColorPt", DoNotGenerateAcw=true)]
+	public class ColorPt : global::Java.Lang.Object {
 
-		static readonly JniPeerMembers _members = new XAPeerMembers ("com/pdftron/sdf/SDFDoc", typeof (SDFDoc));
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/pdftron/pdf/ColorPt", typeof (ColorPt));
 
 		internal static IntPtr class_ref {
 			get {
@@ -32,6 +32,6 @@ namespace ixratra.SDF {
 			}
 		}
 
-		protected SDFDoc (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+		protected ColorPt (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 }
