@@ -105,6 +105,11 @@ namespace lorvora.Droid.Tests.Jobs
                 device.Run("background");
                 device.Run("foreground");
                 Synced(synced);
+                // The later pages may still be on their way when the first one's time is stored.
+                for (int tries = 0; tries < 50 && ids.Except(Stored()).Any(); tries++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                }
                 Assert.Empty(ids.Except(Stored()));
             }
             finally
