@@ -268,6 +268,15 @@ namespace lorvora.Droid.Tests.Jobs
             // Code Pink Essentials, first in the program and not yet done, is the prerequisite of the courses after it.
             Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(program, "TextView prerequisite_label \"Code Pink Essentials\"").Count);
             Assert.Contains("TextView txtMandatoryStatus \"0/2 courses Enrollment completed\"", program);
+
+            // admin.nw has no assignment of the program; found by search, it still opens on its three tabs.
+            device.SignOut();
+            ReportsTests.SignIn(device, "admin.nw", "Admin@123", "1002");
+            device.Run("click imgSearchIcon");
+            device.Run("text search_src_text joiner");
+            Assert.Contains("ViewPager ScreenContainer page=0/3", device.Run("item recyclerview 0"));
+            device.Run("back");
+            device.Run("back");
             device.SignOut();
         }
     }

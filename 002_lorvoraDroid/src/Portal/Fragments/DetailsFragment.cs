@@ -112,22 +112,21 @@ namespace lorvora.Droid.Portal.Fragments
         }
         private void SetParameters(Bundle bundle)
         {
-            // The product is looked up before any null check, and the lines below read its fields,
-            // so a missing product id throws here rather than reaching the null handling in
-            // LoadAssignmentData.
+            // A product the database lacks leaves the flags below false, and LoadAssignmentData
+            // tells a deep link that it is invalid.
             _product = DBService.GetDB().GetProduct(bundle.GetInt(FragmentArgumentKeys.PRODUCT_ID));
             // ENROLLMENT_ID defaults to -1 from GetInstance; the database lookup for that id
             // decides whether this screen treats the item as enrolment-based.
             _enrollment = DBService.GetDB().GetEnrollment(bundle.GetInt(FragmentArgumentKeys.ENROLLMENT_ID));
             _tabSelected = bundle.GetInt(FragmentArgumentKeys.SELECTED_TAB);
             _assignmentId = bundle.GetInt(FragmentArgumentKeys.ASSIGNMENT_ID);
-            _isEbook = _product.ProductTypeId == Convert.ToInt32(ProductType.EBOOK);
-            _isVideo = _product.ProductTypeId == Convert.ToInt32(ProductType.VIDEO);
+            _isEbook = _product?.ProductTypeId == Convert.ToInt32(ProductType.EBOOK);
+            _isVideo = _product?.ProductTypeId == Convert.ToInt32(ProductType.VIDEO);
             // Library means bought or wishlisted; library items hide training details, the
             // activities and results tabs, and show a plain Start button.
-            _isLibrary = (_product.AccessType == Convert.ToInt32(AccessType.OPEN_ACCESS) || _product.AccessType == Convert.ToInt32(AccessType.OPEN_SELECTIVE_ACCESS));
-            _isAudio = _product.ProductTypeId == Convert.ToInt32(ProductType.AUDIO);
-            _isTrainingProgram = (_product.ProductTypeId == Convert.ToInt32(ProductType.trainingProgram));
+            _isLibrary = (_product?.AccessType == Convert.ToInt32(AccessType.OPEN_ACCESS) || _product?.AccessType == Convert.ToInt32(AccessType.OPEN_SELECTIVE_ACCESS));
+            _isAudio = _product?.ProductTypeId == Convert.ToInt32(ProductType.AUDIO);
+            _isTrainingProgram = (_product?.ProductTypeId == Convert.ToInt32(ProductType.trainingProgram));
             LoadAssignmentData();
         }
 
@@ -159,7 +158,7 @@ namespace lorvora.Droid.Portal.Fragments
             }
             // A free course needs the "free" business model and an assignment numbered -1; -1 is
             // the number this class also uses for "no real assignment".
-            _isFreeCourse = _product.Meta != null && _product.Meta.BusinessModel != null && _product.Meta.BusinessModel == "free" && _assignment != null && _assignment.AssignmentNumber == -1;
+            _isFreeCourse = _product?.Meta != null && _product.Meta.BusinessModel != null && _product.Meta.BusinessModel == "free" && _assignment != null && _assignment.AssignmentNumber == -1;
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
@@ -402,10 +401,10 @@ namespace lorvora.Droid.Portal.Fragments
                 _viewPagerAdapter.AddFragment(detailsOverviewFragment, Resources.GetString(_product.ProductTypeId == Convert.ToInt32(ProductType.trainingProgram) ? Resource.String.course_outline_text : Resource.String.details_overview_title));
                 if (_product.ProductTypeId == Convert.ToInt32(ProductType.trainingProgram))
                 {
-                    // This reads _assignment without a null check, so a training program opened
-                    // with no assignment throws here. The local variable also hides the field of
-                    // the same name, leaving the field unset on this path.
-                    TrainingProgramDetails TrainingProgramDetailsFragment = TrainingProgramDetails.GetInstance(_product.ProductId, _assignment.SessionName, _assignment.AssignmentNumber, false, true);
+                    // A training program opened with no assignment gets no session and -1. The
+                    // local variable hides the field of the same name, leaving the field unset on
+                    // this path.
+                    TrainingProgramDetails TrainingProgramDetailsFragment = TrainingProgramDetails.GetInstance(_product.ProductId, _assignment?.SessionName, (_assignment == null ? -1 : _assignment.AssignmentNumber), false, true);
                     _viewPagerAdapter.AddFragment(TrainingProgramDetailsFragment, Resources.GetString(Resource.String.details_training_title));
                 }
             }
@@ -437,9 +436,9 @@ namespace lorvora.Droid.Portal.Fragments
             {
                 if (CommonUtils.GetInstance().IsB2C() && _isTrainingProgram)
                 {
-                    // This branch runs only for B2C training programs, and reads _assignment
-                    // without a null check.
-                    TrainingProgramDetailsFragment = TrainingProgramDetails.GetInstance(_product.ProductId, _assignment.SessionName, _assignment.AssignmentNumber, _assignment.Type == 2);
+                    // This branch runs only for B2C training programs; with no assignment there is
+                    // no session and -1 is sent.
+                    TrainingProgramDetailsFragment = TrainingProgramDetails.GetInstance(_product.ProductId, _assignment?.SessionName, (_assignment == null ? -1 : _assignment.AssignmentNumber), _assignment?.Type == 2);
                     _viewPagerAdapter.AddFragment(TrainingProgramDetailsFragment, Resources.GetString(Resource.String.details_training_title));
                     _viewPager.Adapter = _viewPagerAdapter;
                     _tabLayout.SetupWithViewPager(_viewPager);
