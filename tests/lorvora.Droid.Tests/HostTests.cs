@@ -49,6 +49,7 @@ namespace lorvora.Droid.Tests
         [Theory]
         [InlineData("", "", "Please Enter Username/Password")]
         [InlineData("ravi", "wrong", "Invalid username or password.")]
+        [InlineData("12345", "x", "The username 12345 is not registered. Please contact your administrator.")]
         public void LoginShowsTheMistake(string user, string password, string message)
         {
             var login = device.Open<Login>();

@@ -52,11 +52,10 @@ namespace ZalnoFen.ViewModel
                 loginReq.PlatformId = command.platformId;
                 loginReq.Password = command.password;
                 loginReq.RequestType = "login";
-                if (isPhoneNumnber && command.loginType != LoginType.personal)
+                if (isPhoneNumnber && command.loginType != LoginType.personal && loginReq.UserName.Length >= 10)
                 {
                     // Keeps the last 10 digits and adds the 91 prefix, e.g. "09876543210" becomes
-                    // "919876543210". A numeric name shorter than 10 characters makes Substring
-                    // throw.
+                    // "919876543210". A numeric name shorter than 10 characters is sent as typed.
                     loginReq.UserName = loginReq.UserName.Substring(loginReq.UserName.Length - 10);
                     loginReq.UserName = "91" + loginReq.UserName;
                 }

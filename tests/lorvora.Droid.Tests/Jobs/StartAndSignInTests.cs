@@ -159,6 +159,11 @@ namespace lorvora.Droid.Tests.Jobs
             Assert.IsType<MobileNumberVerificationActivity>(Host.TopActivity);
             string sent = device.Run("click continue_button");
             Assert.Contains("EditText OtpValue6 \"" + Server.LastOtp("1003")[5] + "\"", sent);
+            // Back from reading the message, a code sent again still fills the boxes.
+            device.Run("background");
+            device.Run("foreground");
+            string resent = device.Run("click otp_error_textView");
+            Assert.Contains("EditText OtpValue6 \"" + Server.LastOtp("1003")[5] + "\"", resent);
 
             Assert.Contains("TextView dashboard_username \"Welcome Ravi\"", device.Run("click continue_button"));
             lock (Server.Sync)
@@ -171,6 +176,9 @@ namespace lorvora.Droid.Tests.Jobs
             string again = device.Session.Screen();
             Assert.DoesNotContain("app error", again);
             Assert.Contains("is already verified", again);
+            // With no number to confirm, Continue sends no code and the screen stays.
+            Assert.DoesNotContain("OtpValue1", device.Run("click continue_button"));
+            Assert.IsType<MobileNumberVerificationActivity>(Host.TopActivity);
             device.Run("back");
         }
 

@@ -83,11 +83,11 @@ namespace lorvora.Droid.Portal.Fragments.ForgotPassword
 
         }
 
-        public override void OnStop()
+        public override void OnDestroyView()
         {
-            base.OnStop();
-            // Unregistered in OnStop while registration happens in OnViewCreated, so returning
-            // from the background without recreating the view leaves auto-fill off.
+            base.OnDestroyView();
+            // Unregistered with the view it was registered for, so auto-fill stays on while the
+            // app is in the background.
             LocalBroadcastManager.GetInstance(this.Context).UnregisterReceiver(this._receiveOtp);
         }
 

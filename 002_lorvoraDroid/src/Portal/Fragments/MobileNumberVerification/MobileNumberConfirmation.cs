@@ -47,7 +47,7 @@ namespace lorvora.Droid.Portal.Fragments.MobileNumberVerification
             Init(view);
             // The lookup runs as soon as the view exists, so _userId and _senderID stay empty
             // until callbackUserVerify succeeds; pressing Continue before then sends an empty user
-            // id.
+            // id, which the core refuses with an error that callbackgenerateotp shows.
             GetPhoneNumber();
             continueButton.Click += (a, c) =>
             {
@@ -130,9 +130,7 @@ namespace lorvora.Droid.Portal.Fragments.MobileNumberVerification
         void callbackgenerateotp(APIResponseStatus status, string data)
         {
             Utils.CancelProgressDialog();
-            // Only NetworkError stops the flow; every other status, failures included, still opens
-            // the code entry screen.
-            if (status == APIResponseStatus.INTERNAL_ERROR)
+            if (status == APIResponseStatus.ERROR || status == APIResponseStatus.INTERNAL_ERROR)
             {
                 Toast.MakeText(Context, data, ToastLength.Short).Show();
             }

@@ -54,7 +54,7 @@ namespace lorvora.Droid.Portal.Fragments.MobileNumberVerification
         public override void OnViewCreated(View view, Bundle savedInstanceState)
         {
             // The receiver is created only once, so re-creating the view reuses the same instance
-            // that OnStop unregistered.
+            // that OnDestroyView unregistered.
             if (_receiveOtp == null)
             {
                 _receiveOtp = new OTPUpdateReceiver(this);
@@ -62,8 +62,8 @@ namespace lorvora.Droid.Portal.Fragments.MobileNumberVerification
 
             var filter = new IntentFilter();
             filter.AddAction("com.dorvanor.ipchealth.otp_update_broadcast");
-            // Registered on every OnViewCreated and unregistered in OnStop; a restart that does
-            // not re-create the view leaves it unregistered until the view is rebuilt.
+            // Registered on every OnViewCreated and unregistered in OnDestroyView, so a code that
+            // arrives while the app is in the background still fills the boxes.
             LocalBroadcastManager.GetInstance(Context).RegisterReceiver(_receiveOtp, filter);
             Init(view);
             _continueButton.Click += (a, c) =>
@@ -75,9 +75,9 @@ namespace lorvora.Droid.Portal.Fragments.MobileNumberVerification
 
         }
 
-        public override void OnStop()
+        public override void OnDestroyView()
         {
-            base.OnStop();
+            base.OnDestroyView();
             LocalBroadcastManager.GetInstance(Context).UnregisterReceiver(_receiveOtp);
         }
 
@@ -192,7 +192,7 @@ namespace lorvora.Droid.Portal.Fragments.MobileNumberVerification
         
         void callbackgenerateotp(APIResponseStatus status, string data)
         {
-            if (status == APIResponseStatus.INTERNAL_ERROR)
+            if (status == APIResponseStatus.ERROR || status == APIResponseStatus.INTERNAL_ERROR)
             {
                 Toast.MakeText(Context, data, ToastLength.Short).Show();
             }
