@@ -967,7 +967,7 @@ namespace lorvora.Droid
         /// "#FF0000" with 80 gives "#80FF0000". Only values whose digits make a valid colour string
         /// will parse.
         /// </summary>
-        public static Color SetBackgroundColorAlpha(int alpha)
+        public static Color SetBackgroundColorAlpha(string textValue, int alpha)
         {
             return Color.ParseColor(textValue.Insert(1, alpha.ToString()));
         }

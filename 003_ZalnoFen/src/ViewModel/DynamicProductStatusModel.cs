@@ -14,7 +14,7 @@ namespace ZalnoFen.ViewModel
     /// </summary>
     public class DynamicProductStatusModel : BaseViewModel
     {
-        public async void Execute(ICommands commands)
+        public override async void Execute(ICommands commands)
         {
             APIResponseStatus status = APIResponseStatus.ERROR;
 

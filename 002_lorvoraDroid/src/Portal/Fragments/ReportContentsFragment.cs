@@ -27,6 +27,11 @@ namespace lorvora.Droid.Portal.Fragments
         ReportCourseFragment _coursefragment;
         ReportStudentFragmentRecyclerView _studentFragment;
         ScrollView scrollView;
+
+        public ReportContentsFragment() : base()
+        {
+        }
+
         /// <summary>
         /// Both child fragments are created once here and reused on every tab switch, so their
         /// state carries across switches. type 0 starts on Courses and 1 on Students.

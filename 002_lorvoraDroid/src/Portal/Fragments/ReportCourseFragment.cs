@@ -36,6 +36,10 @@ namespace lorvora.Droid.Portal.Fragments
 
 
 
+        public ReportCourseFragment() : base()
+        {
+        }
+
         public ReportCourseFragment(Context reportContentsFragment)
         {
             _context = reportContentsFragment;

@@ -69,6 +69,10 @@ namespace lorvora.Droid.Portal.Adapters.Redesign
             {
                 leaderboardViewHolder.cardContainer.SetBackgroundResource(Resource.Drawable.header_background_box);
             }
+            else
+            {
+                leaderboardViewHolder.cardContainer.SetBackgroundResource(0);
+            }
             // Only the third row can show the divider. It becomes visible if any entry in the list
             // has a rank above 6.
             if (position == 2)

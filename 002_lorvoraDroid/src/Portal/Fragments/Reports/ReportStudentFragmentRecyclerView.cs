@@ -32,6 +32,10 @@ namespace lorvora.Droid.Portal.Fragments.Reports
         ReportStudentRecyclerAdapter adapterStudent;
         private string status = "";
 
+        public ReportStudentFragmentRecyclerView() : base()
+        {
+        }
+
         /// <summary>
         /// The scrollView argument is unused; only the context is kept.
         /// </summary>
