@@ -7,6 +7,8 @@ using lorvora.Droid.Theme.One.Activity;
 using lorvora.Droid.Theme.One.Fragments;
 using Xunit;
 using ZalnoFen;
+using ZalnoFen.Enumerations;
+using ZalnoFen.offline;
 
 namespace lorvora.Droid.Tests.Jobs
 {
@@ -211,6 +213,48 @@ namespace lorvora.Droid.Tests.Jobs
             finally
             {
                 device.Run("network on");
+                device.SignOut();
+            }
+        }
+
+        /// <summary>A gallery opened on a category with no stored product shows the product that a sync stores while
+        /// the search screen covers it.</summary>
+        [Fact]
+        public void AnEmptyGalleryShowsAProductSyncedWhileItWasCovered()
+        {
+            device.SignIn("asha", "wait 1000");
+            var state = device.Session.Server.State;
+            System.Text.Json.Nodes.JsonArray categories = null;
+            try
+            {
+                device.Session.OnMain(() => Host.StartActivity(Host.TopActivity, new Intent(Host.TopActivity, typeof(ProductGallery)).PutExtra("category_id", 26).PutExtra("categoryName", "Ethics")));
+                Assert.Contains("RecyclerView gallery_recycler_view items=0", device.Session.Screen());
+                device.Run("menu action_search");
+                System.Threading.Thread.Sleep(1000);
+                lock (state.Sync)
+                {
+                    categories = state.Product(506)["categoryIds"].AsArray();
+                    categories.Add(26);
+                    state.Categories.Add(new System.Text.Json.Nodes.JsonObject { ["id"] = 26, ["tenantId"] = "t-northwind", ["name"] = "Ethics", ["parentId"] = 4, ["isActive"] = true, ["updatedTime"] = "2026-12-01T00:00:00.000Z" });
+                    state.Product(506)["updatedTime"] = LmsServer.Wire.Now();
+                }
+                device.Run("background");
+                device.Run("foreground");
+                for (int tries = 0; tries < 100 && (DBService.GetDB().FetchProductsForCategoryId(26, false) == null
+                    || Sync.ALL_PRODUCTS_SYNC_STATUS == SyncStatus.IN_PROGRESS || Sync.INSTITUTION_PRODUCTS_SYNC_STATUS == SyncStatus.IN_PROGRESS); tries++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                }
+                Assert.Contains("RecyclerView gallery_recycler_view items=1", device.Run("back"));
+                device.Run("back");
+            }
+            finally
+            {
+                lock (state.Sync)
+                {
+                    categories?.Remove(categories.Last());
+                    state.Categories.Remove(state.Categories.FirstOrDefault(c => (int)c["id"] == 26));
+                }
                 device.SignOut();
             }
         }

@@ -91,11 +91,11 @@ namespace lorvora.Droid.Portal.Fragments
         {
             base.OnResume();
             RegisterSyncReceiver();
-            // The database is checked again on resume whenever either product sync has not
-            // finished successfully, because broadcasts sent while paused were missed once the
-            // receiver was unregistered.
-            if (Sync.ALL_PRODUCTS_SYNC_STATUS != ZalnoFen.Enumerations.SyncStatus.SUCCESS ||
-                !Object.Equals(Sync.INSTITUTION_PRODUCTS_SYNC_STATUS, ZalnoFen.Enumerations.SyncStatus.SUCCESS))
+            // The database is checked again on resume unless both product syncs are still running
+            // (their next broadcasts refetch), because broadcasts sent while paused were missed
+            // once the receiver was unregistered.
+            if (Sync.ALL_PRODUCTS_SYNC_STATUS != ZalnoFen.Enumerations.SyncStatus.IN_PROGRESS ||
+                !Object.Equals(Sync.INSTITUTION_PRODUCTS_SYNC_STATUS, ZalnoFen.Enumerations.SyncStatus.IN_PROGRESS))
             {
                 FetchProductsAndUpdateUI();
             }
@@ -334,6 +334,15 @@ namespace lorvora.Droid.Portal.Fragments
                 List<Product> tempProducts = DBService.GetDB().FetchProductsForCategoryId(_categoryId, false);
                 if (tempProducts == null)
                 {
+                    return;
+                }
+                // A view built while the database held no rows has no list to grow, so the rows
+                // read now become the list and the adapter and error view are set up again.
+                if (_products == null)
+                {
+                    _products = tempProducts;
+                    SetAdapter();
+                    SetErrorProgressStatus();
                     return;
                 }
                 // Only growth is handled: when the database returns the same number of rows or
