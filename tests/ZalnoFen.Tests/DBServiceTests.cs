@@ -139,7 +139,18 @@ namespace ZalnoFen.Tests
             }, true);
 
             Assert.Equal(new[] { 2, 3 }, new[] { db.GetProduct(7).RelevantAssignmentId, db.GetProduct(8).RelevantAssignmentId });
-            Assert.All(db.GetProduct(7).Assignments, a => Assert.Equal(7, a.ProductId));
+            Assert.Equal(new[] { 1, 2 }, db.GetProduct(7).Assignments.Select(a => a.AssignmentNumber).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void NestedCommitStoresTheScoreOfItsScoData()
+        {
+            realm.Add(new Product { ProductId = 7, TenantId = App.TenantID, RelevantAssignmentId = 7 });
+            Store(7, "NOT_ATTEMPTED", -1, 5);
+
+            db.UpdateProductPatchCallDetails("{\"lmsCommit\":{\"attempt\":2,\"sco\":{\"data\":{\"cmi.core.lesson_status\":\"passed\",\"cmi.core.score.raw\":\"85\"}},\"product\":{\"readPercentage\":\"100\"}}}", true, 7);
+
+            Assert.Equal("85", db.GetAssignment(7).Score);
         }
 
         [Theory]

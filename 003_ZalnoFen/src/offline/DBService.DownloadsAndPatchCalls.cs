@@ -62,7 +62,7 @@ namespace ZalnoFen.offline
                 JObject dataField = (JObject)dataObj["sco"]["data"];
                 // The score and read percentage fall back to "0" and "1" when their keys are
                 // missing.
-                score = dataObj.Property("cmi.core.score.raw") != null ? dataObj["cmi.core.score.raw"].ToString() : "0";
+                score = dataField.Property("cmi.core.score.raw") != null ? dataField["cmi.core.score.raw"].ToString() : "0";
                 dataObj = (JObject)dataObj["product"];
                 readPerc = dataObj.Property("readPercentage") != null ? dataObj["readPercentage"].ToString() : "1";
             }
@@ -103,7 +103,10 @@ namespace ZalnoFen.offline
                     var productAssignments = GetChildAssignments(product);
                     foreach (var assg in productAssignments)
                     {
-                        product.Assignments.Add(assg);
+                        if (!product.Assignments.Contains(assg))
+                        {
+                            product.Assignments.Add(assg);
+                        }
                     }
                     var relevantAssignment = AssignmentHelper.GetRelevantAssignment(productAssignments);
                     if (relevantAssignment != null)
@@ -370,9 +373,9 @@ namespace ZalnoFen.offline
                     assignment.LastAttempt = launcherData.ReaderConfig.attempt;
 
                     // The stored score only ever rises: it is replaced when empty or when the new
-                    // raw score is higher. Both values must parse as integers, otherwise the
-                    // exception is logged below and nothing is written.
-                    if (string.IsNullOrWhiteSpace(assignment.Score) || int.Parse(assignment.Score) < int.Parse(launcherData.ReaderConfig.cmiData.CMICORESCORERAW))
+                    // raw score is higher. A raw score that is empty or not an integer leaves the
+                    // stored score as it is.
+                    if (int.TryParse(launcherData.ReaderConfig.cmiData.CMICORESCORERAW, out int rawScore) && (string.IsNullOrWhiteSpace(assignment.Score) || int.Parse(assignment.Score) < rawScore))
                     {
                         assignment.Score = launcherData.ReaderConfig.cmiData.CMICORESCORERAW;
                     }

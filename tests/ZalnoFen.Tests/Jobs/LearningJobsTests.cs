@@ -103,8 +103,12 @@ namespace ZalnoFen.Tests.Jobs
             LauncherData launcher = JsonConvert.DeserializeObject<LauncherData>(launch.Data, Lenient);
             int commits = CommitCount();
 
+            // A commit without a raw score keeps the stored score and still stores the progress.
+            DBService.GetDB().GetAssignment(8004).Score = "60";
             CommonUtils.GetInstance().commitStatus(503, launcher, 3);
             Assert.True(Call.Until(() => CommitCount() == commits + 1), "no commit");
+            Assert.Equal(JsonConvert.SerializeObject(launcher), DBService.GetDB().GetAssignment(8004).CmiData);
+            Assert.Equal("60", DBService.GetDB().GetAssignment(8004).Score);
 
             // The network drops: the commit fails and the assignment keeps it as not sent.
             string backend = App.BackendUrl;
