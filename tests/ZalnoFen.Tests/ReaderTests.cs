@@ -63,6 +63,49 @@ namespace ZalnoFen.Tests
             Assert.Equal(new[] { 2, 3, 3, 2, 1, 1 }, pages);
         }
 
+        /// <summary>The reader's web view: the last page it was given.</summary>
+        private class Pages : IWebView
+        {
+            public string Url;
+            public void SetUrl(string v) { Url = v; }
+            public void SetUrl(string v, string e) { Url = v; }
+            public void SetView() { }
+        }
+
+        private static ICFReader Course(Pages pages, string spine)
+        {
+            var reader = new ICFReader("{\"readerConfig\":{\"productId\":9,\"icfcmidata\":{}}}", "http://content/");
+            reader.SetView(pages, new Screen());
+            reader.Launch("{\"Title\":\"Course\",\"spineData\":[" + spine + "]}");
+            return reader;
+        }
+
+        [Fact]
+        public void ACourseWithoutTestsCompletesWhenThePagesUnderItsHeadingsAreRead()
+        {
+            var reader = Course(new Pages(), "{\"type\":\"HTML\",\"source\":\"a.html\",\"id\":\"1\"},{\"type\":\"HTML\",\"source\":\"\",\"id\":\"2\",\"children\":[{\"type\":\"HTML\",\"source\":\"b.html\",\"id\":\"3\"}]}");
+
+            reader.NextPage();
+
+            string launch = reader.GetUpdatedLaunchData();
+            Assert.Contains("\"cmi.core.lesson_status\":\"COMPLETED\"", launch);
+            Assert.Contains("\"readPercentage\":\"100\"", launch);
+        }
+
+        [Fact]
+        public void BackFromThePageUnderAFirstHeadingStaysOnThatPage()
+        {
+            var pages = new Pages();
+            var reader = Course(pages, "{\"type\":\"HTML\",\"source\":\"\",\"id\":\"1\",\"children\":[{\"type\":\"HTML\",\"source\":\"a.html\",\"id\":\"2\"}]},{\"type\":\"HTML\",\"source\":\"b.html\",\"id\":\"3\"}");
+            reader.NextPage();
+
+            reader.PreviousPage();
+            reader.PreviousPage();
+
+            Assert.Equal(1, reader.GetCurrentPageIndex());
+            Assert.Equal("http://content/html/a.html", pages.Url);
+        }
+
         [Theory]
         [InlineData("completed", "", true)]
         [InlineData("in_progress", "review", true)]

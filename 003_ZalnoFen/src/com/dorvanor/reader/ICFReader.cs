@@ -152,7 +152,9 @@ namespace ZalnoFen.com.dorvanor.reader
                 iteamIndex -= 1;
                 if (!IsTest(spinelist[iteamIndex].Type) && String.IsNullOrEmpty(spinelist[iteamIndex].Source))
                 {
-                    iteamIndex -= 1;
+                    // A heading first in the list has no page before it, so the page after it is
+                    // shown again, as GotoPage(0) does.
+                    iteamIndex = iteamIndex == 0 ? 1 : iteamIndex - 1;
                 }
                 LoadPage();
             }
@@ -740,12 +742,14 @@ namespace ZalnoFen.com.dorvanor.reader
                 {
                     launcherData.ReaderConfig.cmiData.CurrentData.CompletedPages.Add(spineIteam.NavigationId);
                     // Courses without tests complete by reading: when the number of distinct pages
-                    // read equals TotalCount, for example 12 of 12, the lesson is marked COMPLETED
-                    // and switched to review. A raw score of "0" is sent as null for such courses.
+                    // read equals the number of entries that are shown, for example 12 of 12
+                    // (headings are stepped past, never shown or recorded), the lesson is marked
+                    // COMPLETED and switched to review. A raw score of "0" is sent as null for such
+                    // courses.
                     if (!HasExam)
                     {
                         launcherData.ReaderConfig.cmiData.CMICORESCORERAW = launcherData.ReaderConfig.cmiData.CMICORESCORERAW == "0" ? null : launcherData.ReaderConfig.cmiData.CMICORESCORERAW;
-                        if (launcherData.ReaderConfig.cmiData.CurrentData.CompletedPages.Count == TotalCount)
+                        if (launcherData.ReaderConfig.cmiData.CurrentData.CompletedPages.Count == spinelist.FindAll(x => IsTest(x.Type) || !String.IsNullOrEmpty(x.Source)).Count)
                         {
                             launcherData.ReaderConfig.cmiData.CMICORELESSON_MODE = "review";
                             launcherData.ReaderConfig.cmiData.CMICORELESSON_STATUS = "COMPLETED";
@@ -814,8 +818,9 @@ namespace ZalnoFen.com.dorvanor.reader
         {
             if (launcherData.ReaderConfig.cmiData.CurrentData != null && spinelist != null)
             {
-                // The result is truncated, not rounded: 7 pages of 9 gives 77.
-                return (int)(((float)launcherData.ReaderConfig.cmiData.CurrentData.CompletedPages.Count / (float)spinelist.Count) * 100);
+                // Headings are never shown, so they don't count. The result is truncated, not
+                // rounded: 7 pages of 9 gives 77.
+                return (int)(((float)launcherData.ReaderConfig.cmiData.CurrentData.CompletedPages.Count / (float)spinelist.FindAll(x => IsTest(x.Type) || !String.IsNullOrEmpty(x.Source)).Count) * 100);
             }
             return 0;
         }
