@@ -287,16 +287,16 @@ namespace pdftron.PDF {
 		}
 
 		/// <summary>
-		/// The Java signature returns VerificationResult$DigestStatus, and the managed type follows
+		/// The Java signature returns VerificationResult$TrustStatus, and the managed type follows
 		/// that signature.
 		/// </summary>
-		public virtual unsafe global::pdftron.PDF.VerificationResult.DigestStatus TrustStatus {
-			[global::Android.Runtime.Register ("getTrustStatus", "()Lcom/pdftron/pdf/VerificationResult$DigestStatus;", "GetGetTrustStatusHandler")]
+		public virtual unsafe global::pdftron.PDF.VerificationResult.TrustStatus TrustStatus {
+			[global::Android.Runtime.Register ("getTrustStatus", "()Lcom/pdftron/pdf/VerificationResult$TrustStatus;", "GetGetTrustStatusHandler")]
 			get {
-				const string __id = "getTrustStatus.()Lcom/pdftron/pdf/VerificationResult$DigestStatus;";
+				const string __id = "getTrustStatus.()Lcom/pdftron/pdf/VerificationResult$TrustStatus;";
 				
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-				return global::Java.Lang.Object.GetObject<global::pdftron.PDF.VerificationResult.DigestStatus> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::pdftron.PDF.VerificationResult.TrustStatus> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 

@@ -59,5 +59,31 @@ namespace pdftron.PDF {
 
 			internal DigestStatus (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 		}
+
+		[global::Android.Runtime.Register ("com/pdftron/pdf/VerificationResult$TrustStatus", DoNotGenerateAcw=true)]
+		public sealed class TrustStatus : global::Java.Lang.Enum {
+
+			static readonly JniPeerMembers _members = new XAPeerMembers ("com/pdftron/pdf/VerificationResult$TrustStatus", typeof (TrustStatus));
+
+			public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+				get {
+					return _members;
+				}
+			}
+
+			protected override IntPtr ThresholdClass {
+				get {
+					return _members.JniPeerType.PeerReference.Handle;
+				}
+			}
+
+			protected override global::System.Type ThresholdType {
+				get {
+					return _members.ManagedPeerType;
+				}
+			}
+
+			internal TrustStatus (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+		}
 	}
 }
