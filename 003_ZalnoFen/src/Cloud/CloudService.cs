@@ -542,8 +542,9 @@ namespace ZalnoFen.Cloud
 
                 if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized)
                 {
+                    // A sent request can't be sent again, so the retry is a new one with the renewed token.
                     if (await GetRefreshTocken())
-                        response = await scormclient.SendAsync(request);
+                        response = await scormclient.SendAsync(new HttpRequestMessage { Method = method, RequestUri = request.RequestUri, Content = new StringContent(scormdata, Encoding.UTF8, "application/json"), Headers = { { "X-Jwt-Token", App.tocken } } });
                     else
                     {
                         apiResponse.status = "internalError";
@@ -627,8 +628,9 @@ namespace ZalnoFen.Cloud
 
                 if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized)
                 {
+                    // A sent request can't be sent again, so the retry is a new one with the renewed token.
                     if (await GetRefreshTocken())
-                        response = await scormclient.SendAsync(request);
+                        response = await scormclient.SendAsync(new HttpRequestMessage { Method = method, RequestUri = request.RequestUri, Content = new StringContent(scormdata, Encoding.UTF8, "application/json"), Headers = { { "X-Jwt-Token", App.tocken } } });
                     else
                     {
                         apiResponse.status = "internalError";
@@ -1191,8 +1193,9 @@ namespace ZalnoFen.Cloud
                 response = await scormclient.SendAsync(request);
                 if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized)
                 {
+                    // A sent request can't be sent again, so the retry is a new one with the renewed token.
                     if (await GetRefreshTocken())
-                        response = await scormclient.SendAsync(request);
+                        response = await scormclient.SendAsync(new HttpRequestMessage { Method = method, RequestUri = request.RequestUri, Content = new StringContent(requestBody, Encoding.UTF8, "application/json"), Headers = { { "X-Jwt-Token", App.tocken } } });
                     else
                     {
                         apiResponse.status = "internalError";
@@ -1252,8 +1255,9 @@ namespace ZalnoFen.Cloud
                 response = await scormclient.SendAsync(request);
                 if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized)
                 {
+                    // A sent request can't be sent again, so the retry is a new one with the renewed token.
                     if (await GetRefreshTocken())
-                        response = await scormclient.SendAsync(request);
+                        response = await scormclient.SendAsync(new HttpRequestMessage { Method = method, RequestUri = request.RequestUri, Content = new StringContent(requestBody, Encoding.UTF8, "application/json"), Headers = { { "X-Jwt-Token", App.tocken } } });
                     else
                     {
                         apiResponse.status = "internalError";

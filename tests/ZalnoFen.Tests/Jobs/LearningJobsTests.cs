@@ -142,7 +142,7 @@ namespace ZalnoFen.Tests.Jobs
             App.BackendUrl = Call.UnreachableBackend();
             try
             {
-                Call.Wait(done => new LMSService().UpdateCMIData(cmi, "511", false, done));
+                Assert.Equal(APIResponseStatus.ERROR, Call.Wait(done => new LMSService().UpdateCMIData(cmi, "511", false, done)).Status);
             }
             finally
             {

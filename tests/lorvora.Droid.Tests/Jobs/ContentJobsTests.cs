@@ -186,6 +186,14 @@ namespace lorvora.Droid.Tests.Jobs
                     Assert.Equal(commits + 1, Server.Commits.Count);
                     Assert.Equal("40", (string)Server.Assignments.First(a => (int)a["id"] == 8003)["readPercentage"]);
                 }
+                // With the token expired, the commit is sent again once it is renewed.
+                device.Run("lms expire");
+                device.Run("click next_section");
+                device.Run("wait 1000");
+                lock (Server.Sync)
+                {
+                    Assert.Equal(commits + 2, Server.Commits.Count);
+                }
             });
         }
 

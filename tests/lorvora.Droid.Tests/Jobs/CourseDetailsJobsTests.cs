@@ -158,6 +158,9 @@ namespace lorvora.Droid.Tests.Jobs
                 Assert.IsType<CourseDetailsActivity>(Host.TopActivity);
                 device.Run("button positive");
                 device.Run("network on");
+                // With the token expired, the enrolment is sent again once it is renewed.
+                device.Run("wait 1000");
+                device.Run("lms expire");
                 string enrolled = device.Run("click StatusButton");
                 Assert.Equal(1, StatusOf(6001));
                 Assert.Contains("Button StatusButton \"Unenroll\"", enrolled);

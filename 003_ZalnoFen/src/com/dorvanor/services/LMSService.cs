@@ -83,17 +83,21 @@ namespace ZalnoFen.com.dorvanor.services
         /// </summary>
         private async void ProductStatusCall(Action<APIResponseStatus, string> callbackListener)
         {
+            APIResponseStatus status = APIResponseStatus.SUCCESS;
             try
             {
-                // A failed patch is caught and the flow continues, so the listener still gets
-                // SUCCESS.
-                await CloudService.GetCloud().ScormPatchAsync(_productID, App.tocken, objectDictionary["cloudcmi"]);
+                // A failed patch is reported to the listener as ERROR; the status refresh below still runs.
+                var response = await CloudService.GetCloud().ScormPatchAsync(_productID, App.tocken, objectDictionary["cloudcmi"]);
+                if (response.status == "error" || response.status == "internalError")
+                {
+                    status = APIResponseStatus.ERROR;
+                }
             }
             catch (Exception)
             {
-
+                status = APIResponseStatus.ERROR;
             }
-            callbackListener?.Invoke(APIResponseStatus.SUCCESS, "");
+            callbackListener?.Invoke(status, "");
             var assignment = AssignmentHelper.GetRelevantAssignment(DBService.GetDB().GetProduct(int.Parse(_productID)));
             DynamicProductStatusCommand dynamicProductStatusCommand = new DynamicProductStatusCommand()
             {
