@@ -120,6 +120,12 @@ namespace lorvora.Droid.Tests.Jobs
             string code = Server.LastOtp("3001");
             Assert.Contains("EditText otpvalue1 \"" + code[0] + "\"", otp);
             Assert.Contains("EditText otpvalue6 \"" + code[5] + "\"", otp);
+            // Back from reading the message, a code sent again fills the boxes.
+            device.Run("background");
+            device.Run("foreground");
+            string resent = device.Run("click btn_resend_otp");
+            code = Server.LastOtp("3001");
+            Assert.Equal(code, string.Concat(System.Text.RegularExpressions.Regex.Matches(resent, "EditText otpvalue\\d \"(\\d)\"").Select(m => m.Groups[1].Value)));
 
             device.Run("text otpvalue6 " + (code[5] == '0' ? '1' : '0'));
             Assert.Contains("TextView response_error \"The OTP is incorrect.\"", device.Run("click btn_continue"));
