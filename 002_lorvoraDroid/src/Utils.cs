@@ -961,7 +961,6 @@ namespace lorvora.Droid
             imm.HideSoftInputFromWindow(editText.WindowToken, 0);
         }
 
-        private static string textValue = string.Empty;
         /// <summary>
         /// The alpha digits are inserted right after the first character of textValue. For example,
         /// "#FF0000" with 80 gives "#80FF0000". Only values whose digits make a valid colour string

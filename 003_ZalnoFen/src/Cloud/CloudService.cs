@@ -542,9 +542,8 @@ namespace ZalnoFen.Cloud
 
                 if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized)
                 {
-                    // A sent request can't be sent again, so the retry is a new one with the renewed token.
                     if (await GetRefreshTocken())
-                        response = await scormclient.SendAsync(new HttpRequestMessage { Method = method, RequestUri = request.RequestUri, Content = new StringContent(scormdata, Encoding.UTF8, "application/json"), Headers = { { "X-Jwt-Token", App.tocken } } });
+                        response = await SendAgainWithRenewedToken(scormclient, request, scormdata);
                     else
                     {
                         apiResponse.status = "internalError";
@@ -628,9 +627,8 @@ namespace ZalnoFen.Cloud
 
                 if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized)
                 {
-                    // A sent request can't be sent again, so the retry is a new one with the renewed token.
                     if (await GetRefreshTocken())
-                        response = await scormclient.SendAsync(new HttpRequestMessage { Method = method, RequestUri = request.RequestUri, Content = new StringContent(scormdata, Encoding.UTF8, "application/json"), Headers = { { "X-Jwt-Token", App.tocken } } });
+                        response = await SendAgainWithRenewedToken(scormclient, request, scormdata);
                     else
                     {
                         apiResponse.status = "internalError";
@@ -1086,6 +1084,17 @@ namespace ZalnoFen.Cloud
             return await HTTPTask(url, GetHttpClient(), TaskType.GET);
         }
 
+        /// <summary>
+        /// A sent request can't be sent again, so after a 401 and a renewed token the PATCH is sent
+        /// as a new request that carries the new token.
+        /// </summary>
+        private static Task<HttpResponseMessage> SendAgainWithRenewedToken(HttpClient client, HttpRequestMessage sent, string body)
+        {
+            var request = new HttpRequestMessage { Method = sent.Method, RequestUri = sent.RequestUri, Content = new StringContent(body, Encoding.UTF8, "application/json") };
+            request.Headers.Add("X-Jwt-Token", App.tocken);
+            return client.SendAsync(request);
+        }
+
         private Dictionary<string, string> UnauthorizedEventParams()
         {
             // Adds the current user's id and name to Unauthorized log events so failed refreshes
@@ -1193,9 +1202,8 @@ namespace ZalnoFen.Cloud
                 response = await scormclient.SendAsync(request);
                 if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized)
                 {
-                    // A sent request can't be sent again, so the retry is a new one with the renewed token.
                     if (await GetRefreshTocken())
-                        response = await scormclient.SendAsync(new HttpRequestMessage { Method = method, RequestUri = request.RequestUri, Content = new StringContent(requestBody, Encoding.UTF8, "application/json"), Headers = { { "X-Jwt-Token", App.tocken } } });
+                        response = await SendAgainWithRenewedToken(scormclient, request, requestBody);
                     else
                     {
                         apiResponse.status = "internalError";
@@ -1255,9 +1263,8 @@ namespace ZalnoFen.Cloud
                 response = await scormclient.SendAsync(request);
                 if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized)
                 {
-                    // A sent request can't be sent again, so the retry is a new one with the renewed token.
                     if (await GetRefreshTocken())
-                        response = await scormclient.SendAsync(new HttpRequestMessage { Method = method, RequestUri = request.RequestUri, Content = new StringContent(requestBody, Encoding.UTF8, "application/json"), Headers = { { "X-Jwt-Token", App.tocken } } });
+                        response = await SendAgainWithRenewedToken(scormclient, request, requestBody);
                     else
                     {
                         apiResponse.status = "internalError";

@@ -742,14 +742,13 @@ namespace ZalnoFen.com.dorvanor.reader
                 {
                     launcherData.ReaderConfig.cmiData.CurrentData.CompletedPages.Add(spineIteam.NavigationId);
                     // Courses without tests complete by reading: when the number of distinct pages
-                    // read equals the number of entries that are shown, for example 12 of 12
-                    // (headings are stepped past, never shown or recorded), the lesson is marked
-                    // COMPLETED and switched to review. A raw score of "0" is sent as null for such
-                    // courses.
+                    // read equals the number of entries shown, for example 12 of 12, the lesson is
+                    // marked COMPLETED and switched to review. A raw score of "0" is sent as null for
+                    // such courses.
                     if (!HasExam)
                     {
                         launcherData.ReaderConfig.cmiData.CMICORESCORERAW = launcherData.ReaderConfig.cmiData.CMICORESCORERAW == "0" ? null : launcherData.ReaderConfig.cmiData.CMICORESCORERAW;
-                        if (launcherData.ReaderConfig.cmiData.CurrentData.CompletedPages.Count == spinelist.FindAll(x => IsTest(x.Type) || !String.IsNullOrEmpty(x.Source)).Count)
+                        if (launcherData.ReaderConfig.cmiData.CurrentData.CompletedPages.Count == ShownPageCount())
                         {
                             launcherData.ReaderConfig.cmiData.CMICORELESSON_MODE = "review";
                             launcherData.ReaderConfig.cmiData.CMICORELESSON_STATUS = "COMPLETED";
@@ -818,14 +817,20 @@ namespace ZalnoFen.com.dorvanor.reader
         {
             if (launcherData.ReaderConfig.cmiData.CurrentData != null && spinelist != null)
             {
-                // Headings are never shown, so they don't count. The result is truncated, not
-                // rounded: 7 pages of 9 gives 77.
-                return (int)(((float)launcherData.ReaderConfig.cmiData.CurrentData.CompletedPages.Count / (float)spinelist.FindAll(x => IsTest(x.Type) || !String.IsNullOrEmpty(x.Source)).Count) * 100);
+                // The result is truncated, not rounded: 7 pages of 9 gives 77.
+                return (int)(((float)launcherData.ReaderConfig.cmiData.CurrentData.CompletedPages.Count / (float)ShownPageCount()) * 100);
             }
             return 0;
         }
 
-
+        /// <summary>
+        /// The entries the reader shows: tests and pages with a source. Headings are stepped past,
+        /// so they are never read.
+        /// </summary>
+        private int ShownPageCount()
+        {
+            return spinelist.FindAll(x => IsTest(x.Type) || !String.IsNullOrEmpty(x.Source)).Count;
+        }
 
         private void SetDefaultCMI()
         {
